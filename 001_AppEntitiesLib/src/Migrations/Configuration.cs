@@ -1,0 +1,23 @@
+namespace AppEntitiesLib.Migrations
+{
+    using System;
+    using System.Data.Entity;
+    using System.Data.Entity.Migrations;
+
+    /// <summary>
+    /// Manage Migrations.
+    /// </summary>
+    public sealed class Configuration : DbMigrationsConfiguration<AppContext>
+    {
+        public Configuration()
+        {
+            // Model changes reach the database only through explicit DbMigration classes, never
+            // inferred automatically.
+            AutomaticMigrationsEnabled = false;
+        }
+
+        protected override void Seed(AppContext context)
+        {
+        }
+    }
+}

@@ -1,0 +1,79 @@
+using System;
+using System.Text;
+using System.Collections.Generic;
+
+using System.Data.OleDb;
+
+using LogistikService;
+using Access = LogistikLib.DatabaseAccess;
+
+namespace LogistikLib.Helpers
+{
+    /// <summary>
+    /// Builds a supplier search by number or name prefix against the lev table.
+    /// </summary>
+    class SearchSupplierHelper
+    {
+        private const string SQLKunderSelect = "select levnr, namn, postadr, postadr2,  postnr, ort, land, landskod, tel  ";
+        private const string SQLKunderFields1 = " ";
+        private const string SQLKunderFields2 = " ";
+        private const string SQLKunderFields3 = " ";
+        private const string SQLKunderFrom = "from lev where ";
+        /// <summary>
+        /// Both match on upper-cased columns, so the parameter is upper-cased too to make the
+        /// search case-insensitive.
+        /// </summary>
+        private const string SQLkundnr = " UPPER(levnr) like ? ";
+        private const string SQLnamn = " UPPER(namn) like ? ";
+
+
+        internal static string GetQuery(SearchSupplierRequest req)
+        {
+            StringBuilder SQLKunder = new StringBuilder();
+                 SQLKunder.Append(SQLKunderSelect);
+                         SQLKunder.Append(SQLKunderFields1);
+                         SQLKunder.Append(SQLKunderFields2);
+                         SQLKunder.Append(SQLKunderFields3);
+                SQLKunder.Append(SQLKunderFrom);
+
+            var searchField = (SearchSupplierFields)req.SearchField;
+            switch (searchField)
+            {
+                case SearchSupplierFields.Custno:
+                    SQLKunder.Append(SQLkundnr);
+                    SQLKunder.Append(" order by levnr ");
+                    break;
+                case SearchSupplierFields.Name:
+                    SQLKunder.Append(SQLnamn);
+                    SQLKunder.Append(" order by namn ");
+                    break;
+                default: throw new NotImplementedException("SearchSupplier is not implemented for " + searchField.ToString());
+            }
+
+            return SQLKunder.ToString();
+        }
+        internal static List<OleDbParameter> GetParameters(SearchSupplierRequest req)
+        {
+            var val = req.SearchValue ?? string.Empty;
+
+            var ret = new List<OleDbParameter>();
+            var searchField = (SearchSupplierFields)req.SearchField;
+            switch (searchField)
+            {
+
+                case SearchSupplierFields.Custno:
+                    // A trailing % makes this a prefix match: "ab" becomes "AB%". An empty value
+                    // matches all suppliers.
+                    ret.Add(new OleDbParameter("p1", val.ToUpper() + "%"));
+                    break;
+                case SearchSupplierFields.Name:
+                    ret.Add(new OleDbParameter("p1", val.ToUpper() + "%"));
+                    break;
+                default: throw new NotImplementedException("SearchSupplier is not implemented for " + searchField.ToString());
+            }
+
+            return ret;
+        }
+
+    }
+}

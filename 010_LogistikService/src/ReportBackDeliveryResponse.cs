@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+
+namespace LogistikService {
+    /// <summary>
+    /// Adds no members to GenericResponse.
+    /// </summary>
+    [DataContract]
+    public class ReportBackDeliveryResponse: GenericResponse {
+    }
+}

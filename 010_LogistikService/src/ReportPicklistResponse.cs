@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace LogistikService {
+    /// <summary>
+    /// Adds no members to GenericResponse.
+    /// </summary>
+    [DataContract]
+    public class ReportPicklistResponse: GenericResponse {
+    }
+
+}

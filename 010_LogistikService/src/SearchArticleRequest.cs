@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace LogistikService {
+    /// <summary>
+    /// Adds nothing to GenericSearchRequest.
+    /// </summary>
+    [DataContract]
+    public class SearchArticleRequest: GenericSearchRequest {
+        
+    }
+}

@@ -1,0 +1,7 @@
+namespace LogistikService {
+    /// <summary>
+    /// Has no DataContract attribute and adds no members.
+    /// </summary>
+    public class StoreSignatureResponse: GenericResponse {
+    }
+}

@@ -1,0 +1,266 @@
+using System.ComponentModel;
+using System.Data.SqlClient;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using Utilities;
+using System.ServiceModel.Description;
+using Utilities.Sql;
+using Utilities.Optimizer;
+using Utilities.Optimizer.Components;
+using System.ServiceModel.Activation;
+using System.ServiceModel.Web;
+using System.ServiceProcess;
+using System.Configuration.Install;
+using System.Management;
+using System.Security.Cryptography;
+
+using Visma.VismaLogon;
+
+namespace LogistikService
+{
+    /// <summary>
+    /// The ServiceKnownType entries let these enums travel inside contract members typed loosely,
+    /// such as object fields. Removing one makes requests carrying that enum fail to deserialize.
+    /// </summary>
+    [ServiceContract]
+    [ServiceKnownType(typeof(SearchArticleFields))]
+    [ServiceKnownType(typeof(SearchSupplierFields))]
+    [ServiceKnownType(typeof(GetOrdersForPickSearchFields))]
+    [ServiceKnownType(typeof(GetOrdersForDeliverySearchField))]
+    public interface ILogistikService
+    {
+        /// <summary>
+        /// Every other operation uses a single request object and a single response object. New
+        /// fields can then be added to those classes without changing operation signatures, which
+        /// keeps older handheld clients working.
+        /// </summary>
+        [OperationContract]
+        CancelPicklistOrderResponse CancelPicklistOrder(
+            CancelPicklistOrderRequest req);
+
+        [OperationContract]
+        CreateManualDeliveryInResponse CreateManualDeliveryIn(
+            CreateManualDeliveryInRequest req);
+
+        [OperationContract]
+        CreateManualDeliveryOutResponse CreateManualDeliveryOut(
+            CreateManualDeliveryOutRequest req);
+
+        [OperationContract]
+        GetCountryCodesResponse GetCountryCodes(
+            GetCountryCodesRequest req);
+
+        [OperationContract]
+        GetDispatchersResponse GetDispatchers(
+            GetDispatchersRequest req);
+
+        [OperationContract]
+        GetOfflineArticlesResponse GetOfflineArticles(
+            GetOfflineArticlesRequest req);
+
+        [OperationContract]
+        GetPackageTypesResponse GetPackageTypes(
+            GetPackageTypesRequest req);
+
+        /// <summary>
+        /// This is the only operation without a request and response wrapper. Adding a parameter or
+        /// changing the return type changes its wire shape for every client.
+        /// </summary>
+        [OperationContract]
+        string[] GetPrinters();
+
+        [OperationContract]
+        GetProfitCentresResponse GetProfitCentres(
+            GetProfitCentresRequest req);
+
+        [OperationContract]
+        GetProjectsResponse GetProjects(
+            GetProjectsRequest req);
+
+        [OperationContract]
+        GetWaysOfDeliveryResponse GetWaysOfDelivery(
+            GetWaysOfDeliveryRequest req);
+
+        [OperationContract]
+        InventoryArticleResponse InventoryArticle(
+            InventoryArticleRequest req);
+
+        [OperationContract]
+        SetArticleBarcodeResponse SetArticleBarcode(
+            SetArticleBarcodeRequest req);
+
+        [OperationContract]
+        SetArticleStockplaceResponse SetArticleStockplace(
+            SetArticleStockplaceRequest req);
+
+        [OperationContract]
+        SetDispatcherForOrderResponse SetDispatcherForOrder(
+            SetDispatcherForOrderRequest req);
+
+        [OperationContract]
+        SetOrderWayOfDeliveryResponse SetOrderWayOfDelivery(
+            SetOrderWayOfDeliveryRequest req);
+
+        // Methods that have more than one name:
+
+        [OperationContract]
+        [OldName("HamtaBest")]
+        GetSingleBookingResponse GetSingleBooking(
+            GetSingleBookingRequest req);
+
+        [OperationContract]
+        [OldName("HamtaOrder")]
+        GetSinglePicklistResponse GetSinglePicklist(
+            GetSinglePicklistRequest req);
+
+        [OperationContract]
+        [OldName("GetBookingRowFor")]
+        GetBookingRowForResponse GetBookingRowFor(
+            GetBookingRowForRequest req);
+
+        [OperationContract]
+        [OldName("getOrdersForDelivery")]
+        GetOrdersForDeliveryResponse GetOrdersForDelivery(
+            GetOrdersForDeliveryRequest req);
+
+        [OperationContract]
+        [OldName("getOrdersForPick")]
+        GetOrdersForPickResponse GetOrdersForPick(
+            GetOrdersForPickRequest req);
+
+        [OperationContract]
+        [OldName("SokLeverantor")]
+        SearchSupplierResponse SearchSupplier(
+            SearchSupplierRequest req);
+
+        [OperationContract]
+        [OldName("SokArtikel")]
+        SearchArticleResponse SearchArticle(
+            SearchArticleRequest req);
+
+        [OperationContract]
+        [OldName("SokBest")]
+        SearchBookingResponse SearchBooking(
+            SearchBookingRequest req);
+
+        [OperationContract]
+        [OldName("GetBookings")]
+        GetBookingsResponse GetBookings(
+            GetBookingsRequest req);
+
+        [OperationContract]
+        [OldName("getSupplierReferences")]
+        GetSupplierReferenceResponse GetSupplierReference(
+            GetSupplierReferenceRequest req);
+
+        [OperationContract]
+        GetSettingsResponse GetSettings(
+            GetSettingsRequest req);
+
+        [OperationContract]
+        CreateDeliveryNoteResponse CreateDeliveryNote(
+            CreateDeliveryNoteRequest req);
+
+        [OperationContract]
+        CreateBookingResponse CreateBooking(
+            CreateBookingRequest req);
+
+        [OperationContract]
+        StoreSignatureResponse StoreSignature(
+            StoreSignatureRequest req);
+
+        [OperationContract]
+        GetSignatureResponse GetSignature(
+            GetSignatureRequest req);
+
+        [OperationContract]
+        ReportPicklistResponse ReportPicklist(
+            ReportPicklistRequest req);
+
+        [OperationContract]
+        ReportPicklistRowResponse ReportPicklistRow(
+            ReportPicklistRowRequest req);
+
+        [OperationContract]
+        ReportBackDeliveryResponse ReportBackDelivery(
+            ReportBackDeliveryRequest req);
+
+        [OperationContract]
+        GetDeliveryOrderResponse GetDeliveryOrder(
+            GetDeliveryOrderRequest req);
+
+        [OperationContract]
+        GetDispatchNotePrintDataResponse GetDispatchNotePrintData(
+            GetDispatchNotePrintDataRequest req);
+
+        [OperationContract]
+        GetCustomerResponse GetCustomer(
+            GetCustomerRequest req);
+    }
+
+    /// <summary>
+    /// This enum has no DataContract, so every member is serialized by its name. Renaming a member
+    /// changes the contract, but adding one at the end does not.
+    /// </summary>
+    public enum OrderRowType
+    {
+        /// <summary>
+        /// Undefined is the default value, so any field of this type that is never set reads as
+        /// Undefined.
+        /// </summary>
+        Undefined,
+        PackageHead,
+        PackageRow,
+    }
+
+    /// <summary>
+    /// These modes are passed by name like the other enums. Renaming Add, Edit or Delete breaks
+    /// existing clients.
+    /// </summary>
+    public enum ReportPicklistRowRequestModes
+    {
+        Add,
+        Edit,
+        Delete,
+    }
+
+    [DataContract]
+    public enum SearchArticleFields
+    {
+        /// <summary>
+        /// In a DataContract enum, only members marked EnumMember can be sent. A new member without
+        /// the attribute fails serialization as soon as it appears on the wire.
+        /// </summary>
+        [EnumMember]
+        FuzzyArticle,
+        [EnumMember]
+        ArticleName,
+        [EnumMember]
+        Barcode,
+        [EnumMember]
+        ArticleExact,
+        /// <summary>
+        /// Values travel by member name, so renaming any member breaks clients built against the
+        /// current name, even if the order stays the same.
+        /// </summary>
+        [EnumMember]
+        ArticleNoThroughVisma,
+        [EnumMember]
+        BarcodeThroughVisma,
+    }
+
+    [DataContract]
+    public enum SearchSupplierFields
+    {
+        /// <summary>
+        /// Description holds a display label and has no effect on the wire. Only the member name
+        /// and EnumMember reach the client.
+        /// </summary>
+        [EnumMember]
+        [Description("Levnr.")]
+        SupplierNo,
+        [EnumMember]
+        [Description("Lev. namn")]
+        SupplierName,
+    }
+}

@@ -1,0 +1,17 @@
+using System.ComponentModel;
+
+namespace OO4Service
+{
+    /// <summary>
+    /// The descriptions are display text for the user; the member names and order are what callers
+    /// rely on.
+    /// </summary>
+    public enum GetProjectsRequestSelectionMode {
+        [Description("Standard")]
+        Default,
+        [Description("Endast aktiva")]
+        ActiveOnly,
+        [Description("Alla")]
+        All,
+    }
+}

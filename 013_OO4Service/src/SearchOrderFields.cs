@@ -1,0 +1,22 @@
+using System.Xml.Serialization;
+
+namespace OO4Service
+{
+    /// <summary>
+    /// Smart is the one field that does not name a single order column; the others match the order
+    /// attributes named.
+    /// </summary>
+    public enum SearchOrderFields
+    {
+        Ordernr,
+        Kundnr,
+        Kundnamn,
+        Orgnr,
+        Orderdatum,
+        Levdatum,
+        Fakturanr,
+        Smart,
+        Varref,
+        Levnamn
+    }
+}
