@@ -274,7 +274,7 @@ namespace BELNOLIO.License
         
         public void RemoveLocalData()
         {
-            File.Exists(LicenceFilename);
+            File.Delete(LicenceFilename);
         }
         public void StoreLocalData(TValidationResponse res)
         {
