@@ -3,6 +3,7 @@ namespace AppEntitiesLib.Migrations
     using System;
     using System.Data.Entity;
     using System.Data.Entity.Migrations;
+    using AppContext = AppEntitiesLib.AppContext;
 
     /// <summary>
     /// Manage Migrations.
