@@ -1,5 +1,4 @@
 using AuthServiceImpl;
-using AuthServiceImpl.DataTypes;
 using log4net;
 using OrderOnlineLib.DataTypes;
 using OrderOnlineLib.DataTypes.Settings;

@@ -10,8 +10,8 @@ using System.Linq;
 using System.IO;
 using CommonsLib.Helpers;
 using OrderOnlineLib.DataTypes.Settings;
-using OrderOnlineLib.DataTypes.Settings.Enums;
-using OrderOnlineLib.Helpers.TemplateFilesHelper;
+using static OrderOnlineLib.DataTypes.Settings.Enums;
+using static OrderOnlineLib.Helpers.TemplateFilesHelper;
 using FastReport;
 namespace OrderOnlineLib.Controllers
 {

@@ -1,4 +1,3 @@
-using OrderOnlineLib.DynamicModels;
 using OrderOnlineLib.Helpers;
 using OrderOnlineLib.Models.Report;
 using OrderOnlineLib.Models.Visma;

@@ -5,7 +5,7 @@ using System.ServiceModel;
 using OO4Service;
 using OO4Service.Settings;
 using OrderOnlineLib.DataTypes;
-using Constants=OrderOnlineLib.DataTypes.Constants;
+using Constants=OO4Service.Constants;
 
 namespace OrderOnlineLib.Controllers {
     public partial class SettingsController {

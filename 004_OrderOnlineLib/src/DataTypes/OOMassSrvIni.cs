@@ -4,7 +4,6 @@ using OrderOnlineLib.Helpers;
 using System.Security.AccessControl;
 using BELNOLIO.Helpers;
 using OrderOnlineLib.DataTypes;
-using OrderOnlineLib.DataHandlers;
 
 namespace OrderOnlineLib.DataTypes
 {

@@ -1,7 +1,6 @@
 using System;
 
-using Control = OrderOnlineLib.Controllers.Control;
-using Settings = OrderOnlineLib.Controllers.Settings;
+using Settings = OrderOnlineLib.Settings;
 using LogLog = OrderOnlineLib.Controllers.LogLog;
 
 using WCFJob = OO4Service.WCFJob;

@@ -1,9 +1,8 @@
 using System;
 using System.Linq;
 
-using Control = OrderOnlineLib.Controllers.Control;
 
-using Settings = OrderOnlineLib.Controllers.Settings;
+using Settings = OrderOnlineLib.Settings;
 
 using DocumentSetting = OrderOnlineLib.DataTypes.Settings.DocumentSettings.DocumentSetting;
 

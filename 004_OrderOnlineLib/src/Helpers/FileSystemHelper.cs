@@ -3,9 +3,8 @@ using System;
 using System.Reflection;
 using System.IO;
 
-using Settings = OrderOnlineLib.Controllers.Settings;
-using Defs = OrderOnlineLib.Controllers.Defs;
-using Control = OrderOnlineLib.Controllers.Control;
+using Settings = OrderOnlineLib.Settings;
+using Defs = OrderOnlineLib.Defs;
 using OrderOnlineLib.Controllers;
 
 namespace OrderOnlineLib.Helpers

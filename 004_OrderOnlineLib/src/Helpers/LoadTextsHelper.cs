@@ -5,8 +5,7 @@ using System.Text;
 
 
 
-using Control = OrderOnlineLib.Controllers.Control;
-using Settings = OrderOnlineLib.Controllers.Settings;
+using Settings = OrderOnlineLib.Settings;
 using LogLog = OrderOnlineLib.Controllers.LogLog;
 using System.IO;
 using OrderOnlineLib.Models.Registers;

@@ -1,9 +1,8 @@
 using System;
 
 
-using Settings = OrderOnlineLib.Controllers.Settings;
-using Control = OrderOnlineLib.Controllers.Control;
-using Defs = OrderOnlineLib.Controllers.Defs;
+using Settings = OrderOnlineLib.Settings;
+using Defs = OrderOnlineLib.Defs;
 
 using CommonsLib.Helpers;
 using System.IO;
@@ -23,7 +22,7 @@ namespace OrderOnlineLib.Helpers
         {
             string path = string.Empty;
 
-            path = OrderOnlineLib.Controllers.Settings.DefaultExportSettings.PdfPath;
+            path = OrderOnlineLib.Settings.DefaultExportSettings.PdfPath;
 
             if (String.IsNullOrEmpty(path))
             {

@@ -2,8 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 
-using Settings = OrderOnlineLib.Controllers.Settings;
-using Control = OrderOnlineLib.Controllers.Control;
+using Settings = OrderOnlineLib.Settings;
 
 using OO4Service; 
 using OrderOnlineLib.Controllers;

@@ -3,10 +3,9 @@ using System.ComponentModel;
 
 
 
-using Control = OrderOnlineLib.Controllers.Control;
-using Settings = OrderOnlineLib.Controllers.Settings;
+using Settings = OrderOnlineLib.Settings;
 using LogLog = OrderOnlineLib.Controllers.LogLog;
-using Defs = OrderOnlineLib.Controllers.Defs;
+using Defs = OrderOnlineLib.Defs;
 
 namespace OrderOnlineLib.Helpers
 {
