@@ -10,8 +10,10 @@ namespace OO4Service
         [Description("Standard")]
         Default,
         [Description("Endast aktiva")]
-        ActiveOnly,
+        Open,
         [Description("Alla")]
         All,
+        [Description("Endast avslutade")]
+        Closed,
     }
 }

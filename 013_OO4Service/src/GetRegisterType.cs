@@ -11,31 +11,31 @@ namespace OO4Service
     public enum GetRegisterType
     {
         [EnumMember]
-        Countries,
+        country,
         [EnumMember]
-        Currencies,
+        currency,
         [EnumMember]
-        CustomerReferences,
+        customer,
         [EnumMember]
-        Dispatchers,
+        dispatcher,
         [EnumMember]
-        OurReference,
+        ourReference,
         [EnumMember]
-        PackageTypes,
+        packageTypes,
         [EnumMember]
-        ProfitCentres,
+        profitCentre,
         [EnumMember]
-        Projects,
+        project,
         [EnumMember]
-        SalesPeople,
+        salesPerson,
         [EnumMember]
-        TermsOfPayment,
+        termsOfPayment,
         [EnumMember]
-        TermsOfDelivery,
+        termsOfDelivery,
         [EnumMember]
-        WayOfDelivery,
+        howDelivered,
         [EnumMember]
-        Units
+        unit
 
     }
 }

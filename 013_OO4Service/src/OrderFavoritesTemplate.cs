@@ -5,8 +5,8 @@ namespace OO4Service
     /// </summary>
     public enum OrderFavoritesTemplate
     {
-        DefaultTemplate = 1,
-        Paper1 = 2,
-        Paper2 = 3,
+        Favorites = 1,
+        Topp5 = 2,
+        Toppa5 = 3,
     }
 }

@@ -3,16 +3,16 @@ using System.Xml.Serialization;
 namespace OO4Service
 {
     /// <summary>
-    /// Searches are exact or prefix matches except Barcode, SortingCode and Shortname, whose match
+    /// Searches are exact or prefix matches except BARCODE, SORT_CODE and SHORT_NAME, whose match
     /// rule is not encoded in the name.
     /// </summary>
     public enum SearchArticleFields
     {
-        NrExact,
-        NrStartsWith,
-        NameStartsWith,
-        Barcode,
-        SortingCode,
-        Shortname,
+        ARTICLE,
+        ARTICLE_PARTIAL,
+        NAME_PARTIAL,
+        BARCODE,
+        SORT_CODE,
+        SHORT_NAME,
     }
 }

@@ -9,23 +9,23 @@ namespace OO4Service
     public enum SearchCustomerField
     {
         [Description("Kundnr, exakt.")]
-        NrExact,
+        CustomerExactNr,
         [Description("Kundnr, startar med.")]
-        NrStartsWith,
+        CustomerNr,
         [Description("Namn börjar med")]
-        NameStartsWith,
+        Name,
         [Description("Address innehåller med")]
         Address,
         [Description("Kortnamn innehåller")]
         ShortName,
         [Description("Leveransadress")]
-        DeliveryAddress,
+        ShippingAddress,
         [Description("Leveransnamn")]
-        DeliveryName,
+        ShippingName,
         [Description("Försäljare")]
-        Salesman,
+        SalesPerson,
         [Description("Sortbegr.")]
-        SortOrder,
+        SortingField,
         [Description("Telefon.")]
         Telephone,
         /// <summary>
@@ -35,11 +35,11 @@ namespace OO4Service
         [Description("Telefon.")]
         Mix1,
         /// <summary>
-        /// OrgNo and OrgNoExact differ only in matching, so keep both when adding match rules.
+        /// OrgNr and OrgNrExact differ only in matching, so keep both when adding match rules.
         /// </summary>
         [Description("Organisationsnr.")]
-        OrgNo,
+        OrgNr,
         [Description("Organisationsnr (Exakt).")]
-        OrgNoExact
+        OrgNrExact
     }
 }

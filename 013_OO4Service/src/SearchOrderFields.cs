@@ -12,11 +12,12 @@ namespace OO4Service
         Kundnr,
         Kundnamn,
         Orgnr,
-        Orderdatum,
-        Levdatum,
+        Orderdat,
+        Levdat,
         Fakturanr,
         Smart,
-        Varref,
-        Levnamn
+        Varreferens,
+        Levadress,
+        Somfakturadatum
     }
 }

@@ -685,14 +685,13 @@ namespace OrderOnlineLib.Controllers
                     // Filtrera bort saker till personer utan rätt behörighet
                     if (Settings.OldConfig.FILTERORDER == OOMassSrvIni.FilterOrder.Yes)
                     {
-                        if (user == null || user.Level != UserLevel.ETimeweb)
+                        if (user == null || user.Level != UserLevel.Administrator)
                         {
                             if (user != null && !string.IsNullOrWhiteSpace(user.SalesMan))
                             {
                                 string SalesmanUpperCase = (user.SalesMan ?? string.Empty).ToUpper();
 
-                                if (user.FilterShowEmptyPosts == ShowEmptyPostsModes.NotDeliveredOrders
-                                    || user.FilterShowEmptyPosts == ShowEmptyPostsModes.Always)
+                                if (user.FilterShowEmptyPosts == ShowEmptyPostsModes.Ja)
                                 {
                                     res.Items =
                                        res.Items
@@ -876,7 +875,7 @@ namespace OrderOnlineLib.Controllers
 
                                 if (row.Amount_discount_flag)
                                 {
-                                    rowIO.rabatttyp = RabattTyp.Kronor;
+                                    rowIO.rabatttyp = RabattTyp.Valuta;
                                 }
                                 else
                                 {

@@ -366,13 +366,13 @@ namespace OrderOnlineLib.Controllers
             // Apply filter on response
             if (OrderOnlineLib.Settings.OldConfig.FILTER_CUSTOMERS == OOMassSrvIni.FilterCustomer.Yes)
             {
-                if (user == null || user.Level != AuthServiceImpl.UserLevel.SuperAdmin)
+                if (user == null || user.Level != AuthServiceImpl.UserLevel.Administrator)
                 {
                     if (user != null && !string.IsNullOrWhiteSpace(user.SalesMan))
                     {
                         string SalesManFilter = (user.SalesMan ?? string.Empty).ToUpper();
 
-                        if (user.FilterShowEmptyPosts == AuthServiceImpl.ShowEmptyPostsModes.Yes || user.FilterShowEmptyPosts == AuthServiceImpl.ShowEmptyPostsModes.EmptyOnly)
+                        if (user.FilterShowEmptyPosts == AuthServiceImpl.ShowEmptyPostsModes.Ja)
                             returnValue.Items = returnValue.Items.Where(w => string.IsNullOrWhiteSpace(w.saeljare_kod) || (w.saeljare_kod ?? string.Empty).ToUpper() == SalesManFilter).ToList();
                         else
                             returnValue.Items = returnValue.Items.Where(w => (w.saeljare_kod ?? string.Empty).ToUpper() == SalesManFilter).ToList();
