@@ -2,19 +2,13 @@ using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using Utilities;
 using System.ServiceModel.Description;
-using Utilities.Sql;
-using Utilities.Optimizer;
-using Utilities.Optimizer.Components;
 using System.ServiceModel.Activation;
 using System.ServiceModel.Web;
 using System.ServiceProcess;
 using System.Configuration.Install;
 using System.Management;
 using System.Security.Cryptography;
-
-using Visma.VismaLogon;
 
 namespace LogistikService
 {
