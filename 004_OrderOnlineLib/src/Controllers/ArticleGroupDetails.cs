@@ -33,6 +33,13 @@ namespace OrderOnlineLib.Controllers
             this.ArticleName = a.ArticleName;
             this.Unit = a.Unit_code;
         }
+
+        public void CreateFrom(System.Data.DataRow item)
+        {
+            this.ArticleNo = item["artnr"].ToString().Trim();
+            this.ArticleName = item["benaemn"].ToString().Trim();
+            this.Unit = item["enhkod"].ToString().Trim();
+        }
     }
 
 

@@ -105,6 +105,19 @@ namespace OrderOnlineLib.Controllers
             }
         }
 
+        public DocumentInvoiceModel CreateFrom(WCFJobInvoice job)
+        {
+            DocumentInvoiceModel model = new DocumentInvoiceModel();
+            PopulateDocument(job, ref model);
+
+            model.Report = rController.CreateFrom((WCFJob)job);
+
+            model.MailProps.Subject = ReplaceSubject(model, model.MailProps.Subject);
+            model.MailProps.Body = ReplaceBody(model, model.MailProps.Body);
+
+            return model;
+        }
+
         private void PopulateDocument<T>(WCFJob job, ref T t) where T : ADocumentModel
         {
             try

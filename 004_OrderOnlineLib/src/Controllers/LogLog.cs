@@ -35,7 +35,7 @@ namespace OrderOnlineLib.Controllers
         /// CategoryOpen and CategoryClose write nothing, so callers can bracket work without
         /// producing log lines.
         /// </summary>
-        internal void CategoryClose(string v)
+        internal void CategoryClose(string v = null)
         {
         }
 
