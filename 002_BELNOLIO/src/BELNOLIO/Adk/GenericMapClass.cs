@@ -64,8 +64,7 @@ namespace BELNOLIO.Adk
 
 		public GenericMapClass(AdkTables table, int field) {
 			this.Table = table;
-			// The number is parsed against AdkFields but cast to MappableFieldsOrder.
-			this.Field = (MappableFieldsOrder)Enum.Parse(typeof(AdkFields), field.ToString());
+			this.Field = (MappableFieldsOrder)Enum.Parse(typeof(MappableFieldsOrder), field.ToString());
 		}
 
 		/// <summary>

@@ -7,14 +7,19 @@ namespace BELNOLIO.ODBC
 {
     public class AdminConnectionString
     {
-        private const string VFP = "Provider=VFPOLEDB.1;Data Source=\"{0}\";Extended Properties=\"SourceType=DBF\"";
-        private const string MSSQL_CREDENTIALS = "Provider=SQLOLEDB.1;Password={3};Persist Security Info=False;User ID={2};Initial Catalog={1};Data Source={0};";
-        private const string MSSQL_WIN_AUTH = "Provider=SQLOLEDB.1;Integrated Security=SSPI;Persist Security Info=False;Initial Catalog={1};Data Source={0};";
+        /// <summary>
+        /// The company database: one SQLite file in the company folder, made from sql/company.sql
+        /// and reached through unixODBC's SQLite3 driver (OLE DB is not implemented in Mono).
+        /// </summary>
+        public const string COMPANY_DB_FILE = "company.db";
+        private const string SQLITE = "Driver=SQLite3;Database={0};";
+        private const string MSSQL_CREDENTIALS = "Driver={{SQL Server}};Server={0};Database={1};Uid={2};Pwd={3};";
+        private const string MSSQL_WIN_AUTH = "Driver={{SQL Server}};Server={0};Database={1};Trusted_Connection=yes;";
 
         /// <summary>
-        /// Returns an OLE DB connection string for the company's own data, or an empty string when
-        /// the settings file is missing or reading it throws. An empty DBInstance or forceodbc
-        /// selects the local table files in companyFolder; otherwise SQL Server is used.
+        /// Returns an ODBC connection string for the company's own data, or an empty string when
+        /// the settings file is missing or reading it throws. The data is the company database
+        /// file in companyFolder, whatever DBInstance names.
         /// </summary>
         public static string FromPath(string companyFolder, bool forceodbc = false)
         {
@@ -48,14 +53,7 @@ namespace BELNOLIO.ODBC
                 }
                 catch { }
 
-                if (string.IsNullOrEmpty(dbinstance) | forceodbc)
-                {
-                    connectionString = GetVFPConnectionString(companyFolder);
-                }
-                else
-                {
-                    connectionString = GetMSSQLConnectionString(dbinstance, dbname, user, pass);
-                }
+                connectionString = GetVFPConnectionString(companyFolder);
             }
             catch
             { }
@@ -64,8 +62,7 @@ namespace BELNOLIO.ODBC
         }
 
         /// <summary>
-        /// Same rules as FromPath, but targets the shared data: the table files in commonFiles, or
-        /// the fixed SPCSADM_COMMON database on the configured instance.
+        /// Same rules as FromPath, but targets the shared data: the database file in commonFiles.
         /// </summary>
         public static string FromCommonFilesPath(string commonFiles, string companyFolder, bool forceodbc = false)
         {
@@ -94,14 +91,7 @@ namespace BELNOLIO.ODBC
                 }
                 catch { }
 
-                if (string.IsNullOrEmpty(dbinstance) | forceodbc)
-                {
-                    connectionString = GetVFPConnectionString(commonFiles);
-                }
-                else
-                {
-                    connectionString = GetMSSQLConnectionString(dbinstance, dbname, user, pass);
-                }
+                connectionString = GetVFPConnectionString(commonFiles);
             }
             catch
             { }
@@ -134,10 +124,10 @@ namespace BELNOLIO.ODBC
             return connstr;
         }
 
-        // create vfp connection
+        // create the connection to the database file in the folder
         public static string GetVFPConnectionString(string path)
         {
-            return string.Format(VFP, path);
+            return string.Format(SQLITE, System.IO.Path.Combine(path, COMPANY_DB_FILE));
         }
     }
 }

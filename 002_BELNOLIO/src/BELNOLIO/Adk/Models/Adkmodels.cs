@@ -7,7 +7,7 @@ using System.ComponentModel.Design.Serialization;
 
 
 using AdkNet4Wrapper;
-using AdkNet4Wrapper.Api;
+using static AdkNet4Wrapper.Api;
 
 using BELNOLIO.Adk.Attributes;
 
@@ -618,12 +618,12 @@ namespace BELNOLIO.Adk.Models {
       
       int n = this.Nrows + i;
       // A new row block sized for all n rows is created, not just the added ones.
-      int new_row = Api.AdkCreateDataRow((int)AdkModel.AdkTables.BookingRow, n);
+      int new_row = Api.AdkCreateDataRow((int)AdkTables.BookingRows, n);
       // Nrows is updated before the new row block is attached to the ROWS column, so that the row
       // count already matches the block when it is set.
       Nrows = n;
       // The return code of AdkSetData is stored but never checked.
-      int err = Api.AdkSetData(adkstruct, (int)AdkModel.BookingCols.ROWS, new_row);
+      ADKERROR err = Api.AdkSetData(adkstruct, 39 /* ROWS */, new_row);
     }
 
     /// <summary>

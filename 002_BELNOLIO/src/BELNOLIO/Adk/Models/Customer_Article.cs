@@ -1,6 +1,5 @@
 using System;
 using AdkNet4Wrapper;
-using BELNOLIO.Adk.Utility;
 
 namespace BELNOLIO.Adk.Models
 {

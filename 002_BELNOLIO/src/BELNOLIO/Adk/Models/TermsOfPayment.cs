@@ -1,5 +1,5 @@
 using BELNOLIO.Adk.Attributes;
-using AdkNet4Wrapper.Api;
+using static AdkNet4Wrapper.Api;
 using System;
 namespace BELNOLIO.Adk.Models
 {

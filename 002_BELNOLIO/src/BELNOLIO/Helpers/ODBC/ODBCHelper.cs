@@ -1,27 +1,27 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Linq;
 
 namespace BELNOLIO.Helpers.ODBC
 {
     /// <summary>
-    /// Owns one OLE DB connection, opened in the constructor unless connect is false. Fill opens
+    /// Owns one ODBC connection, opened in the constructor unless connect is false. Fill opens
     /// and closes a closed connection by itself, so queries still work without Connect.
     /// </summary>
     public class ODBCHelper : IDisposable
     {
-        OleDbConnection thesqlconnection;
+        OdbcConnection thesqlconnection;
         public ODBCHelper(string connectionstring, bool connect = true)
         {
-            this.thesqlconnection = new OleDbConnection(connectionstring);
+            this.thesqlconnection = new OdbcConnection(connectionstring);
             if (connect)
             {
                 Connect();
             }
         }
-        public OleDbConnection Connection
+        public OdbcConnection Connection
         {
             get
             {
@@ -50,8 +50,9 @@ namespace BELNOLIO.Helpers.ODBC
             thesqlconnection.Open();
         }
         /// <summary>
-        /// OLE DB binds parameters by position, so values in p must follow the order of the ?
-        /// markers in query. With no values this uses the overload without parameters.
+        /// ODBC binds parameters by position, so values in p must follow the order of the ?
+        /// markers in query. A parameter object given in p passes on its Value. With no values
+        /// this uses the overload without parameters.
         /// </summary>
         public DataTable GetAsTable(string query, params object[] p)
         {
@@ -59,15 +60,15 @@ namespace BELNOLIO.Helpers.ODBC
             {
                 return this.GetAsTable(query);
             }
-            using (var command = new OleDbCommand(query, Connection))
-            using (var da = new OleDbDataAdapter(command))
+            using (var command = new OdbcCommand(query, Connection))
+            using (var da = new OdbcDataAdapter(command))
             {
                 var dataTbl = new DataTable("Name");
                 var parms = p.Select(q =>
                 {
-                    return new OleDbParameter()
+                    return new OdbcParameter()
                     {
-                        Value = q
+                        Value = q is IDataParameter ? ((IDataParameter)q).Value : q
                     };
                 }).ToArray();
                 command.Parameters.AddRange(parms);
@@ -86,8 +87,8 @@ namespace BELNOLIO.Helpers.ODBC
 
         public DataTable GetAsTable(string query)
         {
-            using (var command = new OleDbCommand(query, Connection))
-            using (var da = new OleDbDataAdapter(command))
+            using (var command = new OdbcCommand(query, Connection))
+            using (var da = new OdbcDataAdapter(command))
             {
                 var dataTbl = new DataTable("Name");
                 try
