@@ -8,7 +8,7 @@ using BELNOLIO.Helpers.ODBC.Interfaces;
 using log4net;
 using System.Reflection;
 using AdkNet4Wrapper.Api;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using BELNOLIO.Adk.Core;
 using BeltaVex.Helpers;
 using System.Data;
@@ -54,8 +54,8 @@ namespace OrderOnlineLib.Controllers
             List<ArticlesAndGroups> newList = new List<ArticlesAndGroups>();
             using (DataTable table = new DataTable("OrderList"))
             using (ODBCHelper helper = AdkUtils.GetSQLHelper(true))
-            using (OleDbCommand command = new OleDbCommand(articleQuery, helper.Connection))
-            using (OleDbDataAdapter adapter = new OleDbDataAdapter(command))
+            using (OdbcCommand command = new OdbcCommand(articleQuery, helper.Connection))
+            using (OdbcDataAdapter adapter = new OdbcDataAdapter(command))
             {
                 adapter.Fill(table);
                 if (table.Rows.Count == 0)
@@ -166,7 +166,7 @@ namespace OrderOnlineLib.Controllers
                 return result;
             }
             
-            if (Settings.OldConfig.IGNORE_BOOKINGS == Settings.OldConfig.BooleanFromStore.False)
+            if (Settings.OldConfig.IGNORE_BOOKINGS == DataTypes.OOMassSrvIni.IgnoreBookingsModes.Ignore)
             {
                 return result;
             }
@@ -220,8 +220,8 @@ namespace OrderOnlineLib.Controllers
             var pricelist = new List<ArticlePricedata>();
             using (DataTable table = new DataTable("OrderList"))
             using (ODBCHelper helper = AdkUtils.GetSQLHelper(true))
-            using (OleDbCommand command = new OleDbCommand(pricesQuery, helper.Connection))
-            using (OleDbDataAdapter adapter = new OleDbDataAdapter(command))
+            using (OdbcCommand command = new OdbcCommand(pricesQuery, helper.Connection))
+            using (OdbcDataAdapter adapter = new OdbcDataAdapter(command))
             {
                 adapter.Fill(table);
                 if (table.Rows.Count == 0)
@@ -253,12 +253,12 @@ namespace OrderOnlineLib.Controllers
             var pricelist = new List<ArticlePricedata>();
             using (DataTable table = new DataTable("OrderList"))
             using (ODBCHelper helper = AdkUtils.GetSQLHelper(true))
-            using (OleDbCommand command = new OleDbCommand(query1, helper.Connection))
+            using (OdbcCommand command = new OdbcCommand(query1, helper.Connection))
             {
                 // Null numbers are bound as empty strings and values are upper-cased to match
                 // upper(artnr) in the query.
-                command.Parameters.AddRange(str.Select(w => new OleDbParameter("artnr", (w ?? string.Empty).ToUpper())).ToArray());
-                using (OleDbDataAdapter adapter = new OleDbDataAdapter(command))
+                command.Parameters.AddRange(str.Select(w => new OdbcParameter("artnr", (w ?? string.Empty).ToUpper())).ToArray());
+                using (OdbcDataAdapter adapter = new OdbcDataAdapter(command))
                 {
                     adapter.Fill(table);
                     if (table.Rows.Count == 0)

@@ -7,7 +7,7 @@ using System.Reflection;
 using System.Collections.Generic;
 using System.Linq;
 using CommonsLib.Helpers;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Data;
 using AdkNet4Wrapper.Api;
 using BELNOLIO.Helpers;
@@ -418,12 +418,12 @@ namespace OrderOnlineLib.Controllers
             {
                 using (var helper = AdkUtils.GetSQLHelper(true))
                 {
-                    using (OleDbCommand cmd = new OleDbCommand(sql, helper.Connection))
+                    using (OdbcCommand cmd = new OdbcCommand(sql, helper.Connection))
                     {
                         // Passing the number as a parameter keeps it out of the SQL text.
-                        cmd.Parameters.Add(new OleDbParameter("p", nr));
+                        cmd.Parameters.Add(new OdbcParameter("p", nr));
 
-                        using (OleDbDataAdapter adapter = new OleDbDataAdapter(cmd))
+                        using (OdbcDataAdapter adapter = new OdbcDataAdapter(cmd))
                         {
                             List<DeliveryAddressLM> list = new List<DeliveryAddressLM>();
                             adapter.Fill(dt);

@@ -6,7 +6,7 @@ using OO4Service;
 using BELNOLIO.Helpers.ODBC;
 using BELNOLIO.Helpers.ODBC.Interfaces;
 using log4net;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Data;
 using BELNOLIO.Helpers;
 using BELNOLIO.Adk;
@@ -46,13 +46,13 @@ namespace OrderOnlineLib.Controllers
                         using (ODBCHelper myOdbcHelper = AdkUtils.GetSQLHelper(true))
                         {
                             var adb = GetParameters(req);
-                            using (var myCommand = new OleDbCommand(history_query, myOdbcHelper.Connection))
+                            using (var myCommand = new OdbcCommand(history_query, myOdbcHelper.Connection))
                             {
                                 if( adb.Count > 0)
                                 {
                                     myCommand.Parameters.AddRange(adb.ToArray());
                                 }
-                                using (var exrateAdapter = new OleDbDataAdapter(myCommand))
+                                using (var exrateAdapter = new OdbcDataAdapter(myCommand))
                                 {
                                     table.TableName = "Kundhistorik";
                                     exrateAdapter.Fill(table);
@@ -121,10 +121,10 @@ namespace OrderOnlineLib.Controllers
         /// The customer number is upper-cased; a null CustomerNr throws here, and that exception is
         /// caught by the caller.
         /// </summary>
-        private static  List<OleDbParameter> GetParameters(GetCustomerHistoryRequest req)
+        private static  List<OdbcParameter> GetParameters(GetCustomerHistoryRequest req)
         {
-            var result = new List<OleDbParameter>();
-            result.Add(new OleDbParameter("customerno", req.CustomerNr.ToUpper()));
+            var result = new List<OdbcParameter>();
+            result.Add(new OdbcParameter("customerno", req.CustomerNr.ToUpper()));
             return result;
 
         }

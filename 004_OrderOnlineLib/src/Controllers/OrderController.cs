@@ -63,10 +63,10 @@ namespace OrderOnlineLib.Controllers
             public const string SQLSokOrderByLevnamn = " order by oof.levnamn, oof.doknr desc ";
 
 
-            internal static List<System.Data.OleDb.OleDbParameter> GetParameters(OO4Service.SearchOrderRequest req)
+            internal static List<System.Data.Odbc.OdbcParameter> GetParameters(OO4Service.SearchOrderRequest req)
             {
-                List<System.Data.OleDb.OleDbParameter> parameters =
-                    new List<System.Data.OleDb.OleDbParameter>();
+                List<System.Data.Odbc.OdbcParameter> parameters =
+                    new List<System.Data.Odbc.OdbcParameter>();
 
 
                 String sokvalue = (req.SearchValue ?? string.Empty).Trim().ToUpper();
@@ -81,31 +81,31 @@ namespace OrderOnlineLib.Controllers
                             Int32 orderno = 0;
                             Int32.TryParse(sokvalue, out orderno);
 
-                            var par1 = new System.Data.OleDb.OleDbParameter("search", orderno);
+                            var par1 = new System.Data.Odbc.OdbcParameter("search", orderno);
                             parameters.Add(par1);
 
                             Int32 nextarg = orderno == 0 ? 1 : 0;
-                            parameters.Add(new System.Data.OleDb.OleDbParameter("copoutforzeroorder", nextarg));
+                            parameters.Add(new System.Data.Odbc.OdbcParameter("copoutforzeroorder", nextarg));
                             break;
 
                         case OO4Service.SearchOrderFields.Kundnr:
-                            var par2 = new System.Data.OleDb.OleDbParameter("search", sokvalue);
+                            var par2 = new System.Data.Odbc.OdbcParameter("search", sokvalue);
                             parameters.Add(par2);
                             break;
 
                         case OO4Service.SearchOrderFields.Kundnamn:
-                            var par3 = new System.Data.OleDb.OleDbParameter("search", sokvalueWildcard);
+                            var par3 = new System.Data.Odbc.OdbcParameter("search", sokvalueWildcard);
                             parameters.Add(par3);
                             break;
 
                         case OO4Service.SearchOrderFields.Levadress:
-                            var par9 = new System.Data.OleDb.OleDbParameter("search2", sokvalueWildcard);
+                            var par9 = new System.Data.Odbc.OdbcParameter("search2", sokvalueWildcard);
                             parameters.Add(par9);
                             break;
 
                         case OO4Service.SearchOrderFields.Varreferens:
-                            var pament1 = new System.Data.OleDb.OleDbParameter("varrefklartext", sokvalueWildcard);
-                            var pament2 = new System.Data.OleDb.OleDbParameter("varrefkod", sokvalue);
+                            var pament1 = new System.Data.Odbc.OdbcParameter("varrefklartext", sokvalueWildcard);
+                            var pament2 = new System.Data.Odbc.OdbcParameter("varrefkod", sokvalue);
 
                             parameters.Add(pament1);
                             parameters.Add(pament2);
@@ -113,7 +113,7 @@ namespace OrderOnlineLib.Controllers
                             break;
 
                         case OO4Service.SearchOrderFields.Orgnr:
-                            var par4 = new System.Data.OleDb.OleDbParameter("search", sokvalueWildcard);
+                            var par4 = new System.Data.Odbc.OdbcParameter("search", sokvalueWildcard);
                             parameters.Add(par4);
                             break;
 
@@ -125,7 +125,7 @@ namespace OrderOnlineLib.Controllers
                                 {
                                     DateTime date = DateTime.ParseExact(sokvalue, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
 
-                                    var par5 = new System.Data.OleDb.OleDbParameter("search2", date);
+                                    var par5 = new System.Data.Odbc.OdbcParameter("search2", date);
                                     parameters.Add(par5);
                                 }
                                 catch (Exception ex)
@@ -147,7 +147,7 @@ namespace OrderOnlineLib.Controllers
                                 {
                                     DateTime date = DateTime.ParseExact(sokvalue, "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
 
-                                    var par6 = new System.Data.OleDb.OleDbParameter("search2", date);
+                                    var par6 = new System.Data.Odbc.OdbcParameter("search2", date);
                                     parameters.Add(par6);
                                 }
                                 catch (Exception ex)
@@ -162,7 +162,7 @@ namespace OrderOnlineLib.Controllers
                             break;
 
                         case OO4Service.SearchOrderFields.Fakturanr:
-                            var par7 = new System.Data.OleDb.OleDbParameter("search", Int32.Parse(sokvalue));
+                            var par7 = new System.Data.Odbc.OdbcParameter("search", Int32.Parse(sokvalue));
                             parameters.Add(par7);
                             break;
                     }
@@ -620,16 +620,16 @@ namespace OrderOnlineLib.Controllers
                     {
                         var par = SearchOrderHelper.GetParameters(req);
 
-                        using (System.Data.OleDb.OleDbCommand cmd =
-                            new System.Data.OleDb.OleDbCommand(query, odbc.Connection))
+                        using (System.Data.Odbc.OdbcCommand cmd =
+                            new System.Data.Odbc.OdbcCommand(query, odbc.Connection))
                         {
                             if (par.Count > 0)
                             {
                                 cmd.Parameters.AddRange(par.ToArray());
                             }
 
-                            using (System.Data.OleDb.OleDbDataAdapter da =
-                                new System.Data.OleDb.OleDbDataAdapter(cmd))
+                            using (System.Data.Odbc.OdbcDataAdapter da =
+                                new System.Data.Odbc.OdbcDataAdapter(cmd))
                             {
                                 dt.TableName = "Orders";
                                 da.Fill(dt);

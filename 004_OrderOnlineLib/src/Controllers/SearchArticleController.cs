@@ -2,7 +2,7 @@ namespace OrderOnlineLib.Controllers
 {
     using System;
     using System.Data;
-    using System.Data.OleDb;
+    using System.Data.Odbc;
     using System.Text;
     using BELNOLIO.Adk;
     using BELNOLIO.Adk.Models;
@@ -34,14 +34,14 @@ namespace OrderOnlineLib.Controllers
                         using (ODBCHelper h = AdkUtils.GetSQLHelper(true))
                         {
                             var parameters = SearchArticleHelper.GetParameters(req);
-                            using (OleDbCommand cmd = new OleDbCommand(sSQL, h.Connection))
+                            using (OdbcCommand cmd = new OdbcCommand(sSQL, h.Connection))
                             {
                                 if (parameters.Count > 0)
                                 {
                                     cmd.Parameters.AddRange(parameters.ToArray());
                                 }
 
-                                using (OleDbDataAdapter dataAdapter = new OleDbDataAdapter(cmd))
+                                using (OdbcDataAdapter dataAdapter = new OdbcDataAdapter(cmd))
                                 {
                                     dt.TableName = "Artiklar";
                                     dataAdapter.Fill(dt);
@@ -129,19 +129,19 @@ namespace OrderOnlineLib.Controllers
                 using (ODBCHelper h = AdkUtils.GetSQLHelper(true))
                 {
                     var ssql = @"select prisl, artnr, antal, pris from pris where (artnr = ?) and(prisl = ?) order by antal";
-                    var parameters = new System.Collections.Generic.List<OleDbParameter>
+                    var parameters = new System.Collections.Generic.List<OdbcParameter>
                         {
-                            new OleDbParameter("a", nr),
-                            new OleDbParameter("b", pricelist)
+                            new OdbcParameter("a", nr),
+                            new OdbcParameter("b", pricelist)
                         };
-                    using (OleDbCommand cmd = new OleDbCommand(ssql, h.Connection))
+                    using (OdbcCommand cmd = new OdbcCommand(ssql, h.Connection))
                     {
                         if (parameters.Count > 0)
                         {
                             cmd.Parameters.AddRange(parameters.ToArray());
                         }
 
-                        using (OleDbDataAdapter dataAdapter = new OleDbDataAdapter(cmd))
+                        using (OdbcDataAdapter dataAdapter = new OdbcDataAdapter(cmd))
                         {
                             dt.TableName = "Priser";
                             dataAdapter.Fill(dt);
@@ -418,31 +418,31 @@ namespace OrderOnlineLib.Controllers
         /// </summary>
         /// <param name="req">Request</param>
         /// <returns>Parameter</returns>
-        internal static System.Collections.Generic.List<OleDbParameter> GetParameters(OO4Service.SearchArticleRequest req)
+        internal static System.Collections.Generic.List<OdbcParameter> GetParameters(OO4Service.SearchArticleRequest req)
         {
-            System.Collections.Generic.List<OleDbParameter> parameters = new System.Collections.Generic.List<OleDbParameter>();
+            System.Collections.Generic.List<OdbcParameter> parameters = new System.Collections.Generic.List<OdbcParameter>();
 
             var antalratraderin = Settings.OldConfig.AntalSoktraffarArtiklar ?? -1; /* Maximalt antal träffar */
             var sSearch = (req.SearchValue ?? string.Empty).Trim();
             switch (req.SearchField)
             {
                 case SearchArticleFields.BARCODE:
-                    parameters.Add(new System.Data.OleDb.OleDbParameter("search", sSearch.ToUpper() + "%"));
+                    parameters.Add(new System.Data.Odbc.OdbcParameter("search", sSearch.ToUpper() + "%"));
                     break;
                 case SearchArticleFields.NAME_PARTIAL:
-                    parameters.Add(new System.Data.OleDb.OleDbParameter("search", sSearch.ToUpper() + "%"));
+                    parameters.Add(new System.Data.Odbc.OdbcParameter("search", sSearch.ToUpper() + "%"));
                     break;
                 case SearchArticleFields.ARTICLE:
-                    parameters.Add(new System.Data.OleDb.OleDbParameter("search", sSearch.ToUpper()));
+                    parameters.Add(new System.Data.Odbc.OdbcParameter("search", sSearch.ToUpper()));
                     break;
                 case SearchArticleFields.ARTICLE_PARTIAL:
-                    parameters.Add(new System.Data.OleDb.OleDbParameter("search", sSearch.ToUpper() + "%"));
+                    parameters.Add(new System.Data.Odbc.OdbcParameter("search", sSearch.ToUpper() + "%"));
                     break;
                 case SearchArticleFields.SORT_CODE:
-                    parameters.Add(new System.Data.OleDb.OleDbParameter("search", sSearch.ToUpper() + "%"));
+                    parameters.Add(new System.Data.Odbc.OdbcParameter("search", sSearch.ToUpper() + "%"));
                     break;
                 case SearchArticleFields.SHORT_NAME:
-                    parameters.Add(new System.Data.OleDb.OleDbParameter("search", sSearch.ToUpper() + "%"));
+                    parameters.Add(new System.Data.Odbc.OdbcParameter("search", sSearch.ToUpper() + "%"));
                     break;
                 default:
                     throw new NotImplementedException("GetParameters is not implemented for " + req.SearchField);

@@ -5,7 +5,7 @@ using OrderOnlineLib.DataTypes;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -230,44 +230,44 @@ namespace OrderOnlineLib.Controllers
             sql = stb.ToString();
 
             SearchCustomerField SearchField = req.SearchField;
-            List<OleDbParameter> parameters = new List<OleDbParameter>();
+            List<OdbcParameter> parameters = new List<OdbcParameter>();
 
             // Set parameters
             if (req.SearchField == SearchCustomerField.CustomerExactNr)
             {
-                parameters.Add(new OleDbParameter("@search", (search1 ?? string.Empty).ToUpper()));
+                parameters.Add(new OdbcParameter("@search", (search1 ?? string.Empty).ToUpper()));
             }
             else if (req.SearchField == SearchCustomerField.ShortName)
             {
-                parameters.Add(new OleDbParameter("@search", (search1 ?? string.Empty).ToUpper() + "%"));
+                parameters.Add(new OdbcParameter("@search", (search1 ?? string.Empty).ToUpper() + "%"));
             }
             else if (req.SearchField == SearchCustomerField.ShippingName)
             {
-                parameters.Add(new OleDbParameter("@search1", (search1 ?? string.Empty).ToUpper() + "%"));
-                parameters.Add(new OleDbParameter("@search2", (search1 ?? string.Empty).ToUpper() + "%"));
+                parameters.Add(new OdbcParameter("@search1", (search1 ?? string.Empty).ToUpper() + "%"));
+                parameters.Add(new OdbcParameter("@search2", (search1 ?? string.Empty).ToUpper() + "%"));
             }
             else if (req.SearchField == SearchCustomerField.OrgNrExact)
             {
-                parameters.Add(new OleDbParameter("@search", (search1 ?? string.Empty).ToUpper()));
+                parameters.Add(new OdbcParameter("@search", (search1 ?? string.Empty).ToUpper()));
             }
             else if (req.SearchField == SearchCustomerField.SalesPerson)
             {
-                parameters.Add(new OleDbParameter("@search", (search1 ?? string.Empty).ToUpper() ?? ""));
-                parameters.Add(new OleDbParameter("@search2", (search1 ?? string.Empty).ToUpper() + "%"));
+                parameters.Add(new OdbcParameter("@search", (search1 ?? string.Empty).ToUpper() ?? ""));
+                parameters.Add(new OdbcParameter("@search2", (search1 ?? string.Empty).ToUpper() + "%"));
             }
             else if (req.SearchField == SearchCustomerField.ShippingAddress)
             {
-                parameters.Add(new OleDbParameter("@search1", (search1 ?? string.Empty).ToUpper() + "%"));
-                parameters.Add(new OleDbParameter("@search2", (search1 ?? string.Empty).ToUpper() + "%"));
+                parameters.Add(new OdbcParameter("@search1", (search1 ?? string.Empty).ToUpper() + "%"));
+                parameters.Add(new OdbcParameter("@search2", (search1 ?? string.Empty).ToUpper() + "%"));
             }
             else if (req.SearchField == SearchCustomerField.Telephone)
             {
                 string phoneSearch = search1.Replace("+", "").Replace("-", "").Replace(" ",""); 
-                parameters.Add(new OleDbParameter("@search1", phoneSearch.ToUpper() + "%"));
+                parameters.Add(new OdbcParameter("@search1", phoneSearch.ToUpper() + "%"));
             }
             else
             {
-                parameters.Add(new OleDbParameter("@search", (search1 ?? string.Empty).ToUpper() + "%"));
+                parameters.Add(new OdbcParameter("@search", (search1 ?? string.Empty).ToUpper() + "%"));
             }
 
             // Get data
@@ -275,12 +275,12 @@ namespace OrderOnlineLib.Controllers
             {
                 using (DataTable dt = new DataTable())
                 {
-                    using (OleDbCommand cmd = new OleDbCommand(sql, odbc.Connection))
+                    using (OdbcCommand cmd = new OdbcCommand(sql, odbc.Connection))
                     {
                         if(parameters.Count > 0)
                             cmd.Parameters.AddRange(parameters.ToArray());
 
-                        using (OleDbDataAdapter da = new OleDbDataAdapter(cmd))
+                        using (OdbcDataAdapter da = new OdbcDataAdapter(cmd))
                         {
                             dt.TableName = "Customers";
                             da.Fill(dt);
