@@ -74,3 +74,44 @@ namespace LogistikService
         Dispatcher
     }
 }
+
+namespace LogistikService
+{
+    /// <summary>
+    /// Values for GenericResponse.State, which is a plain int: 0 ok, -1 failed.
+    /// </summary>
+    public static class ErrorState
+    {
+        public const int OK = 0;
+        public const int General = -1;
+    }
+
+    /// <summary>
+    /// The same State values under the names the manual delivery and lookup replies use.
+    /// </summary>
+    public static class ResponseResult
+    {
+        public const int Ok = ErrorState.OK;
+        public const int Error = ErrorState.General;
+    }
+
+    /// <summary>
+    /// Values for GetDeliveryOrderResponseItem.RowType (an int).
+    /// </summary>
+    public static class DeliveryRowTypes
+    {
+        public const int Article = 0;
+        public const int text = 1;
+    }
+
+    /// <summary>
+    /// Values for GetSinglePicklistResponseItem.RowType (an int): 0 a plain article, 1 a package
+    /// row, 2 a structure row.
+    /// </summary>
+    public static class ArticleRowTypeTypes
+    {
+        public const int Article = 0;
+        public const int PackageArticle = 1;
+        public const int StructureArticle = 2;
+    }
+}

@@ -241,6 +241,14 @@ namespace LogistikService
         ArticleNoThroughVisma,
         [EnumMember]
         BarcodeThroughVisma,
+        /// <summary>
+        /// The library's search fields without a client name; it answers both with "not
+        /// implemented".
+        /// </summary>
+        [EnumMember]
+        Beftrad,
+        [EnumMember]
+        StockPlace,
     }
 
     [DataContract]
