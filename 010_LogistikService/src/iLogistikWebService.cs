@@ -29,30 +29,37 @@ namespace LogistikService
         /// keeps older handheld clients working.
         /// </summary>
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         CancelPicklistOrderResponse CancelPicklistOrder(
             CancelPicklistOrderRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         CreateManualDeliveryInResponse CreateManualDeliveryIn(
             CreateManualDeliveryInRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         CreateManualDeliveryOutResponse CreateManualDeliveryOut(
             CreateManualDeliveryOutRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         GetCountryCodesResponse GetCountryCodes(
             GetCountryCodesRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         GetDispatchersResponse GetDispatchers(
             GetDispatchersRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         GetOfflineArticlesResponse GetOfflineArticles(
             GetOfflineArticlesRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         GetPackageTypesResponse GetPackageTypes(
             GetPackageTypesRequest req);
 
@@ -61,133 +68,163 @@ namespace LogistikService
         /// changing the return type changes its wire shape for every client.
         /// </summary>
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         string[] GetPrinters();
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         GetProfitCentresResponse GetProfitCentres(
             GetProfitCentresRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         GetProjectsResponse GetProjects(
             GetProjectsRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         GetWaysOfDeliveryResponse GetWaysOfDelivery(
             GetWaysOfDeliveryRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         InventoryArticleResponse InventoryArticle(
             InventoryArticleRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         SetArticleBarcodeResponse SetArticleBarcode(
             SetArticleBarcodeRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         SetArticleStockplaceResponse SetArticleStockplace(
             SetArticleStockplaceRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         SetDispatcherForOrderResponse SetDispatcherForOrder(
             SetDispatcherForOrderRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         SetOrderWayOfDeliveryResponse SetOrderWayOfDelivery(
             SetOrderWayOfDeliveryRequest req);
 
         // Methods that have more than one name:
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         [OldName("HamtaBest")]
         GetSingleBookingResponse GetSingleBooking(
             GetSingleBookingRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         [OldName("HamtaOrder")]
         GetSinglePicklistResponse GetSinglePicklist(
             GetSinglePicklistRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         [OldName("GetBookingRowFor")]
         GetBookingRowForResponse GetBookingRowFor(
             GetBookingRowForRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         [OldName("getOrdersForDelivery")]
         GetOrdersForDeliveryResponse GetOrdersForDelivery(
             GetOrdersForDeliveryRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         [OldName("getOrdersForPick")]
         GetOrdersForPickResponse GetOrdersForPick(
             GetOrdersForPickRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         [OldName("SokLeverantor")]
         SearchSupplierResponse SearchSupplier(
             SearchSupplierRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         [OldName("SokArtikel")]
         SearchArticleResponse SearchArticle(
             SearchArticleRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         [OldName("SokBest")]
         SearchBookingResponse SearchBooking(
             SearchBookingRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         [OldName("GetBookings")]
         GetBookingsResponse GetBookings(
             GetBookingsRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         [OldName("getSupplierReferences")]
         GetSupplierReferenceResponse GetSupplierReference(
             GetSupplierReferenceRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         GetSettingsResponse GetSettings(
             GetSettingsRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         CreateDeliveryNoteResponse CreateDeliveryNote(
             CreateDeliveryNoteRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         CreateBookingResponse CreateBooking(
             CreateBookingRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         StoreSignatureResponse StoreSignature(
             StoreSignatureRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         GetSignatureResponse GetSignature(
             GetSignatureRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         ReportPicklistResponse ReportPicklist(
             ReportPicklistRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         ReportPicklistRowResponse ReportPicklistRow(
             ReportPicklistRowRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         ReportBackDeliveryResponse ReportBackDelivery(
             ReportBackDeliveryRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         GetDeliveryOrderResponse GetDeliveryOrder(
             GetDeliveryOrderRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         GetDispatchNotePrintDataResponse GetDispatchNotePrintData(
             GetDispatchNotePrintDataRequest req);
 
         [OperationContract]
+        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         GetCustomerResponse GetCustomer(
             GetCustomerRequest req);
     }

@@ -38,7 +38,6 @@ namespace LogistikServiceImpl
         /// request type (Bare style). No UriTemplate is given, so the URL segment is the method
         /// name. Renaming the method changes the endpoint that clients call.
         /// </summary>
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public CancelPicklistOrderResponse CancelPicklistOrder(CancelPicklistOrderRequest req)
         {
             // The try block covers only the library call. Serialization errors in the response are
@@ -63,7 +62,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public CreateBookingResponse CreateBooking(CreateBookingRequest req)
         {
             try
@@ -80,7 +78,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public CreateDeliveryNoteResponse CreateDeliveryNote(CreateDeliveryNoteRequest req)
         {
             try
@@ -96,7 +93,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public CreateManualDeliveryInResponse CreateManualDeliveryIn(CreateManualDeliveryInRequest req)
         {
             try
@@ -112,7 +108,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public CreateManualDeliveryOutResponse CreateManualDeliveryOut(CreateManualDeliveryOutRequest req)
         {
             try
@@ -128,7 +123,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetBookingRowForResponse GetBookingRowFor(GetBookingRowForRequest req)
         {
             try
@@ -142,7 +136,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetBookingsResponse GetBookings(GetBookingsRequest req)
         {
             try
@@ -158,7 +151,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetCountryCodesResponse GetCountryCodes(GetCountryCodesRequest req)
         {
             try
@@ -172,7 +164,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetDeliveryOrderResponse GetDeliveryOrder(GetDeliveryOrderRequest req)
         {
             try
@@ -186,7 +177,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetDispatchersResponse GetDispatchers(GetDispatchersRequest req)
         {
             try
@@ -200,7 +190,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetDispatchNotePrintDataResponse GetDispatchNotePrintData(GetDispatchNotePrintDataRequest req)
         {
             try
@@ -214,7 +203,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetOfflineArticlesResponse GetOfflineArticles(GetOfflineArticlesRequest req)
         {
             try
@@ -231,7 +219,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetOrdersForDeliveryResponse GetOrdersForDelivery(GetOrdersForDeliveryRequest req)
         {
             try
@@ -245,7 +232,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetOrdersForPickResponse GetOrdersForPick(GetOrdersForPickRequest req)
         {
             try
@@ -259,7 +245,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetPackageTypesResponse GetPackageTypes(GetPackageTypesRequest req)
         {
             try
@@ -276,7 +261,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public string[] GetPrinters()
         {
             try
@@ -292,7 +276,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetProfitCentresResponse GetProfitCentres(GetProfitCentresRequest req)
         {
             try
@@ -306,7 +289,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetProjectsResponse GetProjects(GetProjectsRequest req)
         {
             try
@@ -320,7 +302,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetSettingsResponse GetSettings(GetSettingsRequest req)
         {
             try
@@ -334,7 +315,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetSignatureResponse GetSignature(GetSignatureRequest req)
         {
             try
@@ -350,7 +330,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetSingleBookingResponse GetSingleBooking(GetSingleBookingRequest req)
         {
             try
@@ -364,7 +343,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetSinglePicklistResponse GetSinglePicklist(GetSinglePicklistRequest req)
         {
             try
@@ -378,7 +356,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetSupplierReferenceResponse GetSupplierReference(GetSupplierReferenceRequest req)
         {
             try
@@ -392,7 +369,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetWaysOfDeliveryResponse GetWaysOfDelivery(GetWaysOfDeliveryRequest req)
         {
             try
@@ -406,7 +382,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public InventoryArticleResponse InventoryArticle(InventoryArticleRequest req)
         {
             try
@@ -422,7 +397,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public ReportBackDeliveryResponse ReportBackDelivery(ReportBackDeliveryRequest req)
         {
             try
@@ -436,7 +410,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public ReportPicklistResponse ReportPicklist(ReportPicklistRequest req)
         {
             try
@@ -452,7 +425,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public ReportPicklistRowResponse ReportPicklistRow(ReportPicklistRowRequest req)
         {
             try
@@ -466,7 +438,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public SearchArticleResponse SearchArticle(SearchArticleRequest req)
         {
             try
@@ -480,7 +451,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public SearchBookingResponse SearchBooking(SearchBookingRequest req)
         {
             try
@@ -494,7 +464,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public SearchSupplierResponse SearchSupplier(SearchSupplierRequest req)
         {
             try
@@ -508,7 +477,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public SetArticleBarcodeResponse SetArticleBarcode(SetArticleBarcodeRequest req)
         {
             try
@@ -524,7 +492,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public SetArticleStockplaceResponse SetArticleStockplace(SetArticleStockplaceRequest req)
         {
             try
@@ -538,7 +505,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public SetDispatcherForOrderResponse SetDispatcherForOrder(SetDispatcherForOrderRequest req)
         {
             try
@@ -554,7 +520,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public SetOrderWayOfDeliveryResponse SetOrderWayOfDelivery(SetOrderWayOfDeliveryRequest req)
         {
             try
@@ -568,7 +533,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public StoreSignatureResponse StoreSignature(StoreSignatureRequest req)
         {
             try
@@ -584,7 +548,6 @@ namespace LogistikServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public GetCustomerResponse GetCustomer(GetCustomerRequest req)
         {
             try
