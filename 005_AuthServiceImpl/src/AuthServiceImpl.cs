@@ -13,7 +13,6 @@ namespace AuthServiceImpl
             return string.Format("You entered: {0}", value);
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public AuthorizeResponse Authorize(AuthorizeRequest req)
         {
             var compareusername = (req.Username ?? string.Empty).ToUpper();
