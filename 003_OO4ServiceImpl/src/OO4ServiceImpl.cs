@@ -27,7 +27,6 @@ namespace OO4ServiceImpl
         private static readonly ILog logger = LogManager.GetLogger(MethodInfo.GetCurrentMethod().DeclaringType);
 
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.CreateCustomerResponse CreateCustomer(OO4Service.CreateCustomerRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -49,7 +48,6 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.CreateOrderResponse CreateOrder(OO4Service.CreateOrderRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -71,7 +69,6 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.CreateOrderResponse UpdateOrder(OO4Service.CreateOrderRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -90,7 +87,6 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.GetArticleResponse GetArticle(OO4Service.GetArticleRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -109,7 +105,6 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.GetArticlesResponse GetArticles(OO4Service.GetArticlesRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -128,7 +123,6 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.GetCustomerResponse GetCustomer(OO4Service.GetCustomerRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -147,7 +141,6 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.UpdateCustomerResponse UpdateCustomer(OO4Service.UpdateCustomerRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -166,7 +159,6 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.GetCustomersResponse GetCustomers(OO4Service.GetCustomersRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -185,7 +177,6 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         [Obsolete("This method needs a new implementation")]
         public OO4Service.GetSettingsResponse GetSettings(OO4Service.GetSettingsRequest req)
         {
@@ -222,7 +213,6 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "GET", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, UriTemplate = "serverversion")]
         public OO4Service.GetServerVersionResponse GetServerVersion()
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -242,7 +232,6 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "GET", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, UriTemplate = "customer2")]
         [Obsolete("remove me")]
         public OO4Service.GetCustomerResponse GetCustomer2()
         {
@@ -267,7 +256,6 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "GET", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, UriTemplate = "heartbeat/{pulse}")]
         public string HeartBeat(string pulse)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -287,7 +275,6 @@ namespace OO4ServiceImpl
         }
 
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.GetRegisterResponse GetRegister(OO4Service.GetRegisterRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -306,7 +293,6 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.LoginResponse LogIn(OO4Service.LoginRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -323,7 +309,6 @@ namespace OO4ServiceImpl
             return response;
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.SearchArticleResponse SearchArticle(OO4Service.SearchArticleRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -342,7 +327,6 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.SearchCustomerResponse SearchCustomer(OO4Service.SearchCustomerRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -361,7 +345,6 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.SearchOrderResponse SearchOrder(OO4Service.SearchOrderRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -380,7 +363,6 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.GetOrderResponse GetOrder(OO4Service.GetOrderRequest req)
         {
             OO4Service.GetOrderResponse response = new OO4Service.GetOrderResponse();
@@ -407,7 +389,6 @@ namespace OO4ServiceImpl
 
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.PrintOrderAckResponse PrintOrderAck(OO4Service.PrintOrderAckRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -512,7 +493,6 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.PrintDeliveryNoteResponse PrintDeliveryNote(OO4Service.PrintDeliveryNoteRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -603,7 +583,6 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.PrintDeliveryClaimResponse PrintDeliveryClaim(OO4Service.PrintDeliveryClaimRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -712,7 +691,6 @@ namespace OO4ServiceImpl
         }
 
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.PrintPickListResponse PrintPickList(OO4Service.PrintPicklistRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -804,7 +782,6 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.UpdateArticleStockPlaceResponse UpdateArticleStockPlace(OO4Service.UpdateArticleStockPlaceRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -824,7 +801,6 @@ namespace OO4ServiceImpl
 
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.UpdateArticleBarcodeResponse UpdateArticleBarcode(OO4Service.UpdateArticleBarcodeRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -844,13 +820,11 @@ namespace OO4ServiceImpl
             }
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public string HeartBleed()
         {
             return "fun fun fun" + DateTime.Now.ToString("yyyy-MM-dd");
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         OO4Service.SaveFavoritesResponse OO4Service.IOO4Service.SaveFavorites(OO4Service.SaveFavoritesRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -869,7 +843,6 @@ namespace OO4ServiceImpl
             return null;
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         OO4Service.GetFavoritesResponse OO4Service.IOO4Service.GetFavorites(OO4Service.GetFavoritesRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -888,7 +861,6 @@ namespace OO4ServiceImpl
             return null;
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.GetArticlesAndArticleGroupsResponse GetArticlesAndGroups(OO4Service.GetArticlesAndArticleGroupsRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -907,7 +879,6 @@ namespace OO4ServiceImpl
             return null;
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.GetPackagesForOrderResponse GetPackagesForOrder(OO4Service.GetPackageForOrderRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -926,7 +897,6 @@ namespace OO4ServiceImpl
             return null;
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.GetCustomerAddressResponse GetCustomerAddresses(OO4Service.GetCustomerAddressRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -945,7 +915,6 @@ namespace OO4ServiceImpl
             return null;
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.GetPricelistsResponse GetPricelists(OO4Service.GetPricelistsRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -964,7 +933,6 @@ namespace OO4ServiceImpl
             return null;
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.GetProjectsResponse GetProjects(OO4Service.GetProjectsRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -983,7 +951,6 @@ namespace OO4ServiceImpl
             return null;
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.GetProjectResponse GetProject(OO4Service.GetProjectRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -998,7 +965,6 @@ namespace OO4ServiceImpl
             return null;
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.GetArticleBookingsResponse GetArticleBookings(OO4Service.GetArticleBookingsRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
@@ -1017,7 +983,6 @@ namespace OO4ServiceImpl
             return null;
         }
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.GetCustomerHistoryResponse GetCustomerHistory(OO4Service.GetCustomerHistoryRequest req)
         {
             try
@@ -1036,7 +1001,6 @@ namespace OO4ServiceImpl
         }
 
 
-        [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json)]
         public OO4Service.GetCompanyInfoResponse GetCompanyInfo(OO4Service.GetCompanyInfoRequest req)
         {
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
