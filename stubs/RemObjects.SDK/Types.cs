@@ -11,7 +11,7 @@ namespace RemObjects.SDK
 {
     public enum StreamingFormat { Default, WideString, AnsiString, Binary, Decimal, Currency, Native, Double }
 
-    [AttributeUsage(AttributeTargets.Class)]
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Enum | AttributeTargets.Interface)]
     public class RemotableAttribute : Attribute
     {
         public Type ActivatorClass { get; set; }
@@ -50,7 +50,7 @@ namespace RemObjects.SDK
                 var places = new List<Assembly>(TypeAssemblies) { baseType.Assembly, typeof(TypeManager).Assembly };
                 t = places.Distinct().SelectMany(SafeTypes)
                     .FirstOrDefault(x => x.Name == name && baseType.IsAssignableFrom(x) && !x.IsAbstract);
-                cache[key] = t;
+                if (t != null) cache[key] = t;
                 return t;
             }
         }
