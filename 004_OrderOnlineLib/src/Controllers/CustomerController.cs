@@ -9,7 +9,7 @@ using System.Linq;
 using CommonsLib.Helpers;
 using System.Data.Odbc;
 using System.Data;
-using AdkNet4Wrapper.Api;
+using static AdkNet4Wrapper.Api;
 using BELNOLIO.Helpers;
 using BELNOLIO.Helpers.ODBC;
 

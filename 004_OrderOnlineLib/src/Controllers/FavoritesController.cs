@@ -2,7 +2,6 @@ using log4net;
 using OO4Service;
 using OrderOnlineLib.Helpers;
 using OrderOnlineLib.Models;
-using OrderOnlineLib.Models.Screen;
 using System;
 using System.Collections.Generic;
 using System.IO;

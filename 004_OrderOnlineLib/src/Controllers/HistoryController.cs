@@ -4,14 +4,13 @@ using System.Linq;
 using BELNOLIO.Adk.Models;
 using OO4Service;
 using BELNOLIO.Helpers.ODBC;
-using BELNOLIO.Helpers.ODBC.Interfaces;
 using log4net;
 using System.Data.Odbc;
 using System.Data;
 using BELNOLIO.Helpers;
 using BELNOLIO.Adk;
 using System.Linq.Expressions;
-using AdkNet4Wrapper.Api;
+using static AdkNet4Wrapper.Api;
 
 namespace OrderOnlineLib.Controllers
 {

@@ -4,7 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
-using AdkNet4Wrapper.Api;
+using static AdkNet4Wrapper.Api;
 using AuthServiceImpl;
 using CommonsLib.Helpers;
 using BELNOLIO.Adk;

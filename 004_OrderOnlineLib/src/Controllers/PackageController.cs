@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using Translators;
 
-using BELNOLIO.Adk.Common;
 using BELNOLIO.Adk;
 using log4net;
 using System.Reflection;
