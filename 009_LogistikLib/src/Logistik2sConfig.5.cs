@@ -1,14 +1,10 @@
 using System.Runtime.InteropServices.ComTypes;
-using CommonsLib.Config;
-using CommonsLib.Helpers;
+using BELNOLIO.Helpers;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using AppEntitiesLib.Entities;
 using log4net.Repository.Hierarchy;
-using LogistikLib.Lib;
 using System.Data.Entity;
-using LogistikPalletManager;
 
 namespace LogistikLib
 {

@@ -212,7 +212,7 @@ namespace LogistikLib
         /// <param name="filename">Full path till ini filen som ska sparas</param>
         public void Save(string filename)
         {
-            CommonsLib.Helpers.IniParser lDataParser = new CommonsLib.Helpers.IniParser(filename, false);
+            BELNOLIO.Helpers.IniParser lDataParser = new BELNOLIO.Helpers.IniParser(filename, false);
 
             lDataParser.AddSetting(SECTION_GENERAL, "SPCSSokvag", _SPCSSokvag);
             lDataParser.AddSetting(SECTION_GENERAL, "SkrivareOE", _SkrivareOE);
@@ -490,7 +490,7 @@ namespace LogistikLib
             lDataParser.AddSetting(SECTION_PDA, "RUN_PROGRAM_AFTER_PICKLIST_ENABLED", _RUN_PROGRAM_AFTER_PICKLIST_ENABLED);
             lDataParser.AddSetting(SECTION_PDA, "RUN_PROGRAM_AFTER_PICKLIST_PARAMS", _RUN_PROGRAM_AFTER_PICKLIST_PARAMS);
 
-            lDataParser.SaveSettings(filename);
+            lDataParser.SaveSettings();
         }
     }
 

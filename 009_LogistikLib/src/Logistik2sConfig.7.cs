@@ -1,7 +1,5 @@
 using System;
-using CommonLib.Func;
 using System.Xml.Serialization;
-using AppEntities.Application;
 
 using System.ComponentModel;
 

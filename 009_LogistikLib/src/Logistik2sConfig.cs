@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using CommonLib.LogisticsConfig;
-using LogistikService.PDALogik;
 
 namespace LogistikLib {
     public partial class Logistik2sConfig : INotifyPropertyChanged {

@@ -4,7 +4,7 @@ using CommonsLib;
 using LogistikLib.Controllers;
 using LogistikLib.Models.Settings;
 using LogistikService;
-using OrderOnlineLib.Controllers;
+using PrinterController = OrderOnlineLib.Controllers.PrinterController;
 
 namespace LogistikLib
 {

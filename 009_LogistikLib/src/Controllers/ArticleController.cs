@@ -3,10 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using LogistikService;
 using System.Data;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using BELNOLIO.Adk;
 using BELNOLIO.Adk.Models;
-using BeltaVex.Models;
 using BeltaVex.Helpers;
 using LogistikLib.Helpers;
 using BELNOLIO.Helpers.ODBC;
@@ -32,7 +31,7 @@ namespace LogistikLib.Controllers
             try {
                 // The VismaController scope wraps each register access, and all article reads and
                 // writes happen inside it.
-                using (new BeltaVex.Controllers.VismaController(true)) {
+                using (new VismaController(true)) {
                     using (Article article = new Article()) {
                         // A missing article is reported as an error through the response and is
                         // not created. Any failure sets State to -1 and copies the exception
@@ -57,7 +56,7 @@ namespace LogistikLib.Controllers
         internal SetArticleStockplaceResponse SetArticleStockplace(SetArticleStockplaceRequest req) {
             SetArticleStockplaceResponse res = new SetArticleStockplaceResponse() { ErrorMessage = string.Empty, State = 0 };
             try {
-                using (new BeltaVex.Controllers.VismaController(true)) {
+                using (new VismaController(true)) {
                     using (Article article = new Article()) {
                         if (!article.AdkNavFind(req.ArticleNo.ToString(), true, true)) {
                             throw new System.Exception(string.Format("Article not found: {0}", req.ArticleNo));
@@ -90,7 +89,7 @@ namespace LogistikLib.Controllers
             GetOfflineArticlesResponse res = new GetOfflineArticlesResponse() { ErrorMessage = string.Empty, State = 0 };
             try {
                 List<GetOfflineArticlesResponseItem> items = new List<GetOfflineArticlesResponseItem>();
-                using (new BeltaVex.Controllers.VismaController(true)) {
+                using (new VismaController(true)) {
                     using (Article article = new Article()) {
                         bool isitem = true;
                         if (!string.IsNullOrWhiteSpace(req.StartFromArticle)) {
@@ -143,7 +142,7 @@ namespace LogistikLib.Controllers
         internal InventoryArticleResponse InventoryArticle(InventoryArticleRequest req) {
             InventoryArticleResponse res = new InventoryArticleResponse() { ErrorMessage = string.Empty, State = 0 };
             try {
-                using (new BeltaVex.Controllers.VismaController(true)) {
+                using (new VismaController(true)) {
                     double oldqty = 0;
                     using (Inventory inventory = new Inventory()) {
                         // A missing inventory record counts as zero stock, so the first count for
@@ -180,15 +179,15 @@ namespace LogistikLib.Controllers
                 string sql = SearchArticleHelper.GetQuery( req );
                 using (DataTable objTable = new DataTable()) {
                     using (ODBCHelper objOdbcHelper = AdkUtils.GetSQLHelper( true )) {
-                        List<OleDbParameter> objOdbcParameterList = SearchArticleHelper.GetParameters( req );
-                        using (OleDbCommand objOdbcCommand = new OleDbCommand(sql, objOdbcHelper.Connection)) {
+                        List<OdbcParameter> objOdbcParameterList = SearchArticleHelper.GetParameters( req );
+                        using (OdbcCommand objOdbcCommand = new OdbcCommand(sql, objOdbcHelper.Connection)) {
                             // Parameters are added only when the helper produced any. Their order
                             // must match the placeholders in the query from GetQuery, because
                             // OleDb binds parameters by position.
                             if (objOdbcParameterList.Count > 0) {
                                 objOdbcCommand.Parameters.AddRange( objOdbcParameterList.ToArray() );
                             }
-                            using (OleDbDataAdapter adapter = new OleDbDataAdapter( objOdbcCommand )) {
+                            using (OdbcDataAdapter adapter = new OdbcDataAdapter( objOdbcCommand )) {
                                 objTable.TableName = "Articles";
                                 adapter.Fill( objTable );
                             }
@@ -264,7 +263,7 @@ namespace LogistikLib.Controllers
             };
             // Unlike the other operations, these three have no try/catch, so an exception
             // propagates to the caller instead of being turned into State -1.
-            using (var controller = new BeltaVex.Controllers.VismaController(true)) {
+            using (var controller = new VismaController(true)) {
                 InventoryHelper.ClearFlags(new InventoryHelper.ClearFlagsOptions() {
                     Selection = (InventoryHelper.ClearFlagsOptions.SelectionMode)req.FlagMode
                 });
@@ -277,7 +276,7 @@ namespace LogistikLib.Controllers
             var res = new SetInventoryToZeroResponse() {
                 State = 0
             };
-            using (var controller = new BeltaVex.Controllers.VismaController(true)) {
+            using (var controller = new VismaController(true)) {
                 InventoryHelper.ClearInventoryQuantity(new InventoryHelper.ClearInventoryQuantityOptions() {
                     Selection = ( InventoryHelper.ClearInventoryQuantityOptions.SelectionMode )req.FlagMode
                 } );
@@ -290,7 +289,7 @@ namespace LogistikLib.Controllers
             var res = new SetInventoryDateResponse() {
                 State = 0
             };
-            using (var controller = new BeltaVex.Controllers.VismaController(true)) {
+            using (var controller = new VismaController(true)) {
                 InventoryHelper.SetInventoryDate( new InventoryHelper.SetInventoryDateOptions() {
                     Selection = ( InventoryHelper.SetInventoryDateOptions.SelectionMode )req.FlagMode,
                     Date = req.Date

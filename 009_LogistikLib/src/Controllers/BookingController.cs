@@ -2,9 +2,9 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using LogistikService;
-using AdkNet4Wrapper.Api;
+using static AdkNet4Wrapper.Api;
 using BELNOLIO.Adk;
 using BeltaVex.Helpers;
 
@@ -185,7 +185,7 @@ namespace LogistikLib.Controllers
                 var _searchfield = (GetBookingsHelper.GetBookingsSearchFields)req.SearchField;
                 // A specific search field with a blank value would search for an empty string, so
                 // it is widened to return all bookings.
-                if (_searchfield == GetBookingsHelper.GetBookingsSearchFields.TGetBookingsSearchFields_SearchField && string.IsNullOrWhiteSpace(req.SearchValue))
+                if (_searchfield != GetBookingsHelper.GetBookingsSearchFields.TGetBookingsSearchFields_All && string.IsNullOrWhiteSpace(req.SearchValue))
                     _searchfield = GetBookingsHelper.GetBookingsSearchFields.TGetBookingsSearchFields_All;
 
 
@@ -199,12 +199,12 @@ namespace LogistikLib.Controllers
                     {
                         var param = GetBookingsHelper.GetParameters(_searchfield, req.SearchValue);
 
-                        using (var Cmd = new OleDbCommand(_sql, SQLHelper.Connection))
+                        using (var Cmd = new OdbcCommand(_sql, SQLHelper.Connection))
                         {
                             if (param.Count > 0)
                                 Cmd.Parameters.AddRange(param.ToArray());
 
-                            using (OleDbDataAdapter da = new OleDbDataAdapter(Cmd))
+                            using (OdbcDataAdapter da = new OdbcDataAdapter(Cmd))
                             {
                                 dt.TableName = "Orders";
                                 da.Fill(dt);
@@ -438,15 +438,13 @@ namespace LogistikLib.Controllers
                     {
                         switch (Settings.LogistikSettings.BOOKING_SET_PRINTED_MODE)
                         {
-                            case LogistikLib.Logistik2sConfig.BookingSetPrintedModes.None:
+                            case LogistikLib.Logistik2sConfig.BookingSetPrintedModes.Never:
                                 break;
                             case LogistikLib.Logistik2sConfig.BookingSetPrintedModes.Always:
                                 BELNOLIO.Adk.Models.Booking.SetPrinted(mBooking.Document_number, true);
                                 break;
-                            // Email and fax modes throw here and land in the catch below. The
+                            // Any other stored mode throws here and lands in the catch below. The
                             // booking stays created but is not marked printed.
-                            case LogistikLib.Logistik2sConfig.BookingSetPrintedModes.DestinationEmail:
-                            case LogistikLib.Logistik2sConfig.BookingSetPrintedModes.DestinationFax:
                             default:
                                 throw new Exception("Not implemented "+Settings.LogistikSettings.BOOKING_SET_PRINTED_MODE.ToString());
                         }
@@ -564,13 +562,11 @@ namespace LogistikLib.Controllers
                 {
                     switch (Settings.LogistikSettings.BOOKING_SET_PRINTED_MODE)
                     {
-                        case LogistikLib.Logistik2sConfig.BookingSetPrintedModes.None:
+                        case LogistikLib.Logistik2sConfig.BookingSetPrintedModes.Never:
                             break;
                         case LogistikLib.Logistik2sConfig.BookingSetPrintedModes.Always:
                             BELNOLIO.Adk.Models.Booking.SetPrinted(mBooking.Document_number, true);
                             break;
-                        case LogistikLib.Logistik2sConfig.BookingSetPrintedModes.DestinationEmail:
-                        case LogistikLib.Logistik2sConfig.BookingSetPrintedModes.DestinationFax:
                         default:
                             throw new Exception("Not implemented " + Settings.LogistikSettings.BOOKING_SET_PRINTED_MODE.ToString());
                     }

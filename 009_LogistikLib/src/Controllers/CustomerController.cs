@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using log4net;
 using System.Reflection;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Data;
 using LogistikService;
 using BELNOLIO.Adk;
@@ -26,12 +26,12 @@ namespace LogistikLib.Controllers
             {
                 using (var ODBCHelper = AdkUtils.GetSQLHelper(true))
                 {
-                    using (OleDbCommand cmd = new OleDbCommand(sql, ODBCHelper.Connection))
+                    using (OdbcCommand cmd = new OdbcCommand(sql, ODBCHelper.Connection))
                     {
                         // OLE DB binds "?" placeholders by position, so the parameter name has no
                         // effect.
-                        cmd.Parameters.Add(new OleDbParameter("p", nr));
-                        using (OleDbDataAdapter da = new OleDbDataAdapter(cmd))
+                        cmd.Parameters.Add(new OdbcParameter("p", nr));
+                        using (OdbcDataAdapter da = new OdbcDataAdapter(cmd))
                         {
                             var _res = new List<DeliveryAddressLM>();
 

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Linq;
 using System.Text;
-using BELNOLIO.Sql;
 using LogistikLib.Models;
 using log4net;
 
@@ -102,27 +101,27 @@ namespace LogistikLib.Controllers {
         /// Returns exactly as many parameters as GetQuery emits placeholders for the same field:
         /// none for All, one otherwise.
         /// </summary>
-        internal static List<OleDbParameter> GetParameters(GetBookingsSearchFields sf, string searchvalue) {
+        internal static List<OdbcParameter> GetParameters(GetBookingsSearchFields sf, string searchvalue) {
             string searchval = searchvalue ?? string.Empty;
-            List<OleDbParameter> parameters = new List<OleDbParameter>();
+            List<OdbcParameter> parameters = new List<OdbcParameter>();
 
             switch (sf) {
                 case GetBookingsSearchFields.TGetBookingsSearchFields_BookingNo:
                     // Booking number is matched exactly; a non-numeric or empty value throws a
                     // FormatException here.
-                    parameters.Add(new OleDbParameter("p1", Convert.ToInt32(searchval)));
+                    parameters.Add(new OdbcParameter("p1", Convert.ToInt32(searchval)));
                     break;
                 case GetBookingsSearchFields.TGetBookingsSearchFields_SupplierName:
                     // Name and supplier order number are prefix searches, e.g. "ab" becomes "AB%".
-                    parameters.Add(new OleDbParameter("p1", searchval.ToUpper() + "%"));
+                    parameters.Add(new OdbcParameter("p1", searchval.ToUpper() + "%"));
                     break;
                 case GetBookingsSearchFields.TGetBookingsSearchFields_SupplierNo:
                     // Supplier number gets no wildcard, so the like behaves as an exact
                     // case-insensitive match.
-                    parameters.Add(new OleDbParameter("p1", searchval.ToUpper()));
+                    parameters.Add(new OdbcParameter("p1", searchval.ToUpper()));
                     break;
                 case GetBookingsSearchFields.TGetBookingsSearchFields_SupplierOrderNo:
-                    parameters.Add(new OleDbParameter("p1", searchval.ToUpper() + "%"));
+                    parameters.Add(new OdbcParameter("p1", searchval.ToUpper() + "%"));
                     break;
                 case GetBookingsSearchFields.TGetBookingsSearchFields_All:
                     break;

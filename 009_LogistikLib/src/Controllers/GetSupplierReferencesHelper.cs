@@ -1,8 +1,7 @@
 using System.Collections.Generic;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Linq;
 using LogistikService;
-using BELNOLIO.Sql;
 
 namespace LogistikLib.Controllers
 {
@@ -16,16 +15,16 @@ namespace LogistikLib.Controllers
             return (" select levnr, sign,namn from ERREFLEV where levnr = ? ");
         }
 
-        internal static List<OleDbParameter> GetParameters(string searchval) {
+        internal static List<OdbcParameter> GetParameters(string searchval) {
             string l_searchval = searchval;
             // Null is treated as an empty supplier number so the parameter value is never null.
             if (l_searchval == null) {
                 l_searchval = string.Empty;
             }
 
-            List<OleDbParameter> result = new List<OleDbParameter>();
+            List<OdbcParameter> result = new List<OdbcParameter>();
 
-            result.Add(new OleDbParameter("@p1", l_searchval));
+            result.Add(new OdbcParameter("@p1", l_searchval));
 
             return (result);
         }

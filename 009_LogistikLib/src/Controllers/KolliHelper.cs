@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Globalization;
 using System.Linq;
 using BELNOLIO.Adk;
 using BELNOLIO.Adk.Models;
-using BELNOLIO.Sql;
 using LogistikLib.Models;
 using log4net;
 using System.Reflection;

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
-using AppEntitiesLib.Controllers;
 using AppEntitiesLib;
+using AppContext = AppEntitiesLib.AppContext;
 using AppEntitiesLib.EntityModel;
 using System.Data.SqlClient;
 using System.Data.Entity;

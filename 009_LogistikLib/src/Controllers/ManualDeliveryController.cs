@@ -1,8 +1,7 @@
 using System;
-using BELNOLIO.Adk.Enums;
 using BELNOLIO.Adk.Models;
 using LogistikService;
-using LogistikLib.Settings;
+using static LogistikLib.Settings;
 
 namespace LogistikLib.Controllers
 {

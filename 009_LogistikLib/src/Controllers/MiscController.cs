@@ -1,9 +1,8 @@
 using System;
 using System.Linq;
 using LogistikService;
-using LogistikLib.Settings;
+using static LogistikLib.Settings;
 using AppEntitiesLib.EntityModel;
-using AppEntitiesLib.Controllers;
 using BELNOLIO.Adk.Models;
 using BeltaVex.Extensions;
 using log4net;

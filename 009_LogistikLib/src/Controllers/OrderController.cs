@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using CommonsLib.Helpers;
 using LogistikService;
-using Logistik2sConfig;
+using static LogistikLib.Logistik2sConfig;
 using systemPaths = System.IO.Path;
 
 using LogistikLib.Helpers;
@@ -11,7 +11,7 @@ using BELNOLIO.Adk.Models;
 using System.Data;
 using BELNOLIO.Adk;
 using LogistikLib.Models;
-using System.Data.OleDb;
+using System.Data.Odbc;
 
 using VismaController = BELNOLIO.Adk.AdkUtils;
 using LogistikLib.Models.Settings;
@@ -137,7 +137,7 @@ namespace LogistikLib.Controllers
                     }
                     else if (
                        new Logistik2sConfig.DeliveryListFilterMode[] {
-                           Logistik2sConfig.DeliveryListFilterMode.ExtraDocument,
+                           Logistik2sConfig.DeliveryListFilterMode.Extradocument,
                            Logistik2sConfig.DeliveryListFilterMode.DeliveryNotAndExtraDoc
                        }.Contains(Settings.LogistikSettings.DELIVERY_LIST_FILTER))
                     {
@@ -200,8 +200,8 @@ namespace LogistikLib.Controllers
                     for (int i = 0; i < cur.rows.Count(); i++)
                     {
                         var row = cur.rows[i];
-                        // In ShowConnected mode text rows are left out of the item list.
-                        if (row.Type_of_row == "T" && Settings.LogistikSettings.GUI_ORDER_TEXTROWS_METHOD == TextrowsModes.ShowConnected)
+                        // In Always mode text rows are left out of the item list.
+                        if (row.Type_of_row == "T" && Settings.LogistikSettings.GUI_ORDER_TEXTROWS_METHOD == TextrowsModes.Always)
                             continue;
 
                         GetDeliveryOrderResponseItem item = new GetDeliveryOrderResponseItem();
@@ -311,14 +311,14 @@ namespace LogistikLib.Controllers
                 using (var connection = BELNOLIO.Adk.AdkUtils.GetSQLHelper(true))
                 {
                     var sqlparams = GetOrdersForDeliveryHelper.GetParameters(req);
-                    using (var cmd = new OleDbCommand(querystring, connection.Connection))
+                    using (var cmd = new OdbcCommand(querystring, connection.Connection))
                     {
                         // The parameters are added in list order because OleDb binds parameters by
                         // position.
                         if (sqlparams.Count > 0)
                             cmd.Parameters.AddRange(sqlparams.ToArray());
 
-                        using (var adapter = new OleDbDataAdapter(cmd))
+                        using (var adapter = new OdbcDataAdapter(cmd))
                         {
                             dt.TableName = "Orders";
                             adapter.Fill(dt);
@@ -400,12 +400,12 @@ namespace LogistikLib.Controllers
                 using (var connection = BELNOLIO.Adk.AdkUtils.GetSQLHelper(true))
                 {
                     var sqlparams = GetOrdersForPickHelper.GetParameters(req);
-                    using (var cmd = new OleDbCommand(querystring, connection.Connection))
+                    using (var cmd = new OdbcCommand(querystring, connection.Connection))
                     {
                         if (sqlparams.Count > 0)
                             cmd.Parameters.AddRange(sqlparams.ToArray());
 
-                        using (var adapter = new OleDbDataAdapter(cmd))
+                        using (var adapter = new OdbcDataAdapter(cmd))
                         {
                             dt.TableName = "Orders";
                             adapter.Fill(dt);
@@ -511,11 +511,11 @@ namespace LogistikLib.Controllers
                         {
                             BELNOLIO.Adk.Models.OrderRow row = cur.rows[i];
                             // Non-article rows and rows without an article number count as text
-                            // rows and are dropped in ShowConnected mode.
+                            // rows and are dropped in Always mode.
                             if (!row.IsArticleRow || string.IsNullOrWhiteSpace(row.Article_number))
                             {
                                 //Text rows
-                                if (textrowmethod == TextrowsModes.ShowConnected) continue;
+                                if (textrowmethod == TextrowsModes.Always) continue;
                             }
 
                             // Articles on the no-pick list are never shown; matching ignores case.
@@ -839,9 +839,9 @@ namespace LogistikLib.Controllers
                             if (req.RowNo > order.rows.Count())
                                 throw new Exception("Row does not exist");
 
-                            switch (req.Mode)
+                            switch ((ReportPicklistRowRequestModes)req.Mode)
                             {
-                                case ReportPicklistRowRequestModes.ModeAddSplitRow:
+                                case ReportPicklistRowRequestModes.Edit:
                                     {
                                         BELNOLIO.Adk.Models.OrderRow cur = order.rows[req.RowNo - 1];
                                         string unit = cur.Unit;
@@ -877,7 +877,7 @@ namespace LogistikLib.Controllers
 
                                     }
                                     break;
-                                case ReportPicklistRowRequestModes.ModeAddSplitRowWithArticle:
+                                case ReportPicklistRowRequestModes.Add:
                                     {
                                         // The order is positioned again before AddRows; the
                                         // appended row is then the last element after LoadRows.
@@ -1058,6 +1058,124 @@ namespace LogistikLib.Controllers
                 res.Success = false;
             }
 
+            return res;
+        }
+
+        /// <summary>
+        /// Reports a whole picklist: the picked rows as ReportPicklistRow does, the kolli as
+        /// SERVER_KOLLI_MODE says, the order flags, the lock remark, the order database and the
+        /// program to run after save.
+        /// </summary>
+        internal ReportPicklistResponse ReportPicklist(ReportPicklistRequest req)
+        {
+            ReportPicklistResponse res = new ReportPicklistResponse()
+            {
+                ErrorMessage = "",
+                State = ErrorState.OK,
+                Success = true
+            };
+
+            try
+            {
+                // Each row opens its own connection, so this runs before the order is opened here.
+                foreach (var item in req.Items ?? new ReportPicklistItem[0])
+                {
+                    var rowres = this.ReportPicklistRow(new ReportPicklistRowRequest()
+                    {
+                        OrderNo = req.DocumentNo,
+                        Mode = item.Mode,
+                        ArticleNo = item.ArticleNo,
+                        Quantity = item.Quantity,
+                        RowNo = item.RowNo,
+                        BatchNo = item.BatchNo,
+                        SerialNo = item.SerialNo,
+                        BestBefore = item.BestBefore
+                    });
+                    if (rowres.State != ErrorState.OK)
+                        throw new Exception(rowres.ErrorMessage);
+                }
+
+                string customerNo;
+                using (var controller = new VismaController(true))
+                using (BELNOLIO.Adk.Models.Order order = new BELNOLIO.Adk.Models.Order())
+                {
+                    if (!order.AdkNavFind(req.DocumentNo.ToString(), true, true))
+                        throw new Exception(String.Format("Order not found: {0}", req.DocumentNo));
+                    customerNo = order.Customer_number;
+
+                    if (req.KolliData != null && req.KolliData.Length > 0)
+                    {
+                        switch (Settings.LogistikSettings.SERVER_KOLLI_MODE)
+                        {
+                            case ServerKolliModes.WriteToAdmin:
+                                KolliHelper.DeleteKolliForOrder(req.DocumentNo);
+                                var kolli = req.KolliData.Select(k => new KolliHead()
+                                {
+                                    BatchNo = k.BatchNo,
+                                    BestBefore = k.BestBefore,
+                                    GrossVolume = k.GrossVolume,
+                                    GrossWeight = k.GrossWeight,
+                                    Height = k.Height,
+                                    Identity = k.Identity,
+                                    Length = k.Length,
+                                    NetVolume = k.NetVolume,
+                                    NetWeight = k.NetWeight,
+                                    Number = k.Number,
+                                    PackageCode = k.PackageCode,
+                                    PackageText = k.Packagetext,
+                                    Quantity = k.Quantity,
+                                    SquareMeter = k.SquareMeter,
+                                    Width = k.Width,
+                                    Rows = (k.Lines ?? new ReportPicklistRequestKolliItemLine[0]).Select(l => new KolliRow()
+                                    {
+                                        ArticleNo = l.ArticleNo,
+                                        BatchNo = l.BatchNo,
+                                        DueDate = l.DueDate,
+                                        Name = l.Name,
+                                        Quantity = l.Quantity,
+                                        RowNo = l.RowNo,
+                                        SerialNo = l.Serial
+                                    }).ToList()
+                                }).ToList();
+                                if (!KolliHelper.CreateManyKolli(req.DocumentNo, kolli))
+                                    throw new Exception("Failed to create kolli");
+                                break;
+                            case ServerKolliModes.WriteToDb:
+                                LogistikDBHelper.RemoveKolli(req.DocumentNo);
+                                LogistikDBHelper.CreateManyKolli(req.DocumentNo, req.KolliData);
+                                break;
+                        }
+                    }
+
+                    if (Settings.LogistikSettings.ORDER_SET_FLAG_FS_ON_COMPLETE == OrderSetFSFlagOnComplete.Yes)
+                        BELNOLIO.Adk.Models.Order.SetDeliveryNote(req.DocumentNo, true);
+                    if (Settings.LogistikSettings.ORDER_SET_FLAG_ED_ON_COMPLETE == OrderSetFlagEdOnCompleteModes.Always)
+                        BELNOLIO.Adk.Models.Order.SetExtraDocument(req.DocumentNo, true);
+
+                    // Releases the lock GetSinglePicklist wrote, as CancelPicklistOrder does.
+                    if (Settings.LogistikSettings.DISABLE_LOCK_USING_REMARK == DisableUseLocalRemarModes.LockEnabled)
+                    {
+                        order.AdkNavFind(req.DocumentNo.ToString(), true, true);
+                        order.Local_remark = string.Empty;
+                        order.UpdateRecord();
+                    }
+                }
+
+                if (Settings.LogistikSettings.SERVER_ORDER_DB_MODE == ServerOrderDbModes.Enabled)
+                {
+                    LogistikDBHelper.RemoveOrder(req.DocumentNo);
+                    LogistikDBHelper.AddOrder(req.DocumentNo, req.SendDate);
+                }
+
+                ScriptHelper.RunAfterSave(req.DocumentNo, customerNo);
+            }
+            catch (Exception e)
+            {
+                logger.Error("Failed to report picklist", e);
+                res.State = ErrorState.General;
+                res.ErrorMessage = e.Message;
+                res.Success = false;
+            }
             return res;
         }
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Linq;
 using System.Text;
 using LogistikService;
@@ -48,7 +48,7 @@ namespace LogistikLib.Controllers
             var onlyLagerVaror = "";
             // The stock-only condition is placed after the search condition and before order by in
             // every implemented case.
-            if (Settings.LogistikSettings.ArtikelSokEndastLagerVaror == Logistik2sConfig.LogistikTrueFalse.True)
+            if (Settings.LogistikSettings.ArtikelSokEndastLagerVaror == Logistik2sConfig.ArtikelSokEndastLagervaror.Yes)
             {
                 onlyLagerVaror = " and lagervara = 1 ";
             }
@@ -60,14 +60,14 @@ namespace LogistikLib.Controllers
             // Sök på vad i fältet - bara de som är giltiga kan göras
             switch (searchField)
             {
-                case SearchArticleFields.StreckKod:
+                case SearchArticleFields.Barcode:
                     {
                         qry.Append(SQL_WHERE_STRECKKOD);
                         qry.Append(onlyLagerVaror);
                         qry.Append(SQL_ORDER_STRECKKOD);
                         break;
                     }
-                case SearchArticleFields.ArtikelNr:
+                case SearchArticleFields.ArticleExact:
                     {
                         // The value for ArtikelNr is bound without a trailing %, so this like
                         // matches the whole uppercased value unless the user types wildcards.
@@ -76,14 +76,14 @@ namespace LogistikLib.Controllers
                         qry.Append(SQL_ORDER_ARTNR);
                         break;
                     }
-                case SearchArticleFields.Default:
+                case SearchArticleFields.FuzzyArticle:
                     {
                         qry.Append(SQL_WHERE_ARTNR);
                         qry.Append(onlyLagerVaror);
                         qry.Append(SQL_ORDER_ARTNR);
                         break;
                     }
-                case SearchArticleFields.Benamning:
+                case SearchArticleFields.ArticleName:
                     {
                         qry.Append(SQL_WHERE_BEN);
                         qry.Append(onlyLagerVaror);
@@ -95,7 +95,7 @@ namespace LogistikLib.Controllers
                         // Inte implementerad än
                         return string.Empty;
                     }
-                case SearchArticleFields.Lagerplats:
+                case SearchArticleFields.StockPlace:
                     {
                         // Inte implementerad än
                         return string.Empty;
@@ -107,42 +107,42 @@ namespace LogistikLib.Controllers
             return qry.ToString();
         }
 
-        internal static List<OleDbParameter> GetParameters(SearchArticleRequest req)
+        internal static List<OdbcParameter> GetParameters(SearchArticleRequest req)
         {
             // A null search value counts as empty; for Default and Benamning that binds just %,
             // which matches every row.
             string val = req.SearchValue ?? string.Empty;
-            List<OleDbParameter> p = new List<OleDbParameter>();
+            List<OdbcParameter> p = new List<OdbcParameter>();
 
             SearchArticleFields searchField = (SearchArticleFields)req.SearchField;
 
             // Sök på vad i fältet - bara de som är giltiga kan göras
             switch (searchField)
             {
-                case SearchArticleFields.StreckKod:
+                case SearchArticleFields.Barcode:
                     {
                         // Barcode and article number searches bind the uppercased value as typed,
                         // with no wildcard added.
-                        p.Add(new OleDbParameter("p1", val.ToUpper()));
+                        p.Add(new OdbcParameter("p1", val.ToUpper()));
 
                         break;
                     }
-                case SearchArticleFields.ArtikelNr:
+                case SearchArticleFields.ArticleExact:
                     {
-                        p.Add(new OleDbParameter("p1", val.ToUpper()));
+                        p.Add(new OdbcParameter("p1", val.ToUpper()));
 
                         break;
                     }
-                case SearchArticleFields.Default:
+                case SearchArticleFields.FuzzyArticle:
                     {
                         // Default is a prefix search: ab1 becomes AB1%, which matches AB1, AB10
                         // and AB1X.
-                        p.Add(new OleDbParameter("p1", val.ToUpper() + "%"));
+                        p.Add(new OdbcParameter("p1", val.ToUpper() + "%"));
                         break;
                     }
-                case SearchArticleFields.Benamning:
+                case SearchArticleFields.ArticleName:
                     {
-                        p.Add(new OleDbParameter("p1", val.ToUpper() + "%"));
+                        p.Add(new OdbcParameter("p1", val.ToUpper() + "%"));
                         break;
                     }
                 default:

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Linq;
 using System.Reflection;
 using BELNOLIO.Helpers.ODBC;
@@ -56,7 +56,7 @@ namespace LogistikLib.Controllers
                     {
                         var parameters = SearchSupplierHelper.GetParameters(req);
 
-                        using (var sqlCommand = new OleDbCommand(sql, helper.Connection))
+                        using (var sqlCommand = new OdbcCommand(sql, helper.Connection))
                         {
                             if (parameters.Count > 0)
                             {
@@ -64,7 +64,7 @@ namespace LogistikLib.Controllers
                                 // without placeholders runs unchanged.
                                 sqlCommand.Parameters.AddRange(parameters.ToArray());
                             }
-                            using (var dataAdapter = new OleDbDataAdapter(sqlCommand))
+                            using (var dataAdapter = new OdbcDataAdapter(sqlCommand))
                             {
                                 data.TableName = "Leverantorer";
                                 dataAdapter.Fill(data);
@@ -153,13 +153,13 @@ namespace LogistikLib.Controllers
                         // The parameters are built from req.SupplierNo alone.
                         var parameters = GetSupplierReferencesHelper.GetParameters(req.SupplierNo);
 
-                        using (var sqlCommand = new OleDbCommand(sql, helper.Connection))
+                        using (var sqlCommand = new OdbcCommand(sql, helper.Connection))
                         {
                             if (parameters.Count > 0)
                             {
                                 sqlCommand.Parameters.AddRange(parameters.ToArray());
                             }
-                            using (var dataAdapter = new OleDbDataAdapter(sqlCommand))
+                            using (var dataAdapter = new OdbcDataAdapter(sqlCommand))
                             {
                                 data.TableName = "Leverantorer";
                                 dataAdapter.Fill(data);

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Linq;
 using LogistikService;
-using Access = LogistikLib.DatabaseAccess;
 
 namespace LogistikLib.Helpers
 {
@@ -46,7 +45,7 @@ namespace LogistikLib.Helpers
 
             switch (searchField)
             {
-                case GetOrdersForDeliverySearchField.Speditor:
+                case GetOrdersForDeliverySearchField.Dispatcher:
                         // When no settings are loaded or the mode is unknown, falls through to the
                         // delivery-note filter after the switch.
                         if ( Settings.LogistikSettings != null)
@@ -74,17 +73,17 @@ namespace LogistikLib.Helpers
         /// Two positional parameters, both the search value, in the order of the two placeholders
         /// in SQL_WHERE_SPEDITOR.
         /// </summary>
-        internal static List<OleDbParameter> GetParameters(GetOrdersForDeliveryRequest req)
+        internal static List<OdbcParameter> GetParameters(GetOrdersForDeliveryRequest req)
         {
             var val = req.SearchValue ?? string.Empty;
             var searchField = (GetOrdersForDeliverySearchField)req.SearchField;
-            var ret = new List<OleDbParameter>();
+            var ret = new List<OdbcParameter>();
 
             switch (searchField)
             {
-                case GetOrdersForDeliverySearchField.Speditor:
-                    ret.Add(new OleDbParameter("p1",val));
-                    ret.Add(new OleDbParameter("p2", val));
+                case GetOrdersForDeliverySearchField.Dispatcher:
+                    ret.Add(new OdbcParameter("p1",val));
+                    ret.Add(new OdbcParameter("p2", val));
                     break;
                 default: throw new Exception("Query not implemented: " + searchField.ToString());
             }

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Text;
 using LogistikService;
-using Access = LogistikLib.DatabaseAccess;
 
 namespace LogistikLib.Helpers
 {
@@ -44,10 +43,10 @@ namespace LogistikLib.Helpers
             switch (searchField)
             {
                 case GetOrdersForPickSearchFields.All: break;
-                case GetOrdersForPickSearchFields.Speditor: sb.Append(SQL_WHERE_SPEDITOR); break;
-                case GetOrdersForPickSearchFields.OrderNumber: sb.Append(SQL_WHERE_ORDERNO); break;
-                case GetOrdersForPickSearchFields.OrderNumberPartial: sb.Append(SQL_WHERE_ORDERNO_PARTIAL); break;
-                case GetOrdersForPickSearchFields.CustomerNumer: sb.Append(SQL_WHERE_CUSTOMER_NO); break;
+                case GetOrdersForPickSearchFields.Dispatcher: sb.Append(SQL_WHERE_SPEDITOR); break;
+                case GetOrdersForPickSearchFields.OrderNo: sb.Append(SQL_WHERE_ORDERNO); break;
+                case GetOrdersForPickSearchFields.OrderNoStartsWith: sb.Append(SQL_WHERE_ORDERNO_PARTIAL); break;
+                case GetOrdersForPickSearchFields.CustomerNo: sb.Append(SQL_WHERE_CUSTOMER_NO); break;
                 case GetOrdersForPickSearchFields.CustomerName: sb.Append(SQL_WHERE_CUSTOMER_NAME); break;
                 default: throw new Exception("Not implemented for " + searchField.ToString());
             }
@@ -63,40 +62,40 @@ namespace LogistikLib.Helpers
             switch (searchField)
             {
                 case GetOrdersForPickSearchFields.All: sb.Append(string.Format(" order by {0} ", SQL_ORDER)); break;
-                case GetOrdersForPickSearchFields.Speditor: sb.Append(string.Format(" order by {0} ", SQL_ORDER)); break;
-                case GetOrdersForPickSearchFields.OrderNumber: sb.Append(string.Format(" order by {0} ", SQL_ORDER)); break;
-                case GetOrdersForPickSearchFields.OrderNumberPartial: sb.Append(string.Format(" order by {0} ", SQL_ORDER)); break;
-                case GetOrdersForPickSearchFields.CustomerNumer: sb.Append(string.Format(" order by {0} ", SQL_ORDER_CUSTOMERNO)); break;
+                case GetOrdersForPickSearchFields.Dispatcher: sb.Append(string.Format(" order by {0} ", SQL_ORDER)); break;
+                case GetOrdersForPickSearchFields.OrderNo: sb.Append(string.Format(" order by {0} ", SQL_ORDER)); break;
+                case GetOrdersForPickSearchFields.OrderNoStartsWith: sb.Append(string.Format(" order by {0} ", SQL_ORDER)); break;
+                case GetOrdersForPickSearchFields.CustomerNo: sb.Append(string.Format(" order by {0} ", SQL_ORDER_CUSTOMERNO)); break;
                 case GetOrdersForPickSearchFields.CustomerName: sb.Append(string.Format(" order by {0} ", SQL_ORDER_CUSTOMERNAME)); break;
                 default: throw new Exception("Not implemented for " + searchField.ToString());
             }
             return sb.ToString();
         }
 
-        internal static List<OleDbParameter> GetParameters(GetOrdersForPickRequest req)
+        internal static List<OdbcParameter> GetParameters(GetOrdersForPickRequest req)
         {
             var val = req.SearchValue ?? string.Empty;
             var searchField = (GetOrdersForPickSearchFields)req.SearchField;
-            var ret = new List<OleDbParameter>();
+            var ret = new List<OdbcParameter>();
 
             switch (searchField)
             {
-                case GetOrdersForPickSearchFields.OrderNumber:
+                case GetOrdersForPickSearchFields.OrderNo:
                     // OrderNumber is compared numerically; a non-numeric value throws a
                     // FormatException, and an empty one also fails.
-                    ret.Add(new OleDbParameter("p1", Convert.ToDouble(val)));
+                    ret.Add(new OdbcParameter("p1", Convert.ToDouble(val)));
                     break;
-                case GetOrdersForPickSearchFields.Speditor:
-                    ret.Add(new OleDbParameter("p1", val));
+                case GetOrdersForPickSearchFields.Dispatcher:
+                    ret.Add(new OdbcParameter("p1", val));
                     break;
-                case GetOrdersForPickSearchFields.OrderNumberPartial:
-                    ret.Add(new OleDbParameter("p1", val + "%"));
+                case GetOrdersForPickSearchFields.OrderNoStartsWith:
+                    ret.Add(new OdbcParameter("p1", val + "%"));
                     break;
-                case GetOrdersForPickSearchFields.CustomerNumer:
-                    ret.Add(new OleDbParameter("p1", val.ToUpper() + "%"));
+                case GetOrdersForPickSearchFields.CustomerNo:
+                    ret.Add(new OdbcParameter("p1", val.ToUpper() + "%"));
                     break;
                 case GetOrdersForPickSearchFields.CustomerName:
-                    ret.Add(new OleDbParameter("p1", val.ToUpper() + "%"));
+                    ret.Add(new OdbcParameter("p1", val.ToUpper() + "%"));
                     break;
                 default: throw new Exception("Query not implemented: " + searchField.ToString());
                 // All adds no placeholder, so no parameters are returned.

@@ -2,10 +2,9 @@ using System;
 using System.Text;
 using System.Collections.Generic;
 
-using System.Data.OleDb;
+using System.Data.Odbc;
 
 using LogistikService;
-using Access = LogistikLib.DatabaseAccess;
 
 namespace LogistikLib.Helpers
 {
@@ -39,11 +38,11 @@ namespace LogistikLib.Helpers
             var searchField = (SearchSupplierFields)req.SearchField;
             switch (searchField)
             {
-                case SearchSupplierFields.Custno:
+                case SearchSupplierFields.SupplierNo:
                     SQLKunder.Append(SQLkundnr);
                     SQLKunder.Append(" order by levnr ");
                     break;
-                case SearchSupplierFields.Name:
+                case SearchSupplierFields.SupplierName:
                     SQLKunder.Append(SQLnamn);
                     SQLKunder.Append(" order by namn ");
                     break;
@@ -52,22 +51,22 @@ namespace LogistikLib.Helpers
 
             return SQLKunder.ToString();
         }
-        internal static List<OleDbParameter> GetParameters(SearchSupplierRequest req)
+        internal static List<OdbcParameter> GetParameters(SearchSupplierRequest req)
         {
             var val = req.SearchValue ?? string.Empty;
 
-            var ret = new List<OleDbParameter>();
+            var ret = new List<OdbcParameter>();
             var searchField = (SearchSupplierFields)req.SearchField;
             switch (searchField)
             {
 
-                case SearchSupplierFields.Custno:
+                case SearchSupplierFields.SupplierNo:
                     // A trailing % makes this a prefix match: "ab" becomes "AB%". An empty value
                     // matches all suppliers.
-                    ret.Add(new OleDbParameter("p1", val.ToUpper() + "%"));
+                    ret.Add(new OdbcParameter("p1", val.ToUpper() + "%"));
                     break;
-                case SearchSupplierFields.Name:
-                    ret.Add(new OleDbParameter("p1", val.ToUpper() + "%"));
+                case SearchSupplierFields.SupplierName:
+                    ret.Add(new OdbcParameter("p1", val.ToUpper() + "%"));
                     break;
                 default: throw new NotImplementedException("SearchSupplier is not implemented for " + searchField.ToString());
             }

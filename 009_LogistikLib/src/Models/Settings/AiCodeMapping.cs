@@ -20,12 +20,12 @@ namespace LogistikLib.Models.Settings
         {
             get
             {
-                int field = 0;
+                int @field = 0;
                 // Any text that is not an integer gives AICodesFieldValue.None instead of
                 // throwing.
-                if (int.TryParse(this.field, out field))
+                if (int.TryParse(this.field, out @field))
                 {
-                    return (Defs.AICodesFieldValue)field;
+                    return (Defs.AICodesFieldValue)@field;
                 }
                 else
                 {
