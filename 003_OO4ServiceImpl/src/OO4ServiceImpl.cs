@@ -11,11 +11,8 @@ using log4net;
 using OO4ServiceImpl.Helper;
 using OrderOnlineLib;
 using OrderOnlineLib.Controllers;
-using OrderOnlineLib.DataTypes.Projects;
 using OrderOnlineLib.DataTypes.Settings;
-using OrderOnlineLib.DataTypes.Settings.Enums;
-using OrderOnlineLib.DataTypes.Update;
-using OrderOnlineLib.DataTypes.Validation;
+using static OrderOnlineLib.DataTypes.Settings.Enums;
 using OrderOnlineLib.Exceptions;
 using OrderOnlineLib.Helpers;
 
@@ -186,7 +183,7 @@ namespace OO4ServiceImpl
             response.State = 0;
             try
             {
-                DocumentHelper.GetDefaultSettings(DocumentType.OrderAcknowledgement, false);
+                DocumentHelper.GetDefaultSettings(DocumentType.OrderAck, false);
                 var pdaSettings = Settings.PdaSettings;
                 var oldConfig = Settings.OldConfig;
 
@@ -700,7 +697,7 @@ namespace OO4ServiceImpl
                 {
                     try
                     {
-                        var job = new OO4Service.WCFJobOrderAck
+                        var job = new OO4Service.WCFJobPickList
                         {
                             DocNr = req.DocumentNo,
                             DocumentSettingsName = string.Empty,

@@ -1,4 +1,3 @@
-using OO4Service.Help;
 using OrderOnlineLib.DataTypes;
 using CommonsLib;
 using OO4Service.Settings;

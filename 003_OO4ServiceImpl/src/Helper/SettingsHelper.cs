@@ -1,6 +1,5 @@
 using System;
 using OO4Service;
-using OO4Service.Help;
 using OrderOnlineLib.DataTypes;
 using CommonsLib;
 using OO4Service.Settings;
@@ -30,12 +29,12 @@ namespace OO4ServiceImpl.Helper
             model.OrderAckNewPrintDefaultValue = (int)pdaprefs.PRINT_OEN_PRINT;
 
             model.OrderAckExistingPrintDefaultValue = (int)pdaprefs.PRINT_OEE_PRINT;
-            // Printer choice is allowed unless the mode equals PRINT_OEN_DONT_SHOW. Any other
+            // Printer choice is allowed unless the mode is Never. Any other
             // value, including ones added to the enum later, lets the user change printer.
-            model.OrderAckNewAllowChangePrinter = (pdaprefs.PRINT_OEN_SHOW_PRINTERS == OOPDASettings.PrintOrderModes.PRINT_OEN_DONT_SHOW ? false : true);
+            model.OrderAckNewAllowChangePrinter = (pdaprefs.PRINT_OEN_SHOW_PRINTERS == OOPDASettings.PrintOrderModes.Never ? false : true);
             // The existing-confirmation flag reads the same PRINT_OEN_SHOW_PRINTERS value as the
             // new-confirmation flag, so the two are always equal.
-            model.OrderAckExistingAllowChangePrinter = (pdaprefs.PRINT_OEN_SHOW_PRINTERS == OOPDASettings.PrintOrderModes.PRINT_OEN_DONT_SHOW ? false : true);
+            model.OrderAckExistingAllowChangePrinter = (pdaprefs.PRINT_OEN_SHOW_PRINTERS == OOPDASettings.PrintOrderModes.Never ? false : true);
 
             model.OrderAckNewAllowPrint = true;
             model.OrderAckNewDefaultPrinterName = pdaprefs.PRINT_OE_DEFAULT_PRINTER ?? string.Empty;
@@ -76,8 +75,8 @@ namespace OO4ServiceImpl.Helper
 
             // Picklist printer choice is driven by PRINT_OEN_SHOW_PRINTERS, the order-entry
             // setting, and not by any picklist-specific field.
-            model.PicklistNewAllowChangePrinter = (pdaprefs.PRINT_OEN_SHOW_PRINTERS == OOPDASettings.PrintOrderModes.PRINT_OEN_DONT_SHOW ? false : true);
-            model.PicklistExistingAllowChangePrinter = (pdaprefs.PRINT_OEN_SHOW_PRINTERS == OOPDASettings.PrintOrderModes.PRINT_OEN_DONT_SHOW ? false : true);
+            model.PicklistNewAllowChangePrinter = (pdaprefs.PRINT_OEN_SHOW_PRINTERS == OOPDASettings.PrintOrderModes.Never ? false : true);
+            model.PicklistExistingAllowChangePrinter = (pdaprefs.PRINT_OEN_SHOW_PRINTERS == OOPDASettings.PrintOrderModes.Never ? false : true);
             model.PicklistNewAllowPrint = true;
             model.PicklistNewDefualtPrinterName = pdaprefs.PRINT_PL_DEFAULT_PRINTER ?? string.Empty;
             model.EmailPicklistkExistingBCC = pdaprefs.MAILPLE_BCC ?? string.Empty;
@@ -136,10 +135,9 @@ namespace OO4ServiceImpl.Helper
 
             model.DispatchNoteExistingPrintDefaultValue = (int)pdaprefs.PRINT_DNE_PRINT;
 
-            // Both dispatch-note flags read PRINT_DNN_SHOW_PRINTERS but compare it against the
-            // order-entry constant PRINT_OEN_DONT_SHOW.
-            model.DispatchNoteNewAllowChangePrinter = (pdaprefs.PRINT_DNN_SHOW_PRINTERS == OOPDASettings.PrintOrderModes.PRINT_OEN_DONT_SHOW ? false : true);
-            model.DispatchNoteExistingAllowChangePrinter = (pdaprefs.PRINT_DNN_SHOW_PRINTERS == OOPDASettings.PrintOrderModes.PRINT_OEN_DONT_SHOW ? false : true);
+            // Both dispatch-note flags read PRINT_DNN_SHOW_PRINTERS.
+            model.DispatchNoteNewAllowChangePrinter = (pdaprefs.PRINT_DNN_SHOW_PRINTERS == OOPDASettings.PrintOrderModes.Never ? false : true);
+            model.DispatchNoteExistingAllowChangePrinter = (pdaprefs.PRINT_DNN_SHOW_PRINTERS == OOPDASettings.PrintOrderModes.Never ? false : true);
 
             model.DispatchNoteNewAllowPrint = true;
             model.DispatchNoteNewDefaultPrinterName = pdaprefs.PRINT_DN_DEFAULT_PRINTER ?? string.Empty;
