@@ -6,21 +6,6 @@ namespace NorriNia {
   
   
     /// <summary>
-    /// Values cross the wire as enum members, so reordering or inserting one changes what the other
-    /// end receives. The default of a new TPrinterSettings is dotpr, the first member, not none.
-    /// </summary>
-    public enum TPrintMode {
-        
-        dotpr,
-        
-        zebra,
-        
-        epl2,
-        
-        none,
-    }
-    
-    /// <summary>
     /// The activator named here is how the remoting layer creates an empty instance before calling
     /// ReadComplex on it.
     /// </summary>
@@ -798,21 +783,6 @@ namespace NorriNia {
       public override object CreateInstance() {
         return new TAdress();
       }
-    }
-    
-    /// <summary>
-    /// Levels for how an order field is enforced. The member order is what crosses the wire, and a
-    /// new TOrderRequiredFields defaults to none, the first member.
-    /// </summary>
-    public enum TRequiredFieldMode {
-      
-      none,
-
-      hover,
-
-      warning,
-
-      required,
     }
     
     /// <summary>

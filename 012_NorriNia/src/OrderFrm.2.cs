@@ -440,10 +440,10 @@ namespace NorriNia
                 // Orders take the tax deduction flag from the model, while quotes take it from the
                 // checkbox.
                 this.orderhuvud.skatterabatt = ordermodel.HasRut.GetValueOrDefault(false);
-                this.orderhuvud.sktrbtpersoner = new global::TTaxReduction();
+                this.orderhuvud.sktrbtpersoner = new TTaxReduction();
                 // With tax reduction turned off, the person block is still sent but marked Ignore,
                 // so the server skips it.
-                if (GlobalSettings.MiscSettings.TaxReductionMode == TTaxReduction_Mode.TaxReductionMode_None)
+                if (GlobalSettings.MiscSettings.TaxReductionMode == TTaxReductionMode.Disabled)
                     this.orderhuvud.sktrbtpersoner.Ignore = true;
                 else
                 {

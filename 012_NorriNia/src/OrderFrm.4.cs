@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
-using Util;
 using System.Collections.Generic;
 using NorriNia.Models;
 
@@ -28,7 +27,7 @@ namespace NorriNia
             SetupMiscPage();
 
             // With no tax reduction mode the page is removed entirely, not just left empty.
-            if (GlobalSettings.MiscSettings.TaxReductionMode == TaxReductionModeEnum.None)
+            if (GlobalSettings.MiscSettings.TaxReductionMode == TTaxReductionMode.Disabled)
             {
                 RemoveTaxReductionPage();
             }
@@ -303,7 +302,7 @@ namespace NorriNia
         {
             try
             {
-                if (GlobalSettings.MiscSettings.SignaturesMode == SignaturesModeEnum.None)
+                if (GlobalSettings.MiscSettings.SignaturesMode == TSignaturesMode.Disabled)
                 {
                     RemoveSignaturePage();
                 }
@@ -363,7 +362,7 @@ namespace NorriNia
                 {
                     switch (sc.ErrorLevel)
                     {
-                        case UserControls.ErrorLevels.None:
+                        case UserControls.ErrorLevels.OK:
                             this.Close();
                             break;
                         case UserControls.ErrorLevels.Warning:

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using NorriNia.Models;
-using Services;
 
 #if PocketPC
 using System.Resources;
@@ -16,18 +15,16 @@ using System.Windows.Forms;
 using log4net;
 using System.Reflection;
 using NorriNia.Gui.Helpers;
-using OnlineOrderClient.Services;
 
 
 namespace NorriNia
 {
 	public partial class OrderFrm : Form
 	{
-		public TOrderhuvud orderhuvud;
 
 		private void SetupTaxReductionPage()
 		{
-			rutPeopleBindingSource.DataSource = new BindingList<NorriNia.Models.TaxReductionItemModel>(ordermodel.TaxReductionItemModels);
+			rutPeopleBindingSource.DataSource = ordermodel.TaxReductionItemModels;
 
 			DataGridTableStyle table = new DataGridTableStyle();
 			table.MappingName = typeof(NorriNia.Models.TaxReductionItemModel).Name;

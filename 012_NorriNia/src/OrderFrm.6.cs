@@ -4,7 +4,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Xml;
 using System.Text;
-using OnlineOrderClient;
 using NorriNia.Controllers;
 using NorriNia.Dialogs;
 using NorriNia.Gui.Helpers;

@@ -4,13 +4,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.WindowsCE.Forms;
-using OTokenClientNS;
-using OrderClientNS;
-using OOSR;
-using OOSR.Ext;
-using KundsokNS;
-using Generic_Forms;
-using OOSRHelper;
 using log4net;
 using System.IO;
 using DeviceID;
@@ -327,6 +320,7 @@ namespace NorriNia
         }
 
         public delegate void ArticleSelectedHandler(TArtikel artikel);
+        private ArticleSelectedHandler u;
 
         void SetNewArticleSelected(TArtikel artikel)
         {

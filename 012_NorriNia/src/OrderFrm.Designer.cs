@@ -3,13 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SqlTypes;
-using NorriNia.main.cls;
-using NorriNia.cls;
-using NorriNia.TaxReductionService;
 using NorriNia;
 using NorriNia.Models;
-using NorriNia.Enums;
-using NorriNia.Models.SD;
 
 namespace NorriNia
 {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
-using NorriNia.Localization;
 using NorriNia.Models;
 
 namespace NorriNia

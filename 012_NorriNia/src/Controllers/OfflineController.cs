@@ -1,4 +1,4 @@
-using NorriNia.Controllers; using NorriNia.Views; using NorriNia.Models;
+using NorriNia.Controllers; using NorriNia.Models;
 
 namespace NorriNia.Controllers
 {

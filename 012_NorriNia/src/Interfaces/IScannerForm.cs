@@ -20,7 +20,7 @@ namespace NorriNia.Interfaces
         /// </summary>
         /// <param name="sender">Argument sender</param>
         /// <param name="e">Event arguments</param>
-        void ScannerRead(object sender, Datalogic.DataCollection.BelnolioScannerArgs e);
+        void ScannerRead(object sender, BelnolioScannerArgs e);
 
     }
 }
