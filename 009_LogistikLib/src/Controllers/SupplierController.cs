@@ -74,9 +74,9 @@ namespace LogistikLib.Controllers
                     // TotalCount is every matching row, counted before the cap below is applied.
                     res.TotalCount = data.Rows.Count;
                     res.HitCount = 0;
-                    // The cap is 500 when ORDER_MAX_COUNT is 0, and otherwise the supplier
+                    // The cap is 500 when the supplier hit-count setting is 0, and otherwise the supplier
                     // hit-count setting. A value of -1 means no cap.
-                    int max = Settings.LogistikSettings.ORDER_MAX_COUNT == 0
+                    int max = Settings.LogistikSettings.AntalSokTraffarLeverantorer == 0
                                       ? 500
                                       : Settings.LogistikSettings.AntalSokTraffarLeverantorer;
 
