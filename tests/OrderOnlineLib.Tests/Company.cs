@@ -1,0 +1,61 @@
+using System;
+using System.Data.Odbc;
+using System.IO;
+using System.Text;
+using BELNOLIO.Adk;
+using OrderOnlineLib.DataTypes;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace OrderOnlineLib.Tests
+{
+    /// <summary>
+    /// A company folder for the tests: the company database made from 002's company.sql, an
+    /// Ftg.ini, a users file, and OrderOnlineLib/AuthServiceImpl set up the way the host does it.
+    /// </summary>
+    public static class Company
+    {
+        public static readonly string Folder;
+
+        static Company()
+        {
+            Folder = Path.Combine(Path.GetTempPath(), "ool-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder);
+            File.WriteAllText(Path.Combine(Folder, "Ftg.ini"), "[DataSource]\r\n");
+
+            string sql = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "company.sql"));
+            foreach (string statement in sql.Split(new[] { ";\n", ";\r\n" }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string s = statement.Trim();
+                while (s.StartsWith("--")) s = s.Substring(s.IndexOf('\n') + 1).Trim();
+                if (s.Length > 0) Execute(s);
+            }
+
+            // Users: 1 Anna sells as AA, 2 Bo sells as BB, 3 Cilla is administrator (level 5).
+            string users = Path.Combine(Folder, "users.dat");
+            File.WriteAllText(users, "1;Anna;;anna@example.com;Anna A;AA\n2;Bo;;bo@example.com;Bo B;BB\n3;Cilla;;c@example.com;Cilla C;CC;;;5;0\n",
+                Encoding.GetEncoding("iso-8859-1"));
+            AuthServiceImpl.Settings.UserDataFile = users;
+
+            Defs.BaseFolder = Folder;
+            Settings.CompanyPath = Folder;
+            Settings.CommonFiles = Folder;
+            Settings.OldConfig = new OOMassSrvIni();
+            Settings.PdaSettings = new OOPDASettings();
+            AdkUtils.InitDefaultSQLHelper(Folder);
+        }
+
+        public static void Execute(string sql, params object[] values)
+        {
+            using (var con = new OdbcConnection("Driver=SQLite3;Database=" + Path.Combine(Folder, "company.db") + ";"))
+            using (var cmd = new OdbcCommand(sql, con))
+            {
+                foreach (object v in values)
+                    cmd.Parameters.Add(new OdbcParameter { Value = v });
+                con.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using System.Linq;
+using OO4Service;
+using OrderOnlineLib.DataTypes;
+using Xunit;
+
+namespace OrderOnlineLib.Tests
+{
+    public class SearchTests
+    {
+        static SearchTests()
+        {
+            Company.Execute("insert into kund (kundnr, namn, saeljare) values (?, ?, ?)", "1001", "Andersson AB", "AA");
+            Company.Execute("insert into kund (kundnr, namn, saeljare) values (?, ?, ?)", "1002", "Anderberg HB", "BB");
+            Company.Execute("insert into kund (kundnr, namn, saeljare) values (?, ?, ?)", "1003", "Bergström", "AA");
+        }
+
+        static string[] Customers(int userId)
+        {
+            var res = new OrderOnlineService().SearchCustomer(new SearchCustomerRequest { SearchField = SearchCustomerField.Name, SearchValue = "ande", UserId = userId });
+            return res.Items.Select(i => i.kundnr).OrderBy(k => k).ToArray();
+        }
+
+        [Fact]
+        public void SearchCustomerByName()
+        {
+            Settings.OldConfig.FILTER_CUSTOMERS = OOMassSrvIni.FilterCustomer.No;
+
+            Assert.Equal(new[] { "1001", "1002" }, Customers(1));
+        }
+
+        [Fact]
+        public void CustomerFilterShowsAUserOnlyTheirOwnCustomers()
+        {
+            Settings.OldConfig.FILTER_CUSTOMERS = OOMassSrvIni.FilterCustomer.Yes;
+            try
+            {
+                Assert.Equal(new[] { "1001" }, Customers(1));
+                Assert.Equal(new[] { "1002" }, Customers(2));
+                Assert.Equal(new[] { "1001", "1002" }, Customers(3));  // administrator
+                Assert.Equal(new[] { "1001", "1002" }, Customers(-1)); // no user
+            }
+            finally
+            {
+                Settings.OldConfig.FILTER_CUSTOMERS = OOMassSrvIni.FilterCustomer.No;
+            }
+        }
+    }
+}
