@@ -79,7 +79,7 @@ namespace BeltaVex.Extensions
             var dict = new Dictionary<string, UnitLookupModel>();
             foreach (var unit in Walk(model, m => new UnitLookupModel { Code = m.Code, Text = m.Text, Decimals = m.Decimals, ISO = m.ISO }))
             {
-                dict[(unit.Code ?? string.Empty).Trim().ToUpper()] = unit;
+                dict[(unit.Code ?? string.Empty).ToUpper()] = unit;
             }
             return dict;
         }
