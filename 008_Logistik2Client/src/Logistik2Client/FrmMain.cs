@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Windows.Forms; //DE
 using System.Drawing;
 using System.Data; //DE
-using Datalogic.API;
 using Microsoft.Win32;
 using Microsoft.WindowsCE.Forms;
 using System.Threading;

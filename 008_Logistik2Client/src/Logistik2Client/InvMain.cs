@@ -2,11 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
-using Logistik2ClientI;
 using Logistik2Client.Gui.Helpers;
 using Se.BELNOLIO.Utils;
-using WinFormsMultiThreading;
-using Settings = Logistik2ClientI.Settings;
+using Settings = Logistik2Client.Settings;
 
 namespace Logistik2Client
 {
@@ -253,7 +251,7 @@ namespace Logistik2Client
                 // Network check before going further
                 try
                 {
-                    Logistik2ClientI.Logistik2ClientI.WaitForNetwork();
+                    Logistik2ClientI.WaitForNetwork();
                 }
                 catch (Exception ex)
                 {
@@ -279,44 +277,44 @@ namespace Logistik2Client
                     case BarcodeTypes.Unknown:
 
                         code = BarcodeHelper.CleanCode(e.BarcodeData);
-                        if (Logistik2ClientI.Logistik2ClientI.setting.StoreIDInventerory == string.Empty)
-                            artiklar = Logistik2ClientI.Logistik2ClientI.theServer.SokArtikel(code, TLogArtikelsokFalt.streckkod,
-                                Logistik2ClientI.Logistik2ClientI.setting.Accesskey, out soktraff);
+                        if (Logistik2ClientI.setting.StoreIDInventerory == string.Empty)
+                            artiklar = Logistik2ClientI.theServer.SokArtikel(code, TLogArtikelsokFalt.streckkod,
+                                Logistik2ClientI.setting.Accesskey, out soktraff);
                         else
-                            artiklar = Logistik2ClientI.Logistik2ClientI.theServer.SokArtikelDatabas(code, TLogArtikelsokFalt.streckkod,
-                                Logistik2ClientI.Logistik2ClientI.setting.Accesskey, Logistik2ClientI.Logistik2ClientI.setting.StoreIDInventerory);
+                            artiklar = Logistik2ClientI.theServer.SokArtikelDatabas(code, TLogArtikelsokFalt.streckkod,
+                                Logistik2ClientI.setting.Accesskey, Logistik2ClientI.setting.StoreIDInventerory);
                         break;
 
                     case BarcodeTypes.Ean13:
 
                         // EAN-13 and AI searches always go to SokArtikel, even when
                         // StoreIDInventerory is set.
-                        var barcodeEan = Logistik2ClientI.Logistik2ClientI.BarcodeParserEAN.GetBarcode(e.BarcodeData);
-                        artiklar = Logistik2ClientI.Logistik2ClientI.theServer.SokArtikel(barcodeEan.Barcode, TLogArtikelsokFalt.streckkod,
-                                Logistik2ClientI.Logistik2ClientI.setting.Accesskey, out soktraff);
+                        var barcodeEan = Logistik2ClientI.BarcodeParserEAN.GetBarcode(e.BarcodeData);
+                        artiklar = Logistik2ClientI.theServer.SokArtikel(barcodeEan.Barcode, TLogArtikelsokFalt.streckkod,
+                                Logistik2ClientI.setting.Accesskey, out soktraff);
                         break;
 
                     case BarcodeTypes.AiCode:
 
-                        var aiCode = Logistik2ClientI.Logistik2ClientI.BarcodeParserAI.GetAiCode();
+                        var aiCode = Logistik2ClientI.BarcodeParserAI.GetAiCode();
                         if (aiCode == null)
                             throw new Exception("Ingen ai kod");
 
-                        artiklar = Logistik2ClientI.Logistik2ClientI.theServer.SokArtikel(aiCode.GTINorContent, TLogArtikelsokFalt.streckkod,
-                                Logistik2ClientI.Logistik2ClientI.setting.Accesskey, out soktraff);
+                        artiklar = Logistik2ClientI.theServer.SokArtikel(aiCode.GTINorContent, TLogArtikelsokFalt.streckkod,
+                                Logistik2ClientI.setting.Accesskey, out soktraff);
                         break;
 
                     case BarcodeTypes.Delimited:
 
                         // An article number, when present, takes priority over the barcode and is
                         // matched exactly.
-                        var parser = Logistik2ClientI.Logistik2ClientI.BarcodeParserDelimited.GetParserInstance();
+                        var parser = Logistik2ClientI.BarcodeParserDelimited.GetParserInstance();
                         if (!string.IsNullOrEmpty(parser.ArticleNo))
-                            artiklar = Logistik2ClientI.Logistik2ClientI.theServer.SokArtikel(parser.ArticleNo, TLogArtikelsokFalt.artnr_exakt,
-                                Logistik2ClientI.Logistik2ClientI.setting.Accesskey, out soktraff);
+                            artiklar = Logistik2ClientI.theServer.SokArtikel(parser.ArticleNo, TLogArtikelsokFalt.artnr_exakt,
+                                Logistik2ClientI.setting.Accesskey, out soktraff);
                         else if (!string.IsNullOrEmpty(parser.Barcode))
-                            artiklar = Logistik2ClientI.Logistik2ClientI.theServer.SokArtikel(parser.Barcode, TLogArtikelsokFalt.streckkod,
-                                Logistik2ClientI.Logistik2ClientI.setting.Accesskey, out soktraff);
+                            artiklar = Logistik2ClientI.theServer.SokArtikel(parser.Barcode, TLogArtikelsokFalt.streckkod,
+                                Logistik2ClientI.setting.Accesskey, out soktraff);
                         else
                             throw new Exception("Ogiltlig streckkod");
                         
@@ -341,7 +339,7 @@ namespace Logistik2Client
                 {
                     // The chosen article is passed through this static field, which InvArtInfo is
                     // expected to read.
-                    Logistik2ClientI.Logistik2ClientI.InvArtikel = artiklar[0];
+                    Logistik2ClientI.InvArtikel = artiklar[0];
                     Cursor.Current = System.Windows.Forms.Cursors.Default;
 
                     frmInvArtInfo.ShowDialog();
@@ -392,7 +390,7 @@ namespace Logistik2Client
                 {
                     if (enAr.artnr.CompareTo(valtArtnr) == 0)
                     {
-                        Logistik2ClientI.Logistik2ClientI.InvArtikel = enAr;
+                        Logistik2ClientI.InvArtikel = enAr;
                         break;
                     }
                 }
@@ -417,7 +415,7 @@ namespace Logistik2Client
                 // Network check before going further
                 try
                 {
-                    Logistik2ClientI.Logistik2ClientI.WaitForNetwork();
+                    Logistik2ClientI.WaitForNetwork();
                 }
                 catch (Exception ex)
                 {
@@ -432,28 +430,28 @@ namespace Logistik2Client
                         // soktraff is only filled by the SokArtikel overload, and the value is not
                         // read afterwards.
                         TSearchResult soktraff;
-                        if (Logistik2ClientI.Logistik2ClientI.setting.StoreIDInventerory == string.Empty)
-                            artiklar = Logistik2ClientI.Logistik2ClientI.theServer.SokArtikel(SokvardeTB.Text, TLogArtikelsokFalt.artnr_exakt,
-						        Logistik2ClientI.Logistik2ClientI.setting.Accesskey, out soktraff);
+                        if (Logistik2ClientI.setting.StoreIDInventerory == string.Empty)
+                            artiklar = Logistik2ClientI.theServer.SokArtikel(SokvardeTB.Text, TLogArtikelsokFalt.artnr_exakt,
+						        Logistik2ClientI.setting.Accesskey, out soktraff);
                         else
-                            artiklar = Logistik2ClientI.Logistik2ClientI.theServer.SokArtikelDatabas(SokvardeTB.Text, TLogArtikelsokFalt.artnr_exakt,
-                                Logistik2ClientI.Logistik2ClientI.setting.Accesskey, Logistik2ClientI.Logistik2ClientI.setting.StoreIDInventerory);
+                            artiklar = Logistik2ClientI.theServer.SokArtikelDatabas(SokvardeTB.Text, TLogArtikelsokFalt.artnr_exakt,
+                                Logistik2ClientI.setting.Accesskey, Logistik2ClientI.setting.StoreIDInventerory);
 						break;
 					case 1:
-                        if (Logistik2ClientI.Logistik2ClientI.setting.StoreIDInventerory == string.Empty)
-                            artiklar = Logistik2ClientI.Logistik2ClientI.theServer.SokArtikel(SokvardeTB.Text, TLogArtikelsokFalt.ben,
-						        Logistik2ClientI.Logistik2ClientI.setting.Accesskey, out soktraff);
+                        if (Logistik2ClientI.setting.StoreIDInventerory == string.Empty)
+                            artiklar = Logistik2ClientI.theServer.SokArtikel(SokvardeTB.Text, TLogArtikelsokFalt.ben,
+						        Logistik2ClientI.setting.Accesskey, out soktraff);
                         else
-                            artiklar = Logistik2ClientI.Logistik2ClientI.theServer.SokArtikelDatabas(SokvardeTB.Text, TLogArtikelsokFalt.ben,
-                                Logistik2ClientI.Logistik2ClientI.setting.Accesskey, Logistik2ClientI.Logistik2ClientI.setting.StoreIDInventerory);
+                            artiklar = Logistik2ClientI.theServer.SokArtikelDatabas(SokvardeTB.Text, TLogArtikelsokFalt.ben,
+                                Logistik2ClientI.setting.Accesskey, Logistik2ClientI.setting.StoreIDInventerory);
 						break;
 					case 2:
-                        if (Logistik2ClientI.Logistik2ClientI.setting.StoreIDInventerory == string.Empty)
-                            artiklar = Logistik2ClientI.Logistik2ClientI.theServer.SokArtikel(SokvardeTB.Text, TLogArtikelsokFalt.streckkod,
-						        Logistik2ClientI.Logistik2ClientI.setting.Accesskey, out soktraff);
+                        if (Logistik2ClientI.setting.StoreIDInventerory == string.Empty)
+                            artiklar = Logistik2ClientI.theServer.SokArtikel(SokvardeTB.Text, TLogArtikelsokFalt.streckkod,
+						        Logistik2ClientI.setting.Accesskey, out soktraff);
                         else
-                            artiklar = Logistik2ClientI.Logistik2ClientI.theServer.SokArtikelDatabas(SokvardeTB.Text, TLogArtikelsokFalt.streckkod,
-                                Logistik2ClientI.Logistik2ClientI.setting.Accesskey, Logistik2ClientI.Logistik2ClientI.setting.StoreIDInventerory);
+                            artiklar = Logistik2ClientI.theServer.SokArtikelDatabas(SokvardeTB.Text, TLogArtikelsokFalt.streckkod,
+                                Logistik2ClientI.setting.Accesskey, Logistik2ClientI.setting.StoreIDInventerory);
 						break;
 				}
 							
@@ -461,7 +459,7 @@ namespace Logistik2Client
 				if (artiklar.Length == 1)
 				{
 
-                    Logistik2ClientI.Logistik2ClientI.InvArtikel = artiklar[0];
+                    Logistik2ClientI.InvArtikel = artiklar[0];
 					Cursor.Current = System.Windows.Forms.Cursors.Default;
 
                     frmInvArtInfo.ShowDialog();
@@ -532,7 +530,7 @@ namespace Logistik2Client
                 FrmMain.l2c.ScannerHandler += ScannerRead;
 
                 // Base
-                Logistik2ClientI.Logistik2ClientI.Form_Activated(sender, e);
+                Logistik2ClientI.Form_Activated(sender, e);
             }
         }
 
@@ -557,7 +555,7 @@ namespace Logistik2Client
                     FrmMain.l2c.ScannerHandler -= ScannerRead;
 
                     // Base
-                    Logistik2ClientI.Logistik2ClientI.Form_Deactivate(null, null);
+                    Logistik2ClientI.Form_Deactivate(null, null);
 
                     return;
                 }
@@ -575,12 +573,12 @@ namespace Logistik2Client
         /// </summary>
         private void InvMain_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            Logistik2ClientI.Logistik2ClientI.BCR_KeyDown(sender, e);
+            Logistik2ClientI.BCR_KeyDown(sender, e);
         }
 
         private void InvMain_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            Logistik2ClientI.Logistik2ClientI.BCR_KeyUp(sender, e);
+            Logistik2ClientI.BCR_KeyUp(sender, e);
         }
 
         private void menuItem1_Click(object sender, System.EventArgs e)

@@ -3,14 +3,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 using Logistik2Client.Dialogs;
-using Logistik2.LogWIN;
 using Logistik2Client.Usercontrols;
 using Logistik2Client.abstracts;
 using Logistik2Client.Gui.Helpers;
 using Logistik2Client.Helpers;
 using Logistik2Client.Models;
 using Logistik2Client.Controllers;
-using Logistik2Client.Settings;
+using static Logistik2Client.Settings;
 using Se.BELNOLIO.Utils;
 using Symbol.Barcode;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Logistik2Client.Controllers;
-using Logistik2Client.Forms;
 using Logistik2Client.Models;
 using Microsoft.Win32;
 using RemObjects.SDK;

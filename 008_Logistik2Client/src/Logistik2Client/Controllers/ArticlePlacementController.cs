@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Logistik2Client.Gui.Views;
 using Logistik2Client.Models;
 using log4net;
 

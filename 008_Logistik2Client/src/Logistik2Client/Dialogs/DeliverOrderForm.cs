@@ -4,14 +4,10 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Logistik2Client.Controllers;
-using Logistik2Client.Gui.Converters;
 using Logistik2Client.Models;
 using Logistik2Client.abstracts;
 using System.Data;
-using Logistik2ClientI;
 using Logistik2Client.Gui.Helpers;
-using Logistik2Client.Modules.EventLogger.Events;
-using Logistik2Client.Modules.EventLogger;
 
 namespace Logistik2Client.Dialogs
 {

@@ -1,14 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using BELNOLIO.Utils;
 using Logistik2Client.Models;
 using Se.BELNOLIO.Utils;
 using log4net;
-using BelnolioScannerArgs = Logistik2Client.Global.BelnolioScannerArgs;
-using Logistik2Client.Global;
-using Logistik2Client.Gui.BindingModels;
-using Logistik2Client.LocalStorage;
 
 
 namespace Logistik2Client.Dialogs

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Logistik2Client.Models;
-using Logistik2Client.Resources;
 using Logistik2Client.Datatypes.EnumWrappers;
 using Logistik2Client.Helpers;
 using System.ComponentModel;

@@ -5,7 +5,7 @@ using System.Drawing;
 using Logistik2Client.Datatypes;
 using Logistik2Client.Controllers;
 using Logistik2Client.Models;
-using Logistik2Client.Settings;
+using static Logistik2Client.Settings;
 using Logistik2Client.Gui;
 using System.Windows.Forms;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Logistik2Client.Controllers;
-using Logistik2Client.Data;
 
 namespace Logistik2Client.Models
 {

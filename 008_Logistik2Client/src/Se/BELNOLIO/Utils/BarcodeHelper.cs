@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using Logistik2Client;
-using Logistik2Client.Settings;
+using static Logistik2Client.Settings;
 
 namespace Se.BELNOLIO.Utils
 {
