@@ -503,6 +503,7 @@ namespace AdkNet4Wrapper
             {
                 var r = R(h); var e = Check(r);
                 if (e.lRc != OK) return e;
+                RowsOf(r); // a record read from the database is added with its rows
                 if (r.T.Key.Count == 1 && string.IsNullOrWhiteSpace(Convert.ToString(ToDb(r.T.Key[0], Value(r, r.T.Key[0])))) || (r.T.Key.Count == 1 && r.T.Key[0].Type == 'D' && Convert.ToDouble(Value(r, r.T.Key[0])) == 0))
                 {
                     // A blank number gets the next free one, as the ADK does for new documents.
