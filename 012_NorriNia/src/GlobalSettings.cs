@@ -467,7 +467,7 @@ namespace NorriNia
         public static string GetServerName()
         {
             string nicename = ServerName;
-            if (!nicename.StartsWith("http://")) {
+            if (!nicename.StartsWith("http://") && !nicename.StartsWith("https://")) {
                 nicename = "http://" + ServerName;
             }
             Regex regex = new Regex(":[0-9]+(/bin)?$");
