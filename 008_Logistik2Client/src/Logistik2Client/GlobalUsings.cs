@@ -1,7 +1,7 @@
-// The RemObjects service interface, its proxy and wire types (T*), and the helpers the client
-// shares with NorriNia, live in 012 (namespace NorriNia); 008's files name them unqualified.
+// The RemObjects service interface, its proxy and wire types (T*), and the
+// splash screen's log controller live in 012 (namespace NorriNia); 008's files name them
+// unqualified.
 global using NorriNia;
-global using ErrorMessageHelper = NorriNia.Gui.Helpers.ErrorMessageHelper;
-global using TextBoxHelper = NorriNia.Gui.Helpers.TextBoxHelper;
-global using ShellHelper = NorriNia.Helpers.ShellHelper;
 global using LogController = NorriNia.Controllers.LogController;
+// 012 has a ServerManager of its own (no arguments, NorriNia's settings); 008's is this one.
+global using ServerManager = Logistik2Client.Controllers.ServerManager;

@@ -567,7 +567,7 @@ namespace Logistik2Client
 				//
 				// EAN/UPC 
 				//
-				else if ( type == Se.BELNOLIO.Utils.BarcodeTypes.Plain )
+				else if ( type == Se.BELNOLIO.Utils.BarcodeTypes.Unknown )
 				{
 					// The plain path compares the cleaned code when storing serial, batch or
 					// best-before, but Increment compares the raw scanner data against streckkod.
@@ -932,7 +932,7 @@ namespace Logistik2Client
 										// The delivered amount only pre-fills the box in Replacing
 										// mode. In Adding mode the box starts empty, because the
 										// typed amount is added to the stored amount on OK.
-										if ( TOrderDetailQuantityMode.Replacing == Logistik2ClientI.setting.OrderDetailQuantityMode  )
+										if ( TOrderDetailQuantityMode.Quantity == Logistik2ClientI.setting.OrderDetailQuantityMode  )
 										{
 											antalTB.Text = Math.Round(Logistik2ClientI.Orderhuvud.Orderrader[localRadnr].antal,2).ToString();
 										}
@@ -1173,7 +1173,7 @@ namespace Logistik2Client
 														// så RAD ska uppdateras med detta
 														if ( scanCount != 0 )
 														{
-															if ( TOrderDetailQuantityMode.Replacing == Logistik2ClientI.setting.OrderDetailQuantityMode  )
+															if ( TOrderDetailQuantityMode.Quantity == Logistik2ClientI.setting.OrderDetailQuantityMode  )
 															{
 																antalTB.Text = Math.Round(scanCount,2).ToString();
 															}
@@ -1203,7 +1203,7 @@ namespace Logistik2Client
 							{
 								if ( plockadtidigare == true )
 								{
-									if ( TOrderDetailQuantityMode.Replacing == Logistik2ClientI.setting.OrderDetailQuantityMode  )
+									if ( TOrderDetailQuantityMode.Quantity == Logistik2ClientI.setting.OrderDetailQuantityMode  )
 									{
 										antalTB.Text = Math.Round(Logistik2ClientI.Orderhuvud.Orderrader[localRadnr].antal,2).ToString();
 									}
@@ -1530,7 +1530,7 @@ namespace Logistik2Client
 		/// </summary>
 		private void AddDetailButton_Click(object sender, System.EventArgs e)
 		{
-			if ( Logistik2ClientI.setting.OrderDetailQuantityMode != TOrderDetailQuantityMode.Replacing )
+			if ( Logistik2ClientI.setting.OrderDetailQuantityMode != TOrderDetailQuantityMode.Quantity )
 			{
 				MessageBox.Show ( "Denna funktion stöd inte med nuvarande inställningar: " + Logistik2ClientI.setting.OrderDetailQuantityMode.ToString() );
 				return;
@@ -1596,7 +1596,7 @@ namespace Logistik2Client
 
 		private void UpdateDetailButton_Click(object sender, System.EventArgs e)
 		{
-			if ( Logistik2ClientI.setting.OrderDetailQuantityMode != TOrderDetailQuantityMode.Replacing )
+			if ( Logistik2ClientI.setting.OrderDetailQuantityMode != TOrderDetailQuantityMode.Quantity )
 			{
 				MessageBox.Show ( "Denna funktions stöd inte med nuvarande inställningar: " + Logistik2ClientI.setting.OrderDetailQuantityMode.ToString() );
 				return;

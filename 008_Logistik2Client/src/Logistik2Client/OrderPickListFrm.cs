@@ -10,6 +10,7 @@ using Logistik2Client.Helpers;
 using Logistik2Client.Models;
 using Logistik2Client.Controllers;
 using static Logistik2Client.Settings;
+using static Logistik2Client.Logistik2ClientI;
 using Se.BELNOLIO.Utils;
 using Symbol.Barcode;
 

@@ -262,7 +262,7 @@ namespace Logistik2Client
             set { this.orderdetailongenericdetail = value; }
         }
 
-        private TOrderDetailQuantityMode orderDetailQuantityMode = TOrderDetailQuantityMode.Undefined;
+        private TOrderDetailQuantityMode orderDetailQuantityMode = TOrderDetailQuantityMode.Quantity;
         public TOrderDetailQuantityMode OrderDetailQuantityMode
         {
             get { return this.orderDetailQuantityMode; }
@@ -294,7 +294,7 @@ namespace Logistik2Client
             }
         }
 
-        private TOrderBackOrderMode orderBackOrderMode = TOrderBackOrderMode.Unknown;
+        private TOrderBackOrderMode orderBackOrderMode = TOrderBackOrderMode.AlwaysValue;
         /// <summary>
         /// Hur systemet skall hantera back order
         /// </summary>
@@ -563,11 +563,11 @@ namespace Logistik2Client
             }
         }
 
-        private TGenericFeatureMode orderBatchnrMode = TGenericFeatureMode.Undefined;
+        private TGenericFeatureMode orderBatchnrMode = TGenericFeatureMode.Disabled;
 
-        private TGenericFeatureMode orderSerienrMode = TGenericFeatureMode.Undefined;
+        private TGenericFeatureMode orderSerienrMode = TGenericFeatureMode.Disabled;
 
-        private TGenericFeatureMode orderBastForeMode = TGenericFeatureMode.Undefined;
+        private TGenericFeatureMode orderBastForeMode = TGenericFeatureMode.Disabled;
         
         public TGenericFeatureMode OrderBatchnrMode
         {

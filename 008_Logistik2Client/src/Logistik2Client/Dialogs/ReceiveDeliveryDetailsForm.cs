@@ -669,7 +669,7 @@ namespace Logistik2Client.Dialogs
                 isScannerEnabled = true;
 
                 this.KeyPreview = true;
-                FrmMain.l2c.ScannerHandler += new Logistik2Client.Global.BelnolioScannerHandler(ScannerRead);
+                FrmMain.l2c.ScannerHandler += new Logistik2Client.BelnolioScannerHandler(ScannerRead);
                 Logistik2ClientI.Form_Activated(null, null);
             }
         }
@@ -681,7 +681,7 @@ namespace Logistik2Client.Dialogs
                 try
                 {
                     this.KeyPreview = false;
-                    FrmMain.l2c.ScannerHandler -= new Logistik2Client.Global.BelnolioScannerHandler(ScannerRead);
+                    FrmMain.l2c.ScannerHandler -= new Logistik2Client.BelnolioScannerHandler(ScannerRead);
                     Logistik2ClientI.Form_Deactivate(null, null);
 
                 }

@@ -36,9 +36,44 @@ namespace Logistik2Client.Helpers
             ArrayList list = new ArrayList();
             foreach (Enum member in Enum.GetValues(value.GetType()))
             {
-                list.Add(new KeyValue(member, GetDescription(member)));
+                list.Add(new Item(member, GetDescription(member)));
             }
             return list;
+        }
+
+        /// <summary>
+        /// One enum member and its text. Hashes as the member, so SelectedItem.GetHashCode()
+        /// gives the enum value.
+        /// </summary>
+        public class Item
+        {
+            private readonly Enum key;
+            private readonly string value;
+
+            public Item(Enum key, string value)
+            {
+                this.key = key;
+                this.value = value;
+            }
+
+            public Enum Key { get { return key; } }
+            public string Value { get { return value; } }
+
+            public override bool Equals(object obj)
+            {
+                Item other = obj as Item;
+                return other != null && key.Equals(other.key);
+            }
+
+            public override int GetHashCode()
+            {
+                return key.GetHashCode();
+            }
+
+            public override string ToString()
+            {
+                return value;
+            }
         }
     }
 }

@@ -1,0 +1,31 @@
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Logistik2Client.Usercontrols
+{
+    /// <summary>
+    /// A goods receipt grid column that colours received rows (the row's "Plockad" flag) as the
+    /// order picking grid does.
+    /// </summary>
+    class BestRaderDataGridColoredTextBoxPlockad : DataGridTextBoxColumn
+    {
+        private readonly DataTable table;
+
+        public BestRaderDataGridColoredTextBoxPlockad(DataTable connectedDataTable)
+        {
+            table = connectedDataTable;
+        }
+
+        protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum, Brush backBrush, Brush foreBrush, bool alignToRight)
+        {
+            DataRowView rowView = source.List[rowNum] as DataRowView;
+            if (rowView != null && rowView["Plockad"] is bool && (bool)rowView["Plockad"])
+            {
+                backBrush = new SolidBrush(Settings.OrderRaderListaColorBack);
+                foreBrush = new SolidBrush(Settings.OrderRaderListaColorFore);
+            }
+            base.Paint(g, bounds, source, rowNum, backBrush, foreBrush, alignToRight);
+        }
+    }
+}
