@@ -22,7 +22,7 @@ namespace OrderOnlineLib.Tests
         {
             Folder = Path.Combine(Path.GetTempPath(), "ool-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
-            File.WriteAllText(Path.Combine(Folder, "Ftg.ini"), "[DataSource]\r\n");
+            File.WriteAllText(Path.Combine(Folder, "Ftg.ini"), "[Company]\r\nExclusive=0\r\nCurrencyClient=0\r\nCurrencySupplier=0\r\n[Byggtjanst]\r\nActive=0\r\n[DataSource]\r\nDBInstance=\r\n");
 
             string sql = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "company.sql"));
             foreach (string statement in sql.Split(new[] { ";\n", ";\r\n" }, StringSplitOptions.RemoveEmptyEntries))
