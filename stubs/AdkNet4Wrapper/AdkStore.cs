@@ -232,7 +232,7 @@ namespace AdkNet4Wrapper
         internal static Api.ADKERROR GetStr(int h, int no, ref string value, int len)
         {
             Rec r; Field f; var e = Lookup(h, no, out r, out f);
-            if (e.lRc == OK) value = Pad(Convert.ToString(Value(r, f), CultureInfo.CurrentCulture), len);
+            if (e.lRc == OK) { var s = Convert.ToString(Value(r, f), CultureInfo.CurrentCulture); value = s.Length > len ? s.Substring(0, len) : s; } // as stored, not padded: callers compare Type_of_row == ""
             return e;
         }
 
@@ -379,6 +379,7 @@ namespace AdkNet4Wrapper
             for (int i = 0; i < r.Rows.Rows.Count; i++)
             {
                 var row = r.Rows.Rows[i];
+                foreach (var f in ct.Fields.Values.Where(x => (x.Column == "radnr" || x.Column == "rownumber") && Convert.ToDouble(Value(row, x)) == 0)) row.V[f.No] = (double)(i + 1); // the ADK numbers new rows
                 var cols = r.T.Key.Select(k => k.Column).Concat(ct.ConstCols).Concat(new[] { "rad" }).ToList();
                 var vals = key.Concat(ct.ConstVals).Concat(new object[] { i }).ToList();
                 foreach (var f in Stored(ct)) { cols.Add(f.Column); vals.Add(ToDb(f, Value(row, f))); }
@@ -504,11 +505,12 @@ namespace AdkNet4Wrapper
                 var r = R(h); var e = Check(r);
                 if (e.lRc != OK) return e;
                 RowsOf(r); // a record read from the database is added with its rows
-                if (r.T.Key.Count == 1 && string.IsNullOrWhiteSpace(Convert.ToString(ToDb(r.T.Key[0], Value(r, r.T.Key[0])))) || (r.T.Key.Count == 1 && r.T.Key[0].Type == 'D' && Convert.ToDouble(Value(r, r.T.Key[0])) == 0))
+                if (r.T.Key.Count > 0 && string.IsNullOrWhiteSpace(Convert.ToString(ToDb(r.T.Key[0], Value(r, r.T.Key[0])))) || (r.T.Key.Count == 1 && r.T.Key[0].Type == 'D' && Convert.ToDouble(Value(r, r.T.Key[0])) == 0))
                 {
                     // A blank number gets the next free one, as the ADK does for new documents.
-                    var kf = r.T.Key[0]; var a = new List<object>();
-                    var max = Query("select max(cast(" + kf.Column + " as real)) as m from " + r.T.Name + " where " + ConstWhere(r.T, a), a).First()["m"];
+                    var kf = r.T.Key[0]; var a = new List<object>(); var w = ConstWhere(r.T, a);
+                    foreach (var o in r.T.Key.Skip(1)) { w += " and " + KeyExpr(o) + " = ?"; a.Add(ToDb(o, Value(r, o)) ?? ""); } // kolli: numbered per order
+                    var max = Query("select max(cast(" + kf.Column + " as real)) as m from " + r.T.Name + " where " + w, a).First()["m"];
                     double next = (max is DBNull ? 0 : Convert.ToDouble(max)) + 1;
                     r.V[kf.No] = kf.Type == 'D' ? (object)next : next.ToString(CultureInfo.InvariantCulture);
                 }
