@@ -27,8 +27,8 @@ namespace LogistikLib.Controllers {
                                 delP2.AdkSortOrder = AdkNet4Wrapper.Api.ADK_SORT_ORDER.ADK_SORT_ORDER_KONNEKT_RADNR;
                                 delP2.Connection_document = orderno;
                                 delP2.Package_number = "1";
-                                // A failed delete is logged and the search repeats, so a record
-                                // that can never be deleted keeps this loop running.
+                                // Positioned on the package found, so the delete takes that one.
+                                delP2.AdkNavFindKolli(Convert.ToInt32(orderno), 1);
                                 delP2.DeleteAndForget();
                             }
                         }
