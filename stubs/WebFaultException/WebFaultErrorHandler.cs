@@ -1,0 +1,48 @@
+// Stand-in for the part of .NET's WebHttpBehavior that Mono lacks: a WebFaultException<T> thrown
+// by an operation is answered with its status code and its detail as the JSON body. The services
+// host adds it to each WebServiceHost.
+using System.Collections.ObjectModel;
+using System.Net;
+using System.Runtime.Serialization.Json;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
+
+namespace System.ServiceModel.Web
+{
+    public class WebFaultErrorHandler : IErrorHandler, IServiceBehavior
+    {
+        public bool HandleError(Exception error)
+        {
+            return false;
+        }
+
+        public void ProvideFault(Exception error, MessageVersion version, ref Message fault)
+        {
+            Type type = error.GetType();
+            if (!type.IsGenericType || type.GetGenericTypeDefinition() != typeof(WebFaultException<>))
+                return;
+            Type detailType = type.GetGenericArguments()[0];
+            fault = Message.CreateMessage(version, null, type.GetProperty("Detail").GetValue(error, null), new DataContractJsonSerializer(detailType));
+            fault.Properties.Add(WebBodyFormatMessageProperty.Name, new WebBodyFormatMessageProperty(WebContentFormat.Json));
+            var response = new HttpResponseMessageProperty { StatusCode = (HttpStatusCode)type.GetProperty("StatusCode").GetValue(error, null) };
+            response.Headers[HttpResponseHeader.ContentType] = "application/json; charset=utf-8";
+            fault.Properties.Add(HttpResponseMessageProperty.Name, response);
+        }
+
+        public void ApplyDispatchBehavior(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
+        {
+            foreach (ChannelDispatcher dispatcher in serviceHostBase.ChannelDispatchers)
+                dispatcher.ErrorHandlers.Add(this);
+        }
+
+        public void AddBindingParameters(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase, Collection<ServiceEndpoint> endpoints, BindingParameterCollection bindingParameters)
+        {
+        }
+
+        public void Validate(ServiceDescription serviceDescription, ServiceHostBase serviceHostBase)
+        {
+        }
+    }
+}
