@@ -515,7 +515,8 @@ namespace AdkNet4Wrapper
                     r.V[kf.No] = kf.Type == 'D' ? (object)next : next.ToString(CultureInfo.InvariantCulture);
                 }
                 var args = new List<object>();
-                if (r.T.Key.Count > 0 && First(r.T, KeyWhere(r, args, KeyOf(r)), args, "rowid") != null) return E(EXISTS, r.T.No, r.T.Key[0].No);
+                if (r.T.Key.Count > 0 && First(r.T, KeyWhere(r, args, KeyOf(r)), args, "rowid") != null)
+                    return r.T.No == 28 ? Update(h) : E(EXISTS, r.T.No, r.T.Key[0].No); // the inventory basis: a count added again for an article replaces it
                 Stamp(r);
                 var cols = r.T.ConstCols.ToList(); var vals = r.T.ConstVals.Cast<object>().ToList();
                 foreach (var f in Stored(r.T)) { cols.Add(f.Column); vals.Add(ToDb(f, Value(r, f))); }
