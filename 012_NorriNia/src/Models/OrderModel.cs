@@ -22,14 +22,14 @@ namespace NorriNia.Models
         }
 
         private OrderStates orderState;
-        private string customerEmail;
-        private string electronicReferenceNo;
-        private string projectNo;
+        private string customerEmail = string.Empty;
+        private string electronicReferenceNo = string.Empty;
+        private string projectNo = string.Empty;
         private int resultingDocumentNo;
         private bool? hasRut;
         private bool? hasRot;
-        private string estateNo;
-        private string estateAssociationNo;
+        private string estateNo = string.Empty;
+        private string estateAssociationNo = string.Empty;
         private readonly BindingList<TaxReductionItemModel> taxReductionItemModels = new BindingList<TaxReductionItemModel>();
 
         private TEmailPreferences orderAckEmailPrefs;
@@ -41,10 +41,10 @@ namespace NorriNia.Models
         private TPrinterPreferences dispatchNotePrintingPrefs;
 
         private bool? orderAckPrint, picklistPrint, dispatchNotePrint;
-        private string orderAckPrinter, picklistPrinter, dispatchNotePrinter;
+        private string orderAckPrinter = string.Empty, picklistPrinter = string.Empty, dispatchNotePrinter = string.Empty;
         private bool? orderAckSendMail, picklistSendMail, dispatchNoteSendMail;
-        private string orderAckEmailRecipient, picklistEmailRecipient, dispatchNoteEmailRecipient;
-        private string orderAckEmailBCC, picklistEmailBCC, dispatchNoteEmailBCC;
+        private string orderAckEmailRecipient = string.Empty, picklistEmailRecipient = string.Empty, dispatchNoteEmailRecipient = string.Empty;
+        private string orderAckEmailBCC = string.Empty, picklistEmailBCC = string.Empty, dispatchNoteEmailBCC = string.Empty;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
