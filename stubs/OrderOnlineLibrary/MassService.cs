@@ -275,13 +275,25 @@ namespace OrderOnlineLibrary
             return res.Items.Select(Kund).ToArray();
         }
 
-        /// <summary>Saves the customer (a new one when it has no number) and answers with it as stored.</summary>
+        /// <summary>
+        /// Saves the customer and answers with it as stored. One without a number, or with one not
+        /// in the register, is created first (004's CreateCustomer), then given the other fields.
+        /// </summary>
         public TKund UppdateraKund(TKund Kunduppg, string accesskey)
         {
             var k = Kunduppg;
+            string nr = k.kundnr;
+            if (string.IsNullOrEmpty(nr) || service.GetCustomer(Req(accesskey, new O.GetCustomerRequest { Nr = nr })).State != 0)
+                nr = Ok(service.CreateCustomer(Req(accesskey, new O.CreateCustomerRequest
+                {
+                    Nr = nr, Name = k.namn, OrgNr = k.orgnr, Telephone = k.telefon, Telephone2 = k.telefon2, MobileTelephone = k.mobilnr, EmailAddress = k.epost,
+                    Fax = k.fax, Address = k.postadress, Address2 = k.postadress2, ZipCode = k.postnr, City = k.ort, CountryCode = k.landkod, Country = k.land,
+                    DeliveryName = k.levnamn, DeliveryAddress = k.levadress, DeliveryAddress2 = k.levadress2, DeliveryZipCode = k.levpostnr, DeliveryCity = k.levort,
+                    DeliveryCountryCode = k.levlandkod, DeliveryCountry = k.levland, Referens = k.kontaktperson, ElectronicReference = k.erelektronisk_referenskod
+                }))).CustomerNr;
             var res = service.UpdateCustomer(Req(accesskey, new O.UpdateCustomerRequest
             {
-                Nr = k.kundnr, Name = k.namn, ShortName = k.kortnamn, OrganisationNo = k.orgnr, SortOrder = k.sortbegr, Telephone = k.telefon, Telephone2 = k.telefon2,
+                Nr = nr, Name = k.namn, ShortName = k.kortnamn, OrganisationNo = k.orgnr, SortOrder = k.sortbegr, Telephone = k.telefon, Telephone2 = k.telefon2,
                 MobileTelephone = k.mobilnr, EmailAddress = k.epost, Fax = k.fax, Address = k.postadress, Address2 = k.postadress2, ZipCode = k.postnr, City = k.ort,
                 CountryCode = k.landkod, Country = k.land, DeliveryName = k.levnamn, DeliveryAddress = k.levadress, DeliveryAddress2 = k.levadress2,
                 DeliveryZipCode = k.levpostnr, DeliveryCity = k.levort, DeliveryCountryCode = k.levlandkod, DeliveryCountry = k.levland,
@@ -291,7 +303,6 @@ namespace OrderOnlineLibrary
             }));
             if (res.State != 0)
                 throw new ServerException(string.IsNullOrEmpty(res.ErrorMessage) ? res.Message : res.ErrorMessage);
-            string nr = string.IsNullOrEmpty(res.CustomerNo) ? k.kundnr : res.CustomerNo;
             return Kund(Ok(service.GetCustomer(Req(accesskey, new O.GetCustomerRequest { Nr = nr }))));
         }
 
