@@ -994,6 +994,14 @@ namespace Logistik2Client
                                 UpdateVersionInfoConnected(clientVersion, versionInfoFromServer);
                             }
                         }
+                        else
+                        {
+                            // No server stored yet: the same not-connected state as a failed
+                            // connection, so no function is offered without a server.
+                            UpdateVersionInfoNotConnected(System.Reflection.Assembly.GetExecutingAssembly().GetName().Version);
+                            DisableButtons();
+                            DisplayReconnectButtons();
+                        }
                     }
                     catch (System.Exception ex)
                     {
@@ -1033,6 +1041,7 @@ namespace Logistik2Client
         private void DisplayReconnectButtons()
         {
             this.frontReconnectPanel.Visible = true;
+            this.frontReconnectPanel.Enabled = true;
             this.reconnectBtn.Visible = true;
             this.openSrvBtn.Visible = true;
             this.openWebBtn.Visible = true;
@@ -1194,11 +1203,12 @@ namespace Logistik2Client
             {
                 c.Visible = false;
             }
+            // Disabled too, so the hidden reconnect buttons get no hotkey digit.
+            frontReconnectPanel.Enabled = false;
         }
 
         /// <summary>
-        /// Only hides the panels. Their Enabled state is left as it was, and hotKeyRegistry is not
-        /// cleared.
+        /// Only hides the panels (their Enabled state is left as it was) and clears hotKeyRegistry.
         /// </summary>
         private void DisableButtons()
         {
@@ -1212,6 +1222,8 @@ namespace Logistik2Client
             {
                 c.Hide();
             }
+            // The hidden functions' hotkeys go with them.
+            hotKeyRegistry = null;
         }
 
         /// <summary>

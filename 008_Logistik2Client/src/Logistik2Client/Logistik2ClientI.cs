@@ -1010,6 +1010,7 @@ namespace Logistik2Client
         static WaitNetworkFrm waitFrm;
         public static void WaitForNetwork()
         {
+            WaitForNetwork("Väntar på nätverk");
         }
         /// <summary>
         /// The finally block unhooks the handlers and closes the form as soon as BeginSearchForNet

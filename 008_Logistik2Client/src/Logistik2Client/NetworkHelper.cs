@@ -108,7 +108,7 @@ namespace Logistik2Client
 					}
 				}
 
-				if (!stop)
+				if (stop)
 					throw new Exception("User stopped");
 
 

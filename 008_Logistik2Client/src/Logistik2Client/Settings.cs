@@ -858,7 +858,8 @@ namespace Logistik2Client
                 this.ServerNames = (string)this.registryKey.GetValue(ValueServers);
                 this.Username = (string)this.registryKey.GetValue(ValueUsername);
                 this.Accesskey = (string)this.registryKey.GetValue(ValueAccessKey);
-                this.StoreIDInventerory = (string)this.registryKey.GetValue(ValueStoreIDInventerory);
+                // Empty when absent, since the inventory forms test it against String.Empty.
+                this.StoreIDInventerory = (string)this.registryKey.GetValue(ValueStoreIDInventerory, String.Empty);
                 // The dispatcher may be read as null when the value is absent; the property getter
                 // turns null into an empty string.
                 orderLevDefaultDispatcher = (string)this.registryKey.GetValue(ValueDefaultDispatcher);

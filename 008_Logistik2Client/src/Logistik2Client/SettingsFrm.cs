@@ -605,8 +605,9 @@ namespace Logistik2Client
             servers.Sort();
             if (selitem == null) { return -1; }
 
-            // The save runs from here and from SettingsFrm_Closing when DialogResult is not OK.
-            // Setting OK before Close keeps the Closing handler from saving a second time.
+            // The save runs from here and from SettingsFrm_Closing when the form closes with
+            // neither OK nor Avbryt. Setting OK before Close keeps the Closing handler from saving
+            // a second time.
             return servers.IndexOf(selitem);
         }
 
@@ -687,7 +688,7 @@ namespace Logistik2Client
 
         private void SettingsFrm_Closing(object sender, CancelEventArgs e)
         {
-            if (this.DialogResult != DialogResult.OK) { OKBtn_Click(sender, e); }
+            if (this.DialogResult != DialogResult.OK && this.DialogResult != DialogResult.Cancel) { OKBtn_Click(sender, e); }
         }
 
         private void EditServerButton_Click(object sender, EventArgs e)
