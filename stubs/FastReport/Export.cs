@@ -110,8 +110,8 @@ namespace FastReport.Export.Email
                 msg.Subject = Subject;
                 msg.Body = MessageBody;
                 msg.IsBodyHtml = MessageBody != null && MessageBody.TrimStart().StartsWith("<");
-                string ext = Export is FastReport.Export.Pdf.PDFExport ? ".pdf" : ".txt";
-                msg.Attachments.Add(new Attachment(ms, (report.ReportName ?? "Report") + ext));
+                bool pdf = Export is FastReport.Export.Pdf.PDFExport;
+                msg.Attachments.Add(new Attachment(ms, (report.ReportName ?? "Report") + (pdf ? ".pdf" : ".txt"), pdf ? "application/pdf" : "text/plain"));
                 smtp.EnableSsl = Account.EnableSSL;
                 if (!string.IsNullOrEmpty(Account.UserName))
                     smtp.Credentials = new NetworkCredential(Account.UserName, Account.Password);

@@ -46,6 +46,11 @@ namespace OrderOnlineLib.Tests
             AdkUtils.InitDefaultSQLHelper(Folder);
         }
 
+        /// <summary>Sets the company up (once) for a test that adds no data of its own.</summary>
+        public static void Init()
+        {
+        }
+
         public static void Execute(string sql, params object[] values)
         {
             using (var con = new OdbcConnection("Driver=SQLite3;Database=" + Path.Combine(Folder, "company.db") + ";"))

@@ -11,6 +11,7 @@ namespace OrderOnlineLib.Tests
         [Fact]
         public void ACallWaitsForTheLockAndTimesOut()
         {
+            Company.Init();
             var held = new ManualResetEventSlim();
             var release = new ManualResetEventSlim();
             var holder = new Thread(() =>

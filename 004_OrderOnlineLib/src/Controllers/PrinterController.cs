@@ -18,7 +18,8 @@ namespace OrderOnlineLib.Controllers
             {
                 PrinterSettings.StringCollection col = PrinterSettings.InstalledPrinters;
                 var arr = new string[col.Count];
-                col.CopyTo(arr, 0);
+                // Indexed: Mono's StringCollection has no CopyTo.
+                for (int i = 0; i < col.Count; i++) arr[i] = col[i];
 
                 var defaultPrinter = new PrinterSettings();
 
