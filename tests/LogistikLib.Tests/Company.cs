@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.Odbc;
 using System.IO;
 using System.Linq;
@@ -17,7 +18,7 @@ namespace LogistikLib.Tests
     {
         public string Folder { get; } = Path.Combine(Path.GetTempPath(), "logistik-" + Guid.NewGuid().ToString("N"));
 
-        const string Ini = "[general]\r\nSERVER_KOLLI_MODE=2\r\nORDER_SET_FLAG_FS_ON_COMPLETE=1\r\nBOOKING_SET_PRINTED_MODE=1\r\n[PDA]\r\n";
+        const string Ini = "[general]\r\nSERVER_KOLLI_MODE=2\r\nORDER_SET_FLAG_FS_ON_COMPLETE=1\r\nBOOKING_SET_PRINTED_MODE=1\r\n[PDA]\r\nSCANNER_BOOK_EANCODE_ENABLED=1\r\nGUI_BEST_CREATE_MODE=1\r\n";
 
         public Company()
         {
@@ -37,6 +38,9 @@ namespace LogistikLib.Tests
             Settings.LogistikSettings = Logistik2sConfig.Get(ini);
             Settings.CompanyPath = Folder;
             Settings.CommonFiles = Folder;
+            Settings.DelimitedBarcodeSettings = new List<Models.Settings.BCCodeMapping>();
+            Settings.AiCodesSettings = new List<Models.Settings.AiCodeMapping>();
+            Settings.UnitConversion = new List<Models.Settings.UnitConversionMapping>();
             AdkUtils.InitDefaultSQLHelper(Folder);
         }
 

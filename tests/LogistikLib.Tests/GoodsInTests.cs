@@ -58,6 +58,16 @@ namespace LogistikLib.Tests
         }
 
         [Fact]
+        public void SettingsGiveBookingsTheirOwnScannerFlagsAndCreateMode()
+        {
+            var res = new Service().GetSettings(new GetSettingsRequest());
+
+            Assert.True(res.Bookings.Barcode.IsEANEnabled);
+            Assert.False(res.ArticleInfo.Barcode.IsEANEnabled);
+            Assert.Equal(CreateBestMode.BySupplier, res.Bookings.DefaultCreateBookingmode);
+        }
+
+        [Fact]
         public void DeliveryNoteRowsAreLinkedToTheBookingRowsTheyReceive()
         {
             var booking = new Service().CreateBooking(new CreateBookingRequest { CreateMode = 1, SupplierNo = "LEV-A", SupplierOrderNo = "", OurReference = "", YourReference = "", Items = new[] { Item("G-1", 10), Item("G-3", 4) } }).Items.Single().BookingNo;

@@ -55,12 +55,12 @@ namespace LogistikLib.Controllers
                 {
                     Barcode = new GetSettingsResponseBarcodeInfo()
                     {
-                        IsAiCodeEnabled = pref.SCANNER_ARTINFO_AICODE_ENABLED == Logistik2sConfig.ScannerAiCodeEnabledModes.Always,
-                        IsCode38Enabled = pref.SCANNER_ARTINFO_CODE39_ENABLED == Logistik2sConfig.ScannerAiCodeEnabledModes.Always,
-                        IsDelimitedEnabled = pref.SCANNER_ARTINFO_DELIM_ENABLED == Logistik2sConfig.ScannerAiCodeEnabledModes.Always,
-                        IsEANEnabled = pref.SCANNER_ARTINFO_EANCODE_ENABLED == Logistik2sConfig.ScannerAiCodeEnabledModes.Always
+                        IsAiCodeEnabled = pref.SCANNER_BOOK_AICODE_ENABLED == Logistik2sConfig.ScannerAiCodeEnabledModes.Always,
+                        IsCode38Enabled = pref.SCANNER_BOOK_CODE39_ENABLED == Logistik2sConfig.ScannerAiCodeEnabledModes.Always,
+                        IsDelimitedEnabled = pref.SCANNER_BOOK_DELIM_ENABLED == Logistik2sConfig.ScannerAiCodeEnabledModes.Always,
+                        IsEANEnabled = pref.SCANNER_BOOK_EANCODE_ENABLED == Logistik2sConfig.ScannerAiCodeEnabledModes.Always
                     },
-                    DefaultCreateBookingmode = default(CreateBestMode)
+                    DefaultCreateBookingmode = (CreateBestMode)pref.GUI_BEST_CREATE_MODE
                 },
                 Delivery = new GetSettingsResponseDelivery
                 {
