@@ -212,7 +212,7 @@ namespace LogistikLib.Controllers
             string variable = string.Empty;
             foreach (var itm in items)
             {
-                if (itm.DataType == (int)PrintTemplateRowTypes.Image)
+                if (itm.DataType == (int)PrintTemplateDataTypes.Image)
                 {
                     // For image items, the field name itself is passed on as the value.
                     variable = itm.DataField ?? string.Empty;
