@@ -200,7 +200,7 @@ namespace LogistikLib.Controllers
                     for (int i = 0; i < cur.rows.Count(); i++)
                     {
                         var row = cur.rows[i];
-                        // In Always mode text rows are left out of the item list.
+                        // In Always mode text rows are left out of the item list; BuildTextRows attaches them below.
                         if (row.Type_of_row == "T" && Settings.LogistikSettings.GUI_ORDER_TEXTROWS_METHOD == TextrowsModes.Always)
                             continue;
 
