@@ -4,13 +4,24 @@ using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using NorriNia;
+using NorriNia.Helpers;
 using Xunit;
 
 namespace NorriNia.Tests
 {
+    /// <summary>
+    /// FrmMain's start and the device settings, both on a registry of their own (Mono keeps
+    /// HKLM under MONO_REGISTRY_PATH).
+    /// </summary>
     public class StartupTests
     {
         const string KeyName = "Software\\DraraLix\\MassClient";
+
+        static StartupTests()
+        {
+            string store = Path.Combine(Path.GetTempPath(), "norrinia-registry-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", store);
+        }
 
         static T Field<T>(object o, string name)
         {
@@ -24,8 +35,6 @@ namespace NorriNia.Tests
         [Fact]
         public void StartWithEmptyRegistryShowsNotConnected()
         {
-            string store = Path.Combine(Path.GetTempPath(), "norrinia-registry-" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", store);
             Registry.LocalMachine.DeleteSubKeyTree(KeyName, false);
 
             FrmMain main = new FrmMain();
@@ -44,7 +53,41 @@ namespace NorriNia.Tests
             {
                 Assert.Equal("Empty", key.GetValue("ServerName"));
             }
-            Directory.Delete(store, true);
+        }
+
+        /// <summary>
+        /// Inställningar: what is saved in the settings form is what the next load reads.
+        /// </summary>
+        [Fact]
+        public void SettingsSavedInTheFormAreLoadedAgain()
+        {
+            Registry.LocalMachine.DeleteSubKeyTree(KeyName, false);
+            FrmMain.settings = new GlobalSettings();
+            FrmMain.settings.LoadSettingsFromRegistry();
+
+            using (SettingsForm form = new SettingsForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                Field<ComboBox>(form, "serverCB").Text = "srv:8099";
+                Field<TextBox>(form, "accessKeyTB").Text = "KEY1";
+                Field<TextBox>(form, "autoKundnrTB").Text = "1001";
+                Field<ComboBox>(form, "autoCreateCB").SelectedValue = AutoCreateOrderHelper.AutoOrderValues.Always.ToString();
+                Field<ComboBox>(form, "autoSearchCB").SelectedValue = AutoSearchOrderHelper.NavValues.Never.ToString();
+                form.GetType().GetMethod("miSpara_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            GlobalSettings.ServerName = GlobalSettings.AccessKey = GlobalSettings.AutoKundnr = null;
+            GlobalSettings.AutoCreateNewOrder = AutoCreateOrderHelper.AutoOrderValues.Server;
+            FrmMain.settings.LoadSettingsFromRegistry();
+
+            Assert.Equal("srv:8099", GlobalSettings.ServerName);
+            Assert.Equal("srv:8099", GlobalSettings.ServerNames);
+            Assert.Equal("KEY1", GlobalSettings.AccessKey);
+            Assert.Equal("1001", GlobalSettings.AutoKundnr);
+            Assert.Equal(AutoCreateOrderHelper.AutoOrderValues.Always, AutoCreateOrderHelper.GetSelectedValue());
+            Assert.Equal(AutoSearchOrderHelper.NavValues.Never, AutoSearchOrderHelper.GetSelectedValue());
         }
 
         [Theory]
