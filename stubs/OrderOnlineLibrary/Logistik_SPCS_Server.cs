@@ -532,6 +532,30 @@ namespace OrderOnlineLibrary
             }).ToArray();
             return new TPrintTemplate { name = ordernr, header = rows(res.Headers), rows = rows(res.Rows), footer = rows(res.Footers) };
         }
+
+        /// <summary>
+        /// An image row of the receipt template names its image: the file of that name in the
+        /// templates folder (as is, or as .bmp); none when there is no such file.
+        /// </summary>
+        public TPrintTemplateImage getFoljesedelPrintImage(int orderno, string imagetitle)
+        {
+            string folder = LogistikLib.Settings.TemplatesPath ?? string.Empty;
+            string file = new[] { imagetitle, imagetitle + ".bmp" }.Select(f => Path.Combine(folder, Path.GetFileName(f ?? string.Empty)))
+                .FirstOrDefault(File.Exists);
+            if (file == null)
+                return null;
+            using (var image = System.Drawing.Image.FromFile(file))
+                return new TPrintTemplateImage { title = imagetitle, image = new Binary(File.ReadAllBytes(file)), width = image.Width, height = image.Height };
+        }
+
+        /// <summary>The order's delivery note on a server printer (003's print call, 004's JobController).</summary>
+        public void SkrivUtFoljesedel(string accesskey, string ordernr, bool asLeverans, string aprinter)
+        {
+            new OO4ServiceImpl.OO4ServiceImpl().PrintDeliveryNote(new OO4Service.PrintDeliveryNoteRequest
+            {
+                AccessKey = accesskey, DocumentNo = long.Parse(ordernr), PrintDocument = true, PrinterName = aprinter
+            });
+        }
         #endregion
     }
 }

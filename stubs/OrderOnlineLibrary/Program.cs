@@ -13,13 +13,13 @@ namespace OrderOnlineLibrary
     public class Program
     {
         /// <summary>
-        /// OrderOnlineLibrary.exe config [address ...]: config is the services host's config (sample/ServicesHost.config);
-        /// without addresses the config's OrderOnlineLibraryAddress is used, else the clients' default ports
+        /// OrderOnlineLibrary.exe [config [address ...]]: config is the services host's config (sample/ServicesHost.config),
+        /// without one the exe's own config; without addresses the config's OrderOnlineLibraryAddress is used, else the clients' default ports
         /// (008: 9201, 012: 8099) on 127.0.0.1.
         /// </summary>
         public static void Main(string[] args)
         {
-            string config = Path.GetFullPath(args[0]);
+            string config = Path.GetFullPath(args.Length > 0 ? args[0] : AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
             var hosts = ServicesHost.Program.Start(config);
             var addresses = new List<string>();
             for (int i = 1; i < args.Length; i++)
