@@ -67,7 +67,10 @@ namespace ServicesHost
             OrderOnlineLib.Settings.CompanyPassword = value("AdkPassword");
             OrderOnlineLib.Settings.PdaSettings = OOPDASettings.Get(path("OOPDASettingsIni"));
             OrderOnlineLib.Settings.OldConfig = OOMassSrvIni.Get(path("OOMassSrvIni"));
-            OrderOnlineLib.Settings.DefaultMailSettings = new MailSettings();
+            // Sender and subject come from the OOMassSrv ini's EMAIL_ keys, the SMTP server from the config.
+            var oldConfig = OrderOnlineLib.Settings.OldConfig;
+            OrderOnlineLib.Settings.DefaultMailSettings = new MailSettings { FromEmail = oldConfig.EMAIL_SENDER_EMAIL, FromName = oldConfig.EMAIL_SENDER_NAME, HiddenCopyEmail = oldConfig.EMAIL_DEFAULT_BCC };
+            OrderOnlineLib.Settings.DefaultMailSettings.MailMessageSettings.Subject = oldConfig.EMAIL_ORDERERK_SUBJECT;
             OrderOnlineLib.Settings.DefaultMailSettings.SmtpSettings.SMTPRelayAddress = value("SmtpHost");
             OrderOnlineLib.Settings.DefaultMailSettings.SmtpSettings.SMTPPort = Int32.Parse(value("SmtpPort"));
             OrderOnlineLib.Settings.DefaultExportSettings = new ExportSettings { PdfPath = Path.Combine(Defs.BaseFolder, Defs.PDFFolder) };
