@@ -59,7 +59,7 @@ namespace OrderOnlineLib.Tests
 
         static DocumentJobTests()
         {
-            Company.Execute("insert into kund (kundnr, namn, betvillk) values (?, ?, ?)", "3001", "Dahlberg Trä AB", "30");
+            Company.Execute("insert into kund (kundnr, namn, betvillk) values (?, ?, ?)", "3001", "Dahlberg Bygg AB", "30");
             Company.Execute("insert into betvillk (code, text) values (?, ?)", "30", "30 dagar netto");
             Company.Execute("insert into art (artnr, benaemn, enhkod) values (?, ?, ?)", "LIM-1", "Trälim 1 l", "st");
         }
@@ -75,6 +75,8 @@ namespace OrderOnlineLib.Tests
                 Rows = new[] { new CreateOrderRequestRows { ArticleNr = "LIM-1", QtyOrdered = 2, Price = new CreateOrderRequestRowsPrice { Price = 3m } } }
             });
             Assert.Equal(0, created.State);
+            // Administration writes the customer's name on the order; the ADK stand-in doesn't.
+            Company.Execute("update oof set namn = ? where doknr = ?", "Dahlberg Bygg AB", (double)created.Nr);
 
             var sink = new SmtpSink();
             Directory.CreateDirectory(Path.Combine(Company.Folder, Defs.TemplateFolder));
@@ -82,7 +84,7 @@ namespace OrderOnlineLib.Tests
             File.WriteAllText(orderAck.ReportTemplate, "<Report ReportInfo.Name=\"Ordererkännande\"/>");
             TypeRepository.TypeRepos = new Dictionary<string, Type>();
             Settings.DefaultMailSettings = new MailSettings { FromEmail = "order@example.com" };
-            Settings.DefaultMailSettings.MailMessageSettings.Subject = "Ordererkännande $ordernr";
+            Settings.DefaultMailSettings.MailMessageSettings.Subject = "Order $ordernr, $kundnamn";
             Settings.DefaultMailSettings.SmtpSettings.SMTPRelayAddress = "127.0.0.1";
             Settings.DefaultMailSettings.SmtpSettings.SMTPPort = sink.Port;
             Settings.DefaultExportSettings = new ExportSettings { PdfPath = Path.Combine(Company.Folder, Defs.PDFFolder) };
@@ -94,6 +96,7 @@ namespace OrderOnlineLib.Tests
 
             Assert.True(res.MailSent);
             Assert.Contains("To: kund@example.com", sink.Message);
+            Assert.Equal("Subject: Order " + created.Nr + ", Dahlberg Bygg AB", System.Text.RegularExpressions.Regex.Match(sink.Message, "^Subject: .*$", System.Text.RegularExpressions.RegexOptions.Multiline).Value.TrimEnd());
             Assert.Contains("application/pdf", sink.Message);
             string pdf = Encoding.GetEncoding("ISO-8859-1").GetString(res.PDF);
             Assert.StartsWith("%PDF", pdf);

@@ -272,7 +272,7 @@ namespace OrderOnlineLib.Controllers
                             retVal = retVal.Replace("$orderdatum", (report.Order.OrderDate).ToString("yyyy-MM-dd"));
                             retVal = retVal.Replace("$ORDERDATUM", (report.Order.OrderDate).ToString("yyyy-MM-dd"));
                             break;
-                        case "$KUNDNR":
+                        case "$KUNDNAMN":
                             retVal = retVal.Replace("$kundnamn", report.Order.Customer_name);
                             retVal = retVal.Replace("$KUNDNAMN", report.Order.Customer_name);
                             break;
