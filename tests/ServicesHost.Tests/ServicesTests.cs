@@ -7,6 +7,7 @@ using System.Net.Sockets;
 using System.Runtime.Serialization.Json;
 using System.ServiceModel;
 using System.Text;
+using System.Threading;
 using System.Xml.Linq;
 using Xunit;
 
@@ -21,6 +22,7 @@ namespace ServicesHost.Tests
         readonly string folder = Path.Combine(Path.GetTempPath(), "serviceshost-" + Guid.NewGuid().ToString("N"));
         readonly List<ServiceHost> hosts;
         public readonly string Address;
+        public readonly int SmtpPort = FreePort();
 
         public Host()
         {
@@ -32,19 +34,59 @@ namespace ServicesHost.Tests
                 File.Copy(file, target);
             }
 
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Address = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/";
-            listener.Stop();
-
+            Address = "http://127.0.0.1:" + FreePort() + "/";
             string config = Path.Combine(folder, "ServicesHost.config");
             var doc = XDocument.Load(config);
             foreach (var add in doc.Root.Element("appSettings").Elements("add"))
                 if (add.Attribute("key").Value.EndsWith("ServiceAddress"))
                     add.SetAttributeValue("value", Address + new Uri(add.Attribute("value").Value).AbsolutePath.TrimStart('/'));
+                else if (add.Attribute("key").Value == "SmtpPort")
+                    add.SetAttributeValue("value", SmtpPort);
             doc.Save(config);
 
             hosts = Program.Start(config);
+        }
+
+        static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        /// <summary>
+        /// Takes one mail on SmtpPort while the action runs; returns what DATA carried.
+        /// </summary>
+        public string ReceiveMail(Action action)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, SmtpPort);
+            listener.Start();
+            var data = new StringBuilder();
+            var sink = new Thread(() =>
+            {
+                using (var client = listener.AcceptTcpClient())
+                using (var reader = new StreamReader(client.GetStream(), Encoding.ASCII))
+                using (var writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" })
+                {
+                    writer.WriteLine("220 sink");
+                    for (string line; (line = reader.ReadLine()) != null && !line.StartsWith("QUIT");)
+                        if (line.StartsWith("DATA"))
+                        {
+                            writer.WriteLine("354 go");
+                            for (string l; (l = reader.ReadLine()) != null && l != ".";) data.AppendLine(l);
+                            writer.WriteLine("250 ok");
+                        }
+                        else writer.WriteLine("250 ok");
+                    writer.WriteLine("221 bye");
+                }
+            });
+            sink.Start();
+            action();
+            sink.Join(10000);
+            listener.Stop();
+            return data.ToString();
         }
 
         /// <summary>
@@ -151,6 +193,18 @@ namespace ServicesHost.Tests
 
             Assert.Equal(HttpStatusCode.InternalServerError, status);
             Assert.Equal("Kunden hittades inte", message);
+        }
+
+        [Fact]
+        public void PrintPickList_mails_the_picklist()
+        {
+            OO4Service.PrintPickListResponse res = null;
+            string mail = host.ReceiveMail(() => res = host.Post<OO4Service.PrintPickListResponse>("OO4Service/PrintPickList",
+                new OO4Service.PrintPicklistRequest { DocumentNo = 1, SendEmail = true, MailTo = "per@example.com" }));
+
+            Assert.True(res.EmailSuccess);
+            Assert.Contains("To: per@example.com", mail);
+            Assert.Contains("filename=Plocklista.pdf", mail);
         }
 
         [Fact]
