@@ -29,6 +29,24 @@ namespace OrderOnlineLibrary
             return req;
         }
 
+        /// <summary>
+        /// Unset string fields of a wire object (and the objects and arrays it holds) become
+        /// empty, as a string field of the original server has no null; the ADK setters the
+        /// library calls refuse null.
+        /// </summary>
+        internal static T Blank<T>(T value)
+        {
+            if (value is Array array)
+                foreach (object item in array) Blank(item);
+            else if (value is ComplexType)
+                foreach (var p in value.GetType().GetProperties().Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0))
+                {
+                    if (p.PropertyType == typeof(string)) { if (p.GetValue(value, null) == null) p.SetValue(value, string.Empty, null); }
+                    else if (!p.PropertyType.IsValueType) Blank(p.GetValue(value, null));
+                }
+            return value;
+        }
+
         static TSearchResult Result(L.GenericSearchResponse res)
         {
             return new TSearchResult { hitcount = res.HitCount, totalcount = res.TotalCount, amsg = res.SearchMessage };
@@ -288,7 +306,7 @@ namespace OrderOnlineLibrary
                     anm1 = i.Remark1, anm2 = i.Remark2, antal = i.Quantity, artnr = i.ArticleNo, befintligtradnr = i.RowNo, egetpris = i.OwnPrice,
                     enhet = i.UnitCode, kopplad_rad = i.ConnectedRowNo, lagerplats = i.StockPlace, levdag = i.DeliveryDate,
                     paketartikel = (TArtikelRadTyp)i.RowType, pris = i.PriceEach ?? 0, qtydelivered = i.QuantityDelivered ?? 0, qtyordered = i.QuantityOrdered ?? 0,
-                    rabatt = i.Discount ?? 0, streckkod = i.Barcode, text = i.IsTextRow ? i.Text : i.ArticleName, textlines = i.ConnectedTextLines, textrad = i.IsTextRow,
+                    rabatt = i.Discount ?? 0, streckkod = i.Barcode, text = i.IsTextRow || !string.IsNullOrEmpty(i.Text) ? i.Text : i.ArticleName, textlines = i.ConnectedTextLines, textrad = i.IsTextRow,
                     vikt = i.ArticleWeight ?? 0, volym = i.ArticleVolume ?? 0
                 }).ToArray(),
                 Header = o.Header == null ? new string[0] : o.Header.ToArray(),
@@ -313,7 +331,7 @@ namespace OrderOnlineLibrary
                 Printername = aprinter,
                 SendDate = skickas,
                 Items = new L.ReportPicklistItem[0],
-                KolliData = (kolli ?? new TKolli[0]).Select(k => new L.ReportPicklistRequestKolliItem
+                KolliData = (Blank(kolli) ?? new TKolli[0]).Select(k => new L.ReportPicklistRequestKolliItem
                 {
                     Number = k.nr, Quantity = k.antal, PackageCode = k.forpkod, Packagetext = k.forpfulltext, GrossWeight = k.bruttovikt, GrossVolume = k.bruttovolym,
                     NetWeight = k.nettovikt, NetVolume = k.nettovolym, SquareMeter = k.flakmeter, Identity = k.kolliidentitet, BatchNo = k.batchnr, BestBefore = k.bastfore,
@@ -354,7 +372,7 @@ namespace OrderOnlineLibrary
                 BestRader = (b.Items ?? new L.GetSingleBookingResponseRow[0]).Select(r => new TBestRad
                 {
                     textrad = r.IsTextRow, artnr = r.ArticleNo, streckkod = r.BarCode, levartnr = r.SupplierArticleNo, bestallt = r.QuantityOrdered,
-                    vantas = r.QuantityExpected, enhet = r.UnitCode, text = r.IsTextRow ? r.Text : r.ArticleName, annanbenamning = r.ArticleName2,
+                    vantas = r.QuantityExpected, enhet = r.UnitCode, text = r.IsTextRow || !string.IsNullOrEmpty(r.Text) ? r.Text : r.ArticleName, annanbenamning = r.ArticleName2,
                     kortnamn = r.Shortname, leveransdatum = r.DeliveryDate, radnr = r.RowNo, leverantor = r.SupplierNo
                 }).ToArray()
             };
@@ -367,7 +385,7 @@ namespace OrderOnlineLibrary
 
         public int SkapaInkommandeFS(string accesskey, TInkommandeFS indata)
         {
-            var h = indata.huvud;
+            var h = Blank(indata).huvud;
             return (int)Ok(service.CreateDeliveryNote(Req(accesskey, new L.CreateDeliveryNoteRequest
             {
                 SupplierNo = h.levnr, ArrivalDate = h.ankomstdatum, DispatchNoteDate = h.foljesedeldatum, DeliveryNumber = h.foljesedelsnr,
@@ -383,7 +401,7 @@ namespace OrderOnlineLibrary
 
         public TCreatedBest[] SkapaBest(string accesskey, TBest bestallning, TCreateBestMode mode)
         {
-            var h = bestallning.BestHuvud;
+            var h = Blank(bestallning).BestHuvud;
             var res = Ok(service.CreateBooking(Req(accesskey, new L.CreateBookingRequest
             {
                 CreateMode = (int)mode, SupplierNo = h.levnr, YourReference = h.erref, OurReference = h.varref, BookingDate = h.bestdatum,
@@ -494,6 +512,7 @@ namespace OrderOnlineLibrary
 
         public bool AterrapporteraOrderLeverans(int orderno, TLogOrder orderdata, string aPrinter)
         {
+            Blank(orderdata);
             Ok(service.ReportBackDelivery(new L.ReportBackDeliveryRequest
             {
                 OrderNo = orderno,
