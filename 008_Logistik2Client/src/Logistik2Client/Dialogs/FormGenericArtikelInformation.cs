@@ -42,6 +42,7 @@ namespace Logistik2Client.Dialogs
             this.searchTB.TabIndex = 0;
             this.searchTB.KeyDown += new KeyEventHandler(this.SearchTB_KeyDown);
             this.infoTB.Location = new System.Drawing.Point(4, 30);
+            this.infoTB.Name = "infoTB";
             this.infoTB.Multiline = true;
             this.infoTB.ReadOnly = true;
             this.infoTB.ScrollBars = ScrollBars.Vertical;
