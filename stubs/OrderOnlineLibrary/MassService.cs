@@ -120,7 +120,8 @@ namespace OrderOnlineLibrary
                 PrinterSettings = new TPrinterSettings
                 {
                     PrinterMode = (TPrintMode)printMode,
-                    PrinterEnabled = (TPrintMode)printMode != TPrintMode.Never,
+                    // The handheld's own label printer: off unless the ini sets a print mode.
+                    PrinterEnabled = !string.IsNullOrWhiteSpace(pda.ORDER_PRINT_MODE) && (TPrintMode)printMode != TPrintMode.Never,
                     PrintAllowSelectPrinter = One(pda.ORDER_ALLOW_SELECT_PRINTER),
                     PrintCopies = int.TryParse(pda.ORDER_PRINT_COPIES, out copies) ? copies : 1,
                     PrintRows = One(pda.ORDER_PRINT_ROWS),
