@@ -55,7 +55,9 @@ namespace OrderOnlineLibrary
         /// </summary>
         public static Invoker CreateInvoker()
         {
-            RemObjects.SDK.TypeManager.TypeAssemblies.Add(typeof(NorriNia.TProperty).Assembly);
+            var wireTypes = typeof(NorriNia.TProperty).Assembly;
+            if (!RemObjects.SDK.TypeManager.TypeAssemblies.Contains(wireTypes))
+                RemObjects.SDK.TypeManager.TypeAssemblies.Add(wireTypes);
             var invoker = new Invoker { LibraryName = "OrderOnlineLibrary" };
             var mass = new MassService();
             invoker.RegisterService("Logistik_SPCS_Server", new Logistik_SPCS_Server());
