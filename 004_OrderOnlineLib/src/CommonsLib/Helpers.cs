@@ -32,8 +32,9 @@ namespace CommonsLib.Helpers
     }
 
     /// <summary>
-    /// Signatures are stored as images, one per document number, under
-    /// Defs.BaseFolder\Signatures\&lt;segment&gt;\&lt;nr&gt;.bmp.
+    /// Signatures are stored as images, one per document number, as &lt;folder&gt;\&lt;segment&gt;\&lt;nr&gt;.bmp.
+    /// The folder is Settings.DefaultExportSettings.SignaturePath, or Defs.BaseFolder\Signatures
+    /// when that is not set.
     /// </summary>
     public static class SignatureHelper
     {
@@ -49,8 +50,11 @@ namespace CommonsLib.Helpers
             double nr;
             double.TryParse(docNr, NumberStyles.Any, CultureInfo.InvariantCulture, out nr);
 
-            return Path.Combine(global::OrderOnlineLib.Defs.BaseFolder ?? String.Empty,
-                global::OrderOnlineLib.Defs.SignatureFolder, SegmentHelper.GetFolderNameFor(nr), docNr + EXTENSION);
+            string folder = global::OrderOnlineLib.Settings.DefaultExportSettings?.SignaturePath;
+            if (String.IsNullOrEmpty(folder))
+                folder = Path.Combine(global::OrderOnlineLib.Defs.BaseFolder ?? String.Empty, global::OrderOnlineLib.Defs.SignatureFolder);
+
+            return Path.Combine(folder, SegmentHelper.GetFolderNameFor(nr), docNr + EXTENSION);
         }
 
         /// <summary>
