@@ -32,9 +32,10 @@ namespace OrderOnlineLib.Tests
                 if (s.Length > 0) Execute(s);
             }
 
-            // Users: 1 Anna sells as AA, 2 Bo sells as BB, 3 Cilla is administrator (level 5).
+            // Users: 1 Anna sells as AA, 2 Bo sells as BB, 3 Cilla is administrator (level 5),
+            // 4 Dan sells as AA and is shown posts without a salesman too (ShowEmptyPosts 1).
             string users = Path.Combine(Folder, "users.dat");
-            File.WriteAllText(users, "1;Anna;;anna@example.com;Anna A;AA\n2;Bo;;bo@example.com;Bo B;BB\n3;Cilla;;c@example.com;Cilla C;CC;;;5;0\n",
+            File.WriteAllText(users, "1;Anna;;anna@example.com;Anna A;AA\n2;Bo;;bo@example.com;Bo B;BB\n3;Cilla;;c@example.com;Cilla C;CC;;;5;0\n4;Dan;;d@example.com;Dan D;AA;;;0;1\n",
                 Encoding.GetEncoding("iso-8859-1"));
             AuthServiceImpl.Settings.UserDataFile = users;
 

@@ -12,6 +12,7 @@ namespace OrderOnlineLib.Tests
             Company.Execute("insert into kund (kundnr, namn, saeljare) values (?, ?, ?)", "1001", "Andersson AB", "AA");
             Company.Execute("insert into kund (kundnr, namn, saeljare) values (?, ?, ?)", "1002", "Anderberg HB", "BB");
             Company.Execute("insert into kund (kundnr, namn, saeljare) values (?, ?, ?)", "1003", "Bergström", "AA");
+            Company.Execute("insert into kund (kundnr, namn) values (?, ?)", "1004", "Anderö Fisk");
         }
 
         static string[] Customers(int userId)
@@ -25,7 +26,7 @@ namespace OrderOnlineLib.Tests
         {
             Settings.OldConfig.FILTER_CUSTOMERS = OOMassSrvIni.FilterCustomer.No;
 
-            Assert.Equal(new[] { "1001", "1002" }, Customers(1));
+            Assert.Equal(new[] { "1001", "1002", "1004" }, Customers(1));
         }
 
         [Fact]
@@ -36,8 +37,9 @@ namespace OrderOnlineLib.Tests
             {
                 Assert.Equal(new[] { "1001" }, Customers(1));
                 Assert.Equal(new[] { "1002" }, Customers(2));
-                Assert.Equal(new[] { "1001", "1002" }, Customers(3));  // administrator
-                Assert.Equal(new[] { "1001", "1002" }, Customers(-1)); // no user
+                Assert.Equal(new[] { "1001", "1004" }, Customers(4));          // and those without a salesman
+                Assert.Equal(new[] { "1001", "1002", "1004" }, Customers(3));  // administrator
+                Assert.Equal(new[] { "1001", "1002", "1004" }, Customers(-1)); // no user
             }
             finally
             {
