@@ -67,5 +67,34 @@ namespace OrderOnlineLib.Tests
             Assert.Equal(12.5, article.pris);
             Assert.Contains(got.OrderRows, r => r.textrad && r.text.Trim() == "Levereras till baksidan");
         }
+    
+        [Fact]
+        public void UpdatedOrderKeepsChangedAndNewRows()
+        {
+            var svc = new OrderOnlineService();
+            var created = svc.CreateOrder(new CreateOrderRequest
+            {
+                CustomerNr = "2001",
+                DeliveryDate = new DateTime(2026, 12, 24),
+                Rows = new[] { new CreateOrderRequestRows { ArticleNr = "SKR-8", QtyOrdered = 3 } }
+            });
+
+            // Row 1 changes quantity; the row without a number is new (as the clients' server sends it).
+            var updated = svc.UpdateOrder(new CreateOrderRequest
+            {
+                DocumentNumber = created.Nr,
+                CustomerNr = "2001",
+                DeliveryDate = new DateTime(2026, 12, 24),
+                Rows = new[]
+                {
+                    new CreateOrderRequestRows { RowNo = 1, ArticleNr = "SKR-8", QtyOrdered = 5 },
+                    new CreateOrderRequestRows { ArticleNr = "MUT-8", QtyOrdered = 2 },
+                }
+            });
+            Assert.Equal(0, updated.State);
+
+            var rows = svc.GetOrder(new GetOrderRequest { OrderNr = created.Nr }).OrderRows;
+            Assert.Equal(new[] { "SKR-8:5", "MUT-8:2" }, rows.Select(r => r.artnr.Trim() + ":" + r.antal).ToArray());
+        }
     }
 }

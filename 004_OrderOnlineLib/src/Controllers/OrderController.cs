@@ -1075,7 +1075,7 @@ namespace OrderOnlineLib.Controllers
                         int newRowsExtraTexts =
                             req.Rows.Where(
                                 x => !String.IsNullOrEmpty(x.ExtraTexts)
-                                && x.RowNo == 0).Count();
+                                && x.RowNo.GetValueOrDefault(0) == 0).Count();
 
                         newRows += newRowsExtraTexts; //  (text or article)
                         model.AddRows(newRows);
@@ -1104,7 +1104,7 @@ namespace OrderOnlineLib.Controllers
                             if (String.IsNullOrWhiteSpace(row.ArticleNr))
                             {
                                 // Change orderrad to txttyp
-                                if (row.RowNo == 0)
+                                if (row.RowNo.GetValueOrDefault(0) == 0)
                                 {
                                     model.rows[openrow].Type_of_row = "T";
                                 }
@@ -1169,7 +1169,7 @@ namespace OrderOnlineLib.Controllers
                                     }
                                 }
 
-                                if (row.RowNo == 0)
+                                if (row.RowNo.GetValueOrDefault(0) == 0)
                                 {
                                     model.rows[openrow].Article_number = row.ArticleNr;
                                 }
@@ -1282,7 +1282,7 @@ namespace OrderOnlineLib.Controllers
                                     SetTaxReductionOnRow();
                                 }
 
-                                if (row.RowNo == 0 && !String.IsNullOrWhiteSpace(row.ExtraTexts)
+                                if (row.RowNo.GetValueOrDefault(0) == 0 && !String.IsNullOrWhiteSpace(row.ExtraTexts)
                                     )
                                 {
                                     openrow = currentno;
