@@ -328,6 +328,21 @@ namespace AdkNet4Wrapper
 
         internal static Api.ADKERROR DeleteRow(int h, int i)
         {
+            var r = R(h);
+            if (r != null && r.Owner == null)
+                lock (sync)
+                {
+                    // A document's own handle (found by its key): row i counted from 1, deleted
+                    // from the stored document at once.
+                    var e = Check(r); long id = e.lRc == OK ? Locate(r) : 0;
+                    if (e.lRc != OK || id <= 0) return e.lRc != OK ? e : E(NOT_FOUND, r.T.No);
+                    if (r.RowId <= 0) Load(r, First(r.T, "rowid = ?", new List<object> { id }, "rowid"));
+                    var rows = RowsOf(r);
+                    if (rows == null || i < 1 || i > rows.Rows.Count) return E(BAD_ROW, r.T.No);
+                    rows.Rows.RemoveAt(i - 1); rows.Dirty = true;
+                    SaveRows(r, null);
+                    return E(OK);
+                }
             var b = BlockOf(h);
             if (b == null) return E(BAD_HANDLE);
             if (i < 0 || i >= b.Rows.Count) return E(BAD_ROW, b.Table);
@@ -378,7 +393,7 @@ namespace AdkNet4Wrapper
             var key = KeyOf(r);
             for (int i = 0; i < r.Rows.Rows.Count; i++)
             {
-                var row = r.Rows.Rows[i];
+                var row = r.Rows.Rows[i]; Stamp(row);
                 foreach (var f in ct.Fields.Values.Where(x => (x.Column == "radnr" || x.Column == "rownumber") && Convert.ToDouble(Value(row, x)) == 0)) row.V[f.No] = (double)(i + 1); // the ADK numbers new rows
                 var cols = r.T.Key.Select(k => k.Column).Concat(ct.ConstCols).Concat(new[] { "rad" }).ToList();
                 var vals = key.Concat(ct.ConstVals).Concat(new object[] { i }).ToList();
