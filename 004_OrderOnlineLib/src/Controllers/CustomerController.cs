@@ -284,6 +284,9 @@ namespace OrderOnlineLib.Controllers
                         // Restored to number order before the record is filled and added, so later
                         // operations on this object use the same order as the number check above.
                         cust.AdkSortOrder = ADK_SORT_ORDER.ADK_SORT_NUMBER;
+                        // The lookups above leave the nearest customer in the buffer; the new
+                        // record starts from a reset one.
+                        cust.Reset();
 
                         // When no number is given, Number is left unset, and the number returned
                         // afterwards is whatever the record holds after AddRecord.
