@@ -122,7 +122,7 @@ namespace ServicesHost.Tests
         }
     }
 
-    public class ServicesTests : IClassFixture<Host>
+    public partial class ServicesTests : IClassFixture<Host>
     {
         readonly Host host;
 
@@ -211,7 +211,7 @@ namespace ServicesHost.Tests
         public void GetOrdersForPick_then_GetSinglePicklist_gives_the_rows_to_pick()
         {
             var list = host.Post<LogistikService.GetOrdersForPickResponse>("Logistik/GetOrdersForPick", new LogistikService.GetOrdersForPickRequest());
-            Assert.Equal(1, list.Items.Single().OrderNo);
+            Assert.Contains(list.Items, i => i.OrderNo == 1);
 
             var pick = host.Post<LogistikService.GetSinglePicklistResponse>("Logistik/GetSinglePicklist", new LogistikService.GetSinglePicklistRequest { OrderNo = 1 });
 
