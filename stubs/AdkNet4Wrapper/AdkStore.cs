@@ -529,6 +529,7 @@ namespace AdkNet4Wrapper
                     double next = (max is DBNull ? 0 : Convert.ToDouble(max)) + 1;
                     r.V[kf.No] = kf.Type == 'D' ? (object)next : next.ToString(CultureInfo.InvariantCulture);
                 }
+                if (r.T.Name == "oof") Defaults(r);
                 var args = new List<object>();
                 if (r.T.Key.Count > 0 && First(r.T, KeyWhere(r, args, KeyOf(r)), args, "rowid") != null)
                     return r.T.No == 28 ? Update(h) : E(EXISTS, r.T.No, r.T.Key[0].No); // the inventory basis: a count added again for an article replaces it
@@ -541,6 +542,31 @@ namespace AdkNet4Wrapper
                 SaveRows(r, null);
                 Loaded(r);
                 return E(OK);
+            }
+        }
+
+        // What the ADK fills in an order, offer or invoice added with it blank: the head from the
+        // customer (document column=customer column where the names differ), each article row's
+        // text and unit from the article and its price from the customer's price list.
+        static readonly string[][] customerDefaults = ("namn postadr postadr2 postnr ort land landkod levnamn levadr levadr2 levpostnr levort levland " +
+            "levlandkod ref saeljare levsaett speditor currency_code=valutakod language_code=spraakkod list_of_price_code=prisl " +
+            "code_of_terms_of_payment=betvillk code_of_terms_of_delivery=levvillk").Split(' ').Select(x => x.Split('=')).ToArray();
+
+        static void Defaults(Rec r)
+        {
+            Func<Rec, string, Field> field = (x, c) => x.T.Fields.Values.First(f => f.Column == c);
+            Action<Rec, string, object> fill = (x, c, v) => { var f = field(x, c); if (!(v is DBNull) && Convert.ToString(Value(x, f)).Trim().Length == 0) x.V[f.No] = Convert.ToString(v); };
+            string customer = Convert.ToString(Value(r, field(r, "kundnr"))).Trim();
+            var k = Query("select * from kund where kundnr = ?", new List<object> { customer }).FirstOrDefault();
+            if (k != null) foreach (var d in customerDefaults) fill(r, d[0], k[d.Last()]);
+            foreach (var row in RowsOf(r)?.Rows ?? new List<Rec>())
+            {
+                string article = Convert.ToString(Value(row, field(row, "artnr"))).Trim();
+                var a = article.Length == 0 ? null : Query("select benaemn, enhkod from art where artnr = ?", new List<object> { article }).FirstOrDefault();
+                if (a == null) continue;
+                fill(row, "benaemn", a["benaemn"]); fill(row, "enhet", a["enhkod"]);
+                var p = field(row, "pris_st_i"); double price = 0;
+                if (Convert.ToDouble(Value(row, p)) == 0 && GetCustomerPrice(customer, article, Convert.ToDouble(Value(row, field(row, "antal2"))), ref price).lRc == OK) row.V[p.No] = price;
             }
         }
 

@@ -234,7 +234,8 @@ namespace ServicesHost.Tests
         {
             long nr = NewOrder(new O.CreateOrderRequest { CustomerNr = "1001", ExtraDocument = true, Rows = new[] { Row("1002", 3) } });
             Assert.Contains(host.Post<L.GetOrdersForDeliveryResponse>("Logistik/GetOrdersForDelivery", new L.GetOrdersForDeliveryRequest()).Items, i => i.OrderNo == nr);
-            Assert.Equal("1002", host.Post<L.GetDeliveryOrderResponse>("Logistik/GetDeliveryOrder", new L.GetDeliveryOrderRequest { OrderNo = nr }).Items.Single().ArticleNo);
+            var delivery = host.Post<L.GetDeliveryOrderResponse>("Logistik/GetDeliveryOrder", new L.GetDeliveryOrderRequest { OrderNo = nr });
+            Assert.Equal("Bygg & Montage AB 1002 Mutter M6", delivery.Name + " " + delivery.Items.Single().ArticleNo + " " + delivery.Items[0].Text);
 
             Assert.Equal(0, host.Post<L.GenericResponse>("Logistik/SetDispatcherForOrder", new L.SetDispatcherForOrderRequest { OrderNo = nr, DispatcherCode = "DHL" }).State);
             Assert.Equal(0, host.Post<L.GenericResponse>("Logistik/SetOrderWayOfDelivery", new L.SetOrderWayOfDeliveryRequest { OrderNo = nr, WayOfDeliveryCode = "P" }).State);
@@ -246,8 +247,8 @@ namespace ServicesHost.Tests
                 OrderNo = nr, CustomerNo = "1001", Items = new[] { new L.ReportBackDeliveryRequestItem { ArticleNo = "1002", QuantityOrdered = 3, QuantityDelivered = 3, RowNo = 1 } }
             });
             Assert.True(back.State == 0, back.ErrorMessage);
-            var order = host.Post<O.GetOrderResponse>("OO4Service/GetOrder", new O.GetOrderRequest { OrderNr = nr }).OrderHead;
-            Assert.Equal(new object[] { true, "DHL", "P" }, new object[] { order.levererad, order.speditor, order.levsatt });
+            var order = host.Post<O.GetOrderResponse>("OO4Service/GetOrder", new O.GetOrderRequest { OrderNr = nr });
+            Assert.Equal(new object[] { true, "DHL", "P", 1.2 }, new object[] { order.OrderHead.levererad, order.OrderHead.speditor, order.OrderHead.levsatt, order.OrderRows[0].pris });
             Assert.DoesNotContain(host.Post<L.GetOrdersForDeliveryResponse>("Logistik/GetOrdersForDelivery", new L.GetOrdersForDeliveryRequest()).Items, i => i.OrderNo == nr);
         }
 
