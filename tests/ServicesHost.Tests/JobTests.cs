@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -174,11 +173,11 @@ namespace ServicesHost.Tests
         {
             var saved = host.Post<O.SaveFavoritesResponse>("OO4Service/SaveFavorites", new O.SaveFavoritesRequest
             {
-                favoritesTemplate = 2, FavoritesItems = new[] { new O.FavoritesItem(), new O.FavoritesItem() }.ToList()
+                favoritesTemplate = 1, FavoritesItems = new[] { new O.FavoritesItem(), new O.FavoritesItem(), new O.FavoritesItem() }.ToList()
             });
             Assert.True(saved.FileSavedSuccesfully);
 
-            Assert.Equal(2, host.Post<O.GetFavoritesResponse>("OO4Service/GetFavorites", new O.GetFavoritesRequest { favoritesTemplate = 2 }).FavoriteItems.Count);
+            Assert.Equal(3, host.Post<O.GetFavoritesResponse>("OO4Service/GetFavorites", new O.GetFavoritesRequest { favoritesTemplate = 1 }).FavoriteItems.Count);
         }
 
         [Theory]
