@@ -81,7 +81,8 @@ namespace Logistik2Client
             this.modelOrderArtInfoBindingSource.DataSource = typeof(Logistik2Client.Models.ModelOrderArtInfo);
             this.kolliModelBindingSource.DataSource = typeof(Logistik2Client.Models.KolliModel);
             this.itemsBindingSource.DataSource = typeof(Logistik2Client.Models.KolliModel);
-            this.bindingSourceRowDetails.DataSource = typeof(Logistik2Client.Models.ModelTransaction);
+            this.bindingSourceRowDetails.DataMember = "RowDetails";
+            this.bindingSourceRowDetails.DataSource = typeof(Logistik2Client.Models.ModelOrderArtInfo);
             // 
             // tabcontrol
             // 
@@ -289,6 +290,10 @@ namespace Logistik2Client
             this.tabPaket.ResumeLayout(false);
             this.panelPaketArtiklar.ResumeLayout(false);
             this.ResumeLayout(false);
+            // Mono's DataGrid takes a current row only once it has a window, and the row model is
+            // bound before the grids' tabs are shown: their windows are made here.
+            System.IntPtr rowsGridHandle = this.gridExtdRowInfo.Handle;
+            System.IntPtr kolliGridHandle = this.dataGrid1.Handle;
         }
     }
 }

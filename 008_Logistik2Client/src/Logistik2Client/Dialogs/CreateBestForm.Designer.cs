@@ -133,8 +133,7 @@ namespace Logistik2Client.Dialogs
             this.enableScannerTimer.Interval = 500;
             this.enableScannerTimer.Tick += new System.EventHandler(this.EnableScanner_Tick);
             this.bestModelBindingSource.DataSource = typeof(Logistik2Client.Models.BestModel);
-            this.supplierReferencesBindingSource.DataMember = "SupplierReferences";
-            this.supplierReferencesBindingSource.DataSource = this.bestModelBindingSource;
+            this.supplierReferencesBindingSource.DataSource = typeof(TReferens);
             // 
             // tabControl1
             // 
@@ -361,6 +360,9 @@ namespace Logistik2Client.Dialogs
             this.tabRader.ResumeLayout(false);
             this.tabAdresser.ResumeLayout(false);
             this.ResumeLayout(false);
+            // Mono's DataGrid takes a current row only once it has a window; rows can be added
+            // while the rows tab is not shown, so its window is made here.
+            System.IntPtr rowsGridHandle = this.dataGrid1.Handle;
         }
 
         private System.Windows.Forms.MainMenu mainMenu1;

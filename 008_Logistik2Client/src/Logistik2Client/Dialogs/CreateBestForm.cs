@@ -33,6 +33,7 @@ namespace Logistik2Client.Dialogs
             this.KeyPreview = true;
             themodel = CreateBestController.CreateNewModel();
             this.bestModelBindingSource.DataSource = themodel;
+            this.supplierReferencesBindingSource.DataSource = themodel.SupplierReferences;
 
             TCountryCode[] codes_mail;
 
