@@ -11,11 +11,34 @@ using Xunit;
 
 namespace Logistik2Client.Tests
 {
+    /// <summary>
+    /// The clients' server for these tests; made after the registry folder is set, since the
+    /// server's start reads the registry too.
+    /// </summary>
+    public sealed class ClientServer : IDisposable
+    {
+        public Server Server { get; }
+
+        public ClientServer()
+        {
+            StartTests.SetRegistry();
+            Server = new Server();
+        }
+
+        public void Dispose()
+        {
+            Server.Dispose();
+        }
+    }
+
+    [CollectionDefinition("ClientServer")]
+    public class ClientServerCollection : ICollectionFixture<ClientServer> { }
+
     public class StartTests
     {
         static StartTests()
         {
-            // Mono keeps the registry in files; this process gets a folder of its own.
+            // Mono keeps the registry in files, read from this folder from the first use on.
             string registry = Path.Combine(Path.GetTempPath(), "l2c-registry-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(registry);
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", registry);
@@ -62,14 +85,14 @@ namespace Logistik2Client.Tests
         }
     }
 
-    [Collection("Server")]
+    [Collection("ClientServer")]
     public class ConnectedTests
     {
         readonly Server server;
 
-        public ConnectedTests(Server server)
+        public ConnectedTests(ClientServer fixture)
         {
-            this.server = server;
+            server = fixture.Server;
         }
 
         /// <summary>
