@@ -705,7 +705,7 @@ namespace Logistik2Client.Dialogs
 
         private void CreateBestForm_KeyUp(object sender, KeyEventArgs e)
         {
-            Logistik2Client.Logistik2ClientI.BCR_KeyDown(sender, e);
+            Logistik2Client.Logistik2ClientI.BCR_KeyUp(sender, e);
         }
 
     }
