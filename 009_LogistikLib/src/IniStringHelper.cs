@@ -17,18 +17,18 @@ namespace LogistikLib {
             }
         }
         /// <summary>
-        /// Never returns null: empty, whitespace or unparseable text gives defvalue, or 0 when
-        /// defvalue is null.
+        /// Empty, whitespace or unparseable text gives defvalue (null when none is given, so the
+        /// caller's GetValueOrDefault supplies the setting's default).
         /// </summary>
         public static int? AsInteger(this string str, int? defvalue = null) {
             int local = 0;
             if (string.IsNullOrWhiteSpace(str)) {
-                return defvalue ?? 0;
+                return defvalue;
             }
             if(int.TryParse(str,out local)) {
                 return local;
             }
-            return defvalue ?? 0;
+            return defvalue;
         }
     }
 }
