@@ -153,7 +153,8 @@ namespace RemObjects.SDK.Server
             }
             catch (Exception)
             {
-                context.Response.StatusCode = 500;
+                // The client may have gone (response disposed) or the answer be half sent.
+                try { context.Response.StatusCode = 500; } catch (Exception) { }
             }
             finally
             {
