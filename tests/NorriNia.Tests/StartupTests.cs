@@ -19,8 +19,7 @@ namespace NorriNia.Tests
 
         static StartupTests()
         {
-            string store = Path.Combine(Path.GetTempPath(), "norrinia-registry-" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", store);
+            Device.Registry();
         }
 
         static T Field<T>(object o, string name)
@@ -39,7 +38,7 @@ namespace NorriNia.Tests
 
             FrmMain main = new FrmMain();
             main.Show();
-            Application.DoEvents();
+            System.Windows.Forms.Application.DoEvents();
 
             Assert.Equal("Empty", GlobalSettings.ServerName);
             Assert.Equal("Ej ansluten.", Field<Label>(main, "serverVerLabel").Text);
@@ -48,7 +47,7 @@ namespace NorriNia.Tests
             Assert.Null(CommonFormStore.SplashForm);
 
             main.Close();
-            Application.DoEvents();
+            System.Windows.Forms.Application.DoEvents();
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey(KeyName))
             {
                 Assert.Equal("Empty", key.GetValue("ServerName"));
@@ -68,7 +67,7 @@ namespace NorriNia.Tests
             using (SettingsForm form = new SettingsForm())
             {
                 form.Show();
-                Application.DoEvents();
+                System.Windows.Forms.Application.DoEvents();
                 Field<ComboBox>(form, "serverCB").Text = "srv:8099";
                 Field<TextBox>(form, "accessKeyTB").Text = "KEY1";
                 Field<TextBox>(form, "autoKundnrTB").Text = "1001";
