@@ -1310,12 +1310,13 @@ namespace NorriNia
         }
 
         /// <summary>
-        /// Only the user ID is reset. The username and the logout menu state are left unchanged,
-        /// and the next CheckLogin asks again.
+        /// Forgets the user, as a failed login does; the next CheckLogin asks again.
         /// </summary>
         private void miLogout_Click(object sender, System.EventArgs e)
         {
             settings.UserID = -1;
+            settings.Username = string.Empty;
+            miLogout.Enabled = false;
         }
 
         private void btnReconnect_Click(object sender, EventArgs e)
@@ -1334,6 +1335,14 @@ namespace NorriNia
                 this.DisplayOnlineNotConnected();
             }
             catch (ELicenseInvalid)
+            {
+                this.DisplayOnlineNotConnected();
+            }
+            catch (ELicenseCount)
+            {
+                this.DisplayOnlineNotConnected();
+            }
+            catch (FailedLoginException)
             {
                 this.DisplayOnlineNotConnected();
             }

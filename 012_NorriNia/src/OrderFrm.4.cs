@@ -214,7 +214,9 @@ namespace NorriNia
 
 						// Temporary and back-office orders use their existing order number as the
 						// unique id. New orders get a fresh GUID.
-						UNIQUE_ORDER_ID = orderhuvud.ordernr.ToString(); // vi använder inte GUID i temporära order
+						// A stored new order has no number yet: it keeps the id (file name) it was stored under.
+						if (orderhuvud.ordernr != 0)
+							UNIQUE_ORDER_ID = orderhuvud.ordernr.ToString();
 						Ordernr = orderhuvud.ordernr;
 						kunden = _getCustomer(orderhuvud.kundnr);
 						HamtaErRef(kunden.kundnr);

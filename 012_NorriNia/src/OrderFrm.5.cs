@@ -574,7 +574,7 @@ namespace NorriNia
 				CommonFunctions.SetSelByValue(saljareCB, orderhuvud.saljare);
 
 				int varrefIndex = -1;
-				CommonFunctions.GetIndexOfValue(varrefCB, orderhuvud.varref, varrefIndex);
+				varrefIndex = CommonFunctions.GetIndexOfValue(varrefCB, orderhuvud.varref, varrefIndex);
 				if (varrefIndex == -1)
 				{
 					varrefCB.Text = orderhuvud.varref;

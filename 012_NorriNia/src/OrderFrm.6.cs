@@ -715,9 +715,8 @@ namespace NorriNia {
             // A template stores only rows and no header, so customer data is not saved with it.
             if (!mall)
             {
-                // A failure in any header field, such as an unselected combo box giving
-                // SelectedItem null, silently stops the remaining header fields; the file is still
-                // saved with what was added so far.
+                // A failure in any header field silently stops the remaining header fields; the
+                // file is still saved with what was added so far.
                 try
                 {
                     AddTextElement(XmlDoc, "orderid", UNIQUE_ORDER_ID, headNode);
@@ -732,13 +731,13 @@ namespace NorriNia {
                     AddTextElement(XmlDoc, "levort", LOrtTB.Text, headNode);
                     AddTextElement(XmlDoc, "levpostnr", LPostnrTB.Text, headNode);
                     AddTextElement(XmlDoc, "ertordernr", MarkeTB.Text, headNode);
-                    AddTextElement(XmlDoc, "levsatt", LevsattCB.Text, headNode);
+                    AddTextElement(XmlDoc, "levsatt", Convert.ToString(LevsattCB.SelectedValue), headNode);
                     AddTextElement(XmlDoc, "levdatum", LevDatumPicker.Text, headNode);
                     AddTextElement(XmlDoc, "fordan", FodranTB.Text, headNode);
                     AddTextElement(XmlDoc, "limit", KreditTB.Text, headNode);
                     AddTextElement(XmlDoc, "epost", ordermodel.CustomerEmail, headNode);
                     AddTextElement(XmlDoc, "fax", FaxTb.Text, headNode);
-                    AddTextElement(XmlDoc, "erref", errefCB.SelectedItem.ToString(), headNode);
+                    AddTextElement(XmlDoc, "erref", errefCB.Text, headNode);
                     AddTextElement(XmlDoc, "varref", varrefCB.SelectedItem.ToString(), headNode);
                     AddTextElement(XmlDoc, "resenh", resEnhCB.SelectedValue.ToString(), headNode);
                     AddTextElement(XmlDoc, "saljare", saljareCB.SelectedItem.ToString(), headNode);

@@ -142,6 +142,7 @@ namespace NorriNia
             frmOrder.PopState = OrderFrm.OrderPopulationState.PopulateFromTemporary;
             frmOrder.orderhuvud = huvud;
             frmOrder.orderrader = orderrader;
+            frmOrder.UNIQUE_ORDER_ID = Path.GetFileNameWithoutExtension(orderfilnamn);
             frmOrder.ShowDialog();
             this.Close();
         }

@@ -85,6 +85,12 @@ namespace NorriNia.Tests
             }
         }
 
+        /// <summary>Loaded and shown (a form's Load may pump messages before it is done).</summary>
+        static bool Shown(Form f)
+        {
+            return (bool)typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        }
+
         static void Tick(bool messages)
         {
             foreach (Form f in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray())
@@ -98,11 +104,24 @@ namespace NorriNia.Tests
                     // Its first button: OK, or Yes.
                     f.Controls.OfType<Button>().First().PerformClick();
                 }
-                else if (!messages && answers.Count > 0 && answers.Peek().Key.IsInstanceOfType(f))
+                else if (!messages && answers.Count > 0 && answers.Peek().Key.IsInstanceOfType(f) && Shown(f))
                 {
-                    answers.Dequeue().Value(f);
-                    // Wakes the dialog's loop, which looks at its DialogResult only after a message.
-                    if (f.IsHandleCreated) f.BeginInvoke(new Action(() => { }));
+                    // Run outside the tick (Mono fires no timer again while its tick runs), so a
+                    // dialog the answer opens is answered too.
+                    Action<Form> answer = answers.Dequeue().Value;
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        try { answer(f); }
+                        catch (Exception x)
+                        {
+                            // A failed answer closes the dialog; the test sees it in Messages.
+                            Messages.Add("Answer to " + f.GetType().Name + " failed: " + x.Message);
+                            Console.Error.WriteLine("MSG " + Messages[Messages.Count - 1]);
+                            f.Close();
+                        }
+                        // Wakes the dialog's loop, which looks at its DialogResult only after a message.
+                        if (!f.IsDisposed) f.BeginInvoke(new Action(() => { }));
+                    }));
                 }
             }
         }

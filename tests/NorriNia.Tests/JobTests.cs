@@ -38,6 +38,7 @@ namespace NorriNia.Tests
             if (FrmMain.frmOrder != null && !FrmMain.frmOrder.IsDisposed) FrmMain.frmOrder.Close();
             if (main != null) main.Close();
             System.Windows.Forms.Application.DoEvents();
+            Assert.DoesNotContain(Device.Messages, m => m.StartsWith("Answer to"));
         }
 
         /// <summary>
@@ -173,6 +174,216 @@ namespace NorriNia.Tests
             Assert.Equal(new[] { "A-2:2", "S-9:1", ":0" }, saved.Orderrader.Select(r => r.artnr + ":" + r.antal).ToArray());
             Assert.Equal("Leverans efter jul", saved.Orderrader[2].text);
             Assert.Contains("kund@example.com", mail);
+        }
+    
+        /// <summary>A logged in user (REQUIRE_LOGON set on the server), as the program's CheckLogin asks.</summary>
+        void LogIn(string user, string password)
+        {
+            OrderOnlineLib.Settings.PdaSettings.REQUIRE_LOGON = OrderOnlineLib.DataTypes.OOPDASettings.RequireLogonMode.Yes;
+            try
+            {
+                main = Device.Start(server);
+                Device.Answer<LoginFrm>(l =>
+                {
+                    Device.Get<TextBox>(l, "userTB").Text = user;
+                    Device.Get<TextBox>(l, "passwordTB").Text = password;
+                    Device.Click(l, "miLogin_Click");
+                });
+                Device.Call(main, "CheckLogin");
+            }
+            finally
+            {
+                OrderOnlineLib.Settings.PdaSettings.REQUIRE_LOGON = OrderOnlineLib.DataTypes.OOPDASettings.RequireLogonMode.No;
+            }
+        }
+
+        /// <summary>Login: the users file's user is logged in, with the e-mail and references the server gives.</summary>
+        [Fact]
+        public void LoginTakesTheUserFromTheServer()
+        {
+            LogIn("Bo", "bo2");
+
+            Assert.Equal(2, FrmMain.settings.UserID);
+            Assert.Equal("Bo", FrmMain.settings.Username);
+            Assert.Equal("bo@example.com", GlobalSettings.UserEmail);
+            Assert.True(Device.Get<MenuItem>(main, "miLogout").Enabled);
+        }
+
+        /// <summary>Log out: the user is forgotten and logging out is offered no more.</summary>
+        [Fact]
+        public void LogoutForgetsTheUser()
+        {
+            LogIn("Bo", "bo2");
+            Device.Click(main, "miLogout_Click");
+
+            Assert.Equal(-1, FrmMain.settings.UserID);
+            Assert.Equal(string.Empty, FrmMain.settings.Username);
+            Assert.False(Device.Get<MenuItem>(main, "miLogout").Enabled);
+        }
+
+        /// <summary>Clear caches: the registers are fetched again, and the stored orders are deleted.</summary>
+        [Fact]
+        public void ClearCachesEmptiesRegistersAndStoredOrders()
+        {
+            main = Device.Start(server);
+            Device.Call(main, "getRegistryValues");
+            string stored = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "order", "x.xml");
+            File.WriteAllText(stored, "<order/>");
+
+            Device.Click(main, "menuItem5_Click");
+            Device.Click(main, "menuItem4_Click_1");
+
+            Assert.Null(GlobalSettings.VarRefAL);
+            Assert.Null(GlobalSettings.CountryCodesAL);
+            Assert.False(File.Exists(stored));
+        }
+
+        OrderFrm OrderWithRow(string kund, string artnr, double antal, Action<ArtInfo> info = null)
+        {
+            ChooseCustomer(kund);
+            OrderFrm order = OpenOrder(OrderFrm.OrderPopulationState.PopulateFromClean);
+            Device.Get<TabControl>(order, "OrderSidor").SelectedTab = Device.Get<TabPage>(order, "OrderraderSida");
+            Device.Answer<SokArtikelFrm>(s =>
+            {
+                Device.Get<TextBox>(s, "sokTB").Text = artnr;
+                Device.Get<ComboBox>(s, "faltCB").SelectedItem = TArtikelsokFalt.artnr;
+                Device.Click(s, "sokBtn_Click");
+                Device.Click(s, "miValj_Click");
+            });
+            if (info == null) EnterQuantity(antal); else Device.Answer(info);
+            Device.Click(order, "SokArtBtn_Click");
+            return order;
+        }
+
+        /// <summary>
+        /// Store an order and fetch it again: the stored order opens with its customer and rows,
+        /// and saving it makes the order and removes the stored file.
+        /// </summary>
+        [Fact]
+        public void StoredOrderIsFetchedAndSaved()
+        {
+            OrderFrm order = OrderWithRow("Brandt", "A-1", 4);
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "order", order.UNIQUE_ORDER_ID + ".xml");
+            Device.Click(order, "miTempStorage_Click");
+            order.Close();
+            Assert.True(File.Exists(file));
+
+            FrmMain.frmOrder = new OrderFrm();
+            OrderFrm fetched = null;
+            Device.Answer<frmTempOrder>(t =>
+            {
+                ListView list = Device.Get<ListView>(t, "listView1");
+                list.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text.EndsWith(Path.GetFileName(file))).Selected = true;
+                Device.Click(t, "miOppna_Click");
+            });
+            Device.Answer<OrderFrm>(o =>
+            {
+                fetched = o;
+                Assert.Equal("K-1", Device.Get<TextBox>(o, "kundnrTb").Text);
+                Assert.Equal("A-1", Device.Get<DataTable>(o, "tableArtrader").Rows[0]["Artnr"]);
+                Device.Click(o, "SaveBtn_Click");
+                o.Close();
+            });
+            new frmTempOrder().ShowDialog();
+
+            int nr = Device.Get<Models.OrderModel>(fetched, "ordermodel").ResultingDocumentNo;
+            Assert.Equal(new[] { "A-1:4" }, ServerManager.TheServer.HamtaOrder("key", nr).Orderrader.Select(r => r.artnr + ":" + r.antal).ToArray());
+            Assert.False(File.Exists(file));
+        }
+
+        /// <summary>Save as template, then a new order from the template: the template's rows come into the order.</summary>
+        [Fact]
+        public void OrderFromSavedTemplateHasItsRows()
+        {
+            OrderFrm order = OrderWithRow("Brandt", "A-3", 6);
+            Device.Answer<Form>(f => { f.Controls.OfType<TextBox>().First().Text = "Mall A-3"; f.Controls.OfType<Button>().First().PerformClick(); });
+            Device.Click(order, "menuItem2_Click");
+            order.Close();
+
+            FrmMain.frmOrder = new OrderFrm();
+            TOrderrad[] rows = null;
+            Device.Answer<NyOrderFrMall>(m =>
+            {
+                ListView list = m.Controls.Find("listView1", true).OfType<ListView>().First();
+                list.Items.Cast<ListViewItem>().First(i => i.Text == "Mall A-3").Selected = true;
+                Device.Click(m, "NyorderfrmallBtn_Click");
+            });
+            ChooseCustomer("Brandt");
+            Device.Answer<OrderFrm>(o => { rows = Device.Get<System.Collections.ArrayList>(o, "orderrader").Cast<TOrderrad>().ToArray(); o.Close(); });
+            new NyOrderFrMall().ShowDialog();
+
+            Assert.Equal(new[] { "A-3:6" }, rows.Select(r => r.artnr + ":" + r.antal).ToArray());
+        }
+
+        /// <summary>Fetch an order from Administration by number: it opens with its customer and rows.</summary>
+        [Fact]
+        public void OrderFromAdministrationOpensWithItsRows()
+        {
+            main = Device.Start(server);
+            Device.Call(main, "getRegistryValues");
+            DataTable rows = null;
+            Device.Answer<HamtaOrderFrm>(h =>
+            {
+                Device.Get<TextBox>(h, "sokTB").Text = server.OrderNo.ToString();
+                Device.Get<ComboBox>(h, "faltCB").SelectedItem = TOrderSokFalt.Ordernr;
+                Device.Click(h, "sokBtn_Click");
+                Device.Click(h, "miValj_Click");
+            });
+            Device.Answer<OrderFrm>(o => { rows = Device.Get<DataTable>(o, "tableArtrader").Copy(); Assert.Equal("K-1", Device.Get<TextBox>(o, "kundnrTb").Text); o.Close(); });
+            new HamtaOrderFrm().ShowDialog();
+
+            Assert.Equal(new[] { "A-1:3", "A-2:5" }, rows.Rows.Cast<DataRow>().Select(r => r["Artnr"] + ":" + r["Antal"]).ToArray());
+        }
+
+        /// <summary>New customer from the order (Kund › Ny): stored in the register and set on the order.</summary>
+        [Fact]
+        public void NewCustomerIsStoredAndSetOnTheOrder()
+        {
+            ChooseCustomer("Brandt");
+            OrderFrm order = OpenOrder(OrderFrm.OrderPopulationState.PopulateFromClean);
+            Device.Answer<NykundFrm>(n =>
+            {
+                Device.Get<TextBox>(n, "TBNamn").Text = "Nya Kunden AB";
+                Device.Get<TextBox>(n, "TBOrgnr").Text = "556677-8899";
+                Device.Get<TextBox>(n, "TBOrt").Text = "Luleå";
+                Device.Click(n, "SparaBtn_Click");
+            });
+            Device.Click(order, "btnAddCustomer_Click");
+
+            string kundnr = Device.Get<TextBox>(order, "kundnrTb").Text;
+            Assert.NotEqual("K-1", kundnr);
+            TSearchResult result;
+            TKund kund = Assert.Single(ServerManager.TheServer.Sokkund(kundnr, TKundsokFalt.kundnr_exakt, "key", -1, out result, true, string.Empty));
+            Assert.Equal("Nya Kunden AB", kund.namn);
+            Assert.Equal("556677-8899", kund.orgnr);
+        }
+
+        /// <summary>Article info: its bookings (open purchase orders) are fetched and shown.</summary>
+        [Fact]
+        public void ArticleInfoShowsTheBookings()
+        {
+            server.Adk(() =>
+            {
+                using (var b = new BELNOLIO.Adk.Models.Booking())
+                {
+                    b.Supplier_number = "L-1"; b.Supplier_name = "Leverantören";
+                    b.AddRows(1);
+                    b.LoadRows();
+                    b.rows[0].Article_number = "B-1"; b.rows[0].Quantity1 = 7; b.rows[0].Quantity2 = 7;
+                    b.AddRecord();
+                }
+                using (var a = new BELNOLIO.Adk.Models.Article()) { a.Number = "B-1"; a.Name = "Beställd"; a.Unit_code = "st"; a.AddRecord(); }
+            });
+            object shown = null;
+            OrderWithRow("Brandt", "B-1", 0, a =>
+            {
+                Device.Click(a, "getBookingsBest_Click");
+                shown = Device.Get<DataGrid>(a, "dvInkommandeBest").DataSource;
+                Device.Click(a, "AvbrytLbl_Click");
+            });
+
+            TBestallning booking = Assert.Single(((System.Collections.IEnumerable)shown).Cast<TBestallning>());
+            Assert.Equal(7, booking.Antal);
         }
     }
 }
