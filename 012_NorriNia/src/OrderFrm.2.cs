@@ -451,6 +451,10 @@ namespace NorriNia
                     this.orderhuvud.sktrbtpersoner.FastighetsBeteckning = ordermodel.EstateNo;
                     this.orderhuvud.sktrbtpersoner.BostadsrattsOrgNo = ordermodel.EstateAssociationNo;
                     this.orderhuvud.sktrbtpersoner.IsROT = ordermodel.HasRot.GetValueOrDefault(false);
+                    // The people on the tax reduction page.
+                    this.orderhuvud.sktrbtpersoner.Items = new TTaxReductionItem[ordermodel.TaxReductionItemModels.Count];
+                    for (int i = 0; i < ordermodel.TaxReductionItemModels.Count; i++)
+                        this.orderhuvud.sktrbtpersoner.Items[i] = new TTaxReductionItem { Text = ordermodel.TaxReductionItemModels[i].Name, OrganisationNo = ordermodel.TaxReductionItemModels[i].OrgNo, Amount = ordermodel.TaxReductionItemModels[i].Amount };
                 }
                 if (GlobalSettings.AllowProjects)
                 {

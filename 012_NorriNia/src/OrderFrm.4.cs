@@ -264,6 +264,7 @@ namespace NorriNia
 								tri.Name = trItem.Text;
 								tri.OrgNo = trItem.OrganisationNo;
 								tri.Amount = trItem.Amount;
+								ordermodel.TaxReductionItemModels.Add(tri);
 							}
 						}
 					}
