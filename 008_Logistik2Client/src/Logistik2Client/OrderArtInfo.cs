@@ -1749,6 +1749,12 @@ namespace Logistik2Client
 			catch {}
 			try
 			{
+			// The kolli list is shared (KolliController): a closed dialog's grid stays bound to it otherwise.
+			this.itemsBindingSource.DataSource = null;
+			}
+			catch {}
+			try
+			{
 			// A new delegate built from the same method and target compares equal, so this removes
 			// the subscription made in Load.
 			Controllers.KolliController.Instance.OnKolliChanged -= new Logistik2Client.Controllers.KolliController.OnKolliChangedHandler(OnKolliChanged);

@@ -1,0 +1,139 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using BELNOLIO.Adk.Models;
+using Logistik2Client.Dialogs;
+using OrderOnlineLibrary.Tests;
+using Xunit;
+
+namespace Logistik2Client.Tests
+{
+    /// <summary>
+    /// Order picking (Orderplockning) as FrmMain opens it after login and licence check: the
+    /// order list, Plocka, the picklist finished to Visma with kolli in the three kolli modes;
+    /// the kolli reach the company (the sample writes them there, SERVER_KOLLI_MODE=2).
+    /// </summary>
+    [Collection("ClientServer")]
+    public class PickingTests
+    {
+        readonly Server server;
+
+        public PickingTests(ClientServer fixture)
+        {
+            server = fixture.Server;
+        }
+
+        internal static long NewOrder(Server server, params string[] articles)
+        {
+            long nr = 0;
+            server.Adk(() =>
+            {
+                using (var o = new Order())
+                {
+                    o.Customer_number = "K-1";
+                    o.AddRows(articles.Length);
+                    o.LoadRows();
+                    for (int i = 0; i < articles.Length; i++)
+                    {
+                        o.rows[i].Article_number = articles[i]; o.rows[i].QuantityOrdered = 2 + i; o.rows[i].QuantityDelivered = 2 + i;
+                    }
+                    o.AddRecord();
+                    nr = o.Document_number;
+                }
+                Order.SetPicklist(nr, true);
+            });
+            return nr;
+        }
+
+        /// <summary>The order list shows the order, Plocka opens its picklist, worked by pick.</summary>
+        static void Pick(long nr, Logistik2ClientI.KolliMode mode, System.Action<OrderPickListFrm> pick)
+        {
+            // GUI_ORDER_ENABLE_KOLLI as the server would give it.
+            Logistik2ClientI.setting.KolliMode = mode;
+            Logistik2ClientI.setting.GetDispatchers();
+            Logistik2ClientI.setting.GetPackageCodes();
+            Device.Answer(pick);
+            Device.Dialog(new OrderListFrm { updateOnActive = true }, list =>
+            {
+                var rows = Device.Get<BindingSource>(list, "bindingSource1");
+                rows.Position = Enumerable.Range(0, rows.Count).Single(i => ((DataRowView)rows[i])["Ordernr"].ToString() == nr.ToString());
+                Device.Click(list, "btnPlocka_Click");
+            });
+        }
+
+        static OO4Service.GetPackageResponseItem[] Packages(long nr)
+        {
+            var res = new OrderOnlineLib.OrderOnlineService().GetPackagesForOrder(new OO4Service.GetPackageForOrderRequest { Ordernr = nr.ToString() });
+            Assert.True(res.State == 0, res.ErrorMessage);
+            return res.Packages.ToArray();
+        }
+
+        static void KolliDialog(DialogKolliFrm k, string quantity, string weight)
+        {
+            Device.Type(k, "quantityTB", quantity);
+            Device.Type(k, "grossWeightTB", weight);
+            Device.Click(k, "OK_Click");
+        }
+
+        [Fact]
+        public void PickingWithBasicKolliReportsTheOrderWithItsKolli()
+        {
+            long nr = NewOrder(server, "A-1", "A-2");
+            using (Device.Start(server))
+            {
+                Device.Answer<DialogKolliFrm>(k => KolliDialog(k, "2", "3,5"));
+                Pick(nr, Logistik2ClientI.KolliMode.Basic, p => Device.Click(p, "ToVisma_Click"));
+
+                Assert.Empty(Device.Messages);
+            }
+            var package = Packages(nr).Single();
+            Assert.Equal(2m, package.NrOfPackages);
+            Assert.Equal(3.5m, package.BruttoWeight);
+        }
+
+        [Fact]
+        public void PickingWithAdvancedKolliReportsEveryKolliListed()
+        {
+            long nr = NewOrder(server, "A-1");
+            using (Device.Start(server))
+            {
+                Device.Answer<DialogKollisForm>(list =>
+                {
+                    Device.Click(list, "Add_Click");
+                    Device.Click(list, "Add_Click");
+                    Device.Click(list, "OK_Click");
+                });
+                Device.Answer<DialogKolliFrm>(k => KolliDialog(k, "1", "2"));
+                Device.Answer<DialogKolliFrm>(k => KolliDialog(k, "1", "7"));
+                Pick(nr, Logistik2ClientI.KolliMode.Advanced, p => Device.Click(p, "ToVisma_Click"));
+
+                Assert.Empty(Device.Messages);
+            }
+            Assert.Equal(new[] { 2m, 7m }, Packages(nr).Select(p => p.BruttoWeight).OrderBy(w => w));
+        }
+
+        /// <summary>A row picked in the row dialog goes into the current kolli; finishing reports that kolli with its row.</summary>
+        [Fact]
+        public void PickingWithKolliFromTransactionsReportsThePickedRows()
+        {
+            long nr = NewOrder(server, "A-1", "A-3");
+            using (Device.Start(server))
+            {
+                Device.Answer<OrderArtInfo>(row =>
+                {
+                    Device.Type(row, "antalTB", "2");
+                    Device.Click(row, "OkBtn_Click");
+                });
+                Pick(nr, Logistik2ClientI.KolliMode.FromTransactions, p =>
+                {
+                    Device.Click(p, "PlockaBtn_Click");
+                    Device.Click(p, "ToVisma_Click");
+                });
+
+                Assert.Empty(Device.Messages);
+            }
+            var line = Packages(nr).Single().PackageRows.Single();
+            Assert.Equal(new object[] { 1, 2m }, new object[] { line.Order_Row_Nr, line.Quantity });
+        }
+    }
+}
