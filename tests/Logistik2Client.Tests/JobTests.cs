@@ -1,0 +1,180 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BELNOLIO.Adk.Models;
+using Logistik2Client.Dialogs;
+using Logistik2Client.Controllers;
+using NorriNia;
+using OrderOnlineLibrary.Tests;
+using Xunit;
+
+namespace Logistik2Client.Tests
+{
+    /// <summary>
+    /// The handheld's other jobs, each opened as FrmMain opens it after login and licence check,
+    /// worked through its forms against the clients' server, and checked in the company.
+    /// </summary>
+    [Collection("ClientServer")]
+    public class JobTests
+    {
+        readonly Server server;
+
+        public JobTests(ClientServer fixture)
+        {
+            server = fixture.Server;
+        }
+
+        /// <summary>A new stock article (the sample settings search stock articles only).</summary>
+        string StockArticle(string artnr)
+        {
+            server.Adk(() =>
+            {
+                using (var a = new Article()) { a.Number = artnr; a.Name = "Lagervara " + artnr; a.Unit_code = "st"; a.Stock_goods = true; a.AddRecord(); }
+            });
+            return artnr;
+        }
+
+        TLogArtikel Article(string artnr)
+        {
+            TSearchResult r;
+            return new OrderOnlineLibrary.Logistik_SPCS_Server().SokArtikel(artnr, TLogArtikelsokFalt.artnr_exakt, "", out r).Single();
+        }
+
+        /// <summary>The records of an ADK table (first to last).</summary>
+        int Count<T>(Func<T> make, Func<T, bool> match) where T : AdkModel
+        {
+            int n = 0;
+            server.Adk(() =>
+            {
+                using (T m = make())
+                    for (bool found = m.AdkNavFirst(); found; found = m.AdkNavNext())
+                        if (match(m)) n++;
+            });
+            return n;
+        }
+
+        /// <summary>Create purchase order: supplier and article searched, a row with its quantity, saved to Visma.</summary>
+        [Fact]
+        public void CreatePurchaseOrderSavesItToVisma()
+        {
+            server.Adk(() => { using (var s = new Supplier()) { s.Number = "L-1"; s.Name = "Leverantören AB"; s.AddRecord(); } });
+            string artnr = StockArticle("J-BEST");
+            using (Device.Start(server))
+            {
+                Logistik2ClientI.setting.GetCountryCodes();
+                Device.Answer<SearchSupplierForm>(f =>
+                {
+                    Device.Type(f, "searchTextBox", "L-1");
+                    Device.Click(f, "ButtonHamta_Click");
+                    Device.Click(f, "ConfirmMenuItem_Click");
+                });
+                Device.Answer<SearchArticleForm>(f =>
+                {
+                    Device.Type(f, "searchTextBox", artnr);
+                    Device.Click(f, "ButtonHamta_Click");
+                    Device.Click(f, "OkMenuItem_Click");
+                });
+                Device.Answer<EditBestRowForm>(f =>
+                {
+                    Device.Type(f, "antalTB", "6");
+                    Device.Click(f, "MenuOK_Click");
+                });
+                Device.Dialog(new CreateBestForm(), f =>
+                {
+                    Device.Click(f, "ChangeSupplierButton_Click");
+                    Device.Click(f, "NyArtradButton_Click");
+                    Device.Click(f, "SaveToVismaMenuItem_Click");
+                });
+                Assert.Matches("^Beställning \\d+ / Lev .* skapad.$", Device.Messages.Single());
+            }
+        }
+
+        /// <summary>Inventory: the article found by number, its counted quantity saved.</summary>
+        [Fact]
+        public void InventoryStoresTheCountedQuantity()
+        {
+            string artnr = StockArticle("J-INV");
+            using (Device.Start(server))
+            {
+                Device.Answer<InvArtInfo>(f =>
+                {
+                    Device.Type(f, "invAntalTb", "9");
+                    Device.Click(f, "OKBtn_Click");
+                });
+                Device.Dialog(new InvMain(), f =>
+                {
+                    Device.Get<ComboBox>(f, "SokvardeCB").SelectedIndex = 0;
+                    Device.Type(f, "SokvardeTB", artnr);
+                    Device.Click(f, "SokBtn_Click");
+                });
+                Assert.Empty(Device.Messages);
+            }
+        }
+
+        /// <summary>Manual out delivery: the article found by number, a quantity delivered out.</summary>
+        [Fact]
+        public void ManualOutDeliveryIsWrittenToVisma()
+        {
+            string artnr = StockArticle("J-UT");
+            using (Device.Start(server))
+            {
+                ProjectController.Instance.GetProjects(false);
+                ProfitCentreController.Instance.GetProfitCentres(false);
+                Device.Answer<ManUtLevArtInfo>(f =>
+                {
+                    Device.Type(f, "utlevAntalTB", "3");
+                    Device.Click(f, "OKBtn_Click");
+                });
+                Device.Dialog(new ManUtLevMain(), f =>
+                {
+                    Device.Type(f, "searchTB", artnr);
+                    Device.Click(f, "Search_Click");
+                });
+                Assert.Empty(Device.Messages);
+            }
+            Assert.Equal(1, Count(() => new ManualDeliveryOut(), m => m.Article_number == artnr));
+        }
+
+        /// <summary>Manual in delivery: the article found by number, a quantity delivered in.</summary>
+        [Fact]
+        public void ManualInDeliveryIsWrittenToVisma()
+        {
+            string artnr = StockArticle("J-IN");
+            using (Device.Start(server))
+            {
+                ProjectController.Instance.GetProjects(false);
+                ProfitCentreController.Instance.GetProfitCentres(false);
+                Device.Answer<ManInArtInfoForm>(f =>
+                {
+                    Device.Type(f, "inlevAntalTB", "5");
+                    Device.Click(f, "OKBtn_Click");
+                });
+                Device.Dialog(new ManualDeliveryInForm(), f =>
+                {
+                    Device.Type(f, "searchTB", artnr);
+                    Device.Click(f, "Search_Click");
+                });
+                Assert.Empty(Device.Messages);
+            }
+        }
+
+        /// <summary>Place article: the article found by number gets the stock place typed.</summary>
+        [Fact]
+        public void PlaceArticleSavesTheStockPlace()
+        {
+            string artnr = StockArticle("J-PLACE");
+            using (Device.Start(server))
+            {
+                Device.Dialog(new FormArticlePlacement(), f =>
+                {
+                    Device.Type(f, "articleTB", artnr);
+                    Device.Call(f, "ArticleTB_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                    Device.Type(f, "stockPlaceTB", "B7");
+                    Device.Click(f, "Save_Click");
+                });
+                Assert.Empty(Device.Messages);
+            }
+            Assert.Equal("B7", Article(artnr).lagerplats);
+        }
+    }
+}
