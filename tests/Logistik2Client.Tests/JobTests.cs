@@ -111,6 +111,38 @@ namespace Logistik2Client.Tests
             }
         }
 
+        /// <summary>Order delivery: the order from the delivery list, signed and delivered to Visma.</summary>
+        [Fact]
+        public void OrderDeliveryWithSignatureReportsTheOrder()
+        {
+            long nr = PickingTests.NewOrder(server, "A-1");
+            server.Adk(() => Order.SetExtraDocument(nr, true));
+            using (Device.Start(server))
+            {
+                Logistik2ClientI.setting.GetDispatchers();
+                Device.Answer<DeliverOrderForm>(f =>
+                {
+                    // The customer signs on the signature tab.
+                    TabPage tab = Device.Get<TabPage>(f, "tabSignatures");
+                    ((TabControl)tab.Parent).SelectedTab = tab;
+                    Control sign = Device.Get<Control>(f, "signatureControl");
+                    sign.Refresh();
+                    Device.Call(sign, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+                    Device.Call(sign, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 60, 30, 0));
+                    Device.Call(sign, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 60, 30, 0));
+                    Device.Click(f, "DeliverOrder_Click");
+                });
+                Device.Dialog(new DeliverOrderListForm(), f =>
+                {
+                    Device.Click(f, "btnHamta_Click");
+                    var orders = Device.Get<BindingSource>(f, "itemsBindingSource");
+                    orders.Position = Enumerable.Range(0, orders.Count).Single(i => ((TLogOrderinfo)orders[i]).Ordernr == nr);
+                    Device.Click(f, "HamtaOrder_Click");
+                });
+                Assert.Contains("Order återrapporterad till Visma.", Device.Messages);
+            }
+        }
+
         /// <summary>Manual out delivery: the article found by number, a quantity delivered out.</summary>
         [Fact]
         public void ManualOutDeliveryIsWrittenToVisma()

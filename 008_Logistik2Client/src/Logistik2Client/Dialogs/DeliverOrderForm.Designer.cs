@@ -421,6 +421,10 @@ namespace Logistik2Client.Dialogs
             this.panel4.ResumeLayout(false);
             this.tabSignatures.ResumeLayout(false);
             this.ResumeLayout(false);
+            // Mono's DataGrid takes a current row only once it has a window, and the order's rows
+            // are bound (SetModel) before the grids' tabs are shown: their windows are made here.
+            System.IntPtr rowsGridHandle = this.dataGrid1.Handle;
+            System.IntPtr returnsGridHandle = this.dataGrid2.Handle;
 
         }
     }
