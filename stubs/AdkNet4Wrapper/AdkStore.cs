@@ -530,6 +530,8 @@ namespace AdkNet4Wrapper
                     r.V[kf.No] = kf.Type == 'D' ? (object)next : next.ToString(CultureInfo.InvariantCulture);
                 }
                 if (r.T.Name == "oof") Defaults(r);
+                // A purchase order row added with its ordered quantity (antal1) awaits all of it: the remaining quantity (antal2) starts there.
+                if (r.T.Name == "bst") foreach (var row in RowsOf(r)?.Rows ?? new List<Rec>()) if (Convert.ToDouble(Value(row, row.T.Fields[3])) == 0) row.V[3] = Value(row, row.T.Fields[2]);
                 var args = new List<object>();
                 if (r.T.Key.Count > 0 && First(r.T, KeyWhere(r, args, KeyOf(r)), args, "rowid") != null)
                     return r.T.No == 28 ? Update(h) : E(EXISTS, r.T.No, r.T.Key[0].No); // the inventory basis: a count added again for an article replaces it
