@@ -341,8 +341,12 @@ namespace NorriNia.Tests
         {
             ChooseCustomer("Brandt");
             OrderFrm order = OpenOrder(OrderFrm.OrderPopulationState.PopulateFromClean);
+            string checkedName = null;
             Device.Answer<NykundFrm>(n =>
             {
+                Device.Get<TextBox>(n, "TBOrgnr").Text = "5560001111";
+                Device.Click(n, "btnRecheck_Click");
+                checkedName = Device.Get<TextBox>(n, "TBNamn").Text;
                 Device.Get<TextBox>(n, "TBNamn").Text = "Nya Kunden AB";
                 Device.Get<TextBox>(n, "TBOrgnr").Text = "556677-8899";
                 Device.Get<TextBox>(n, "TBOrt").Text = "Luleå";
@@ -350,6 +354,7 @@ namespace NorriNia.Tests
             });
             Device.Click(order, "btnAddCustomer_Click");
 
+            Assert.Equal("Brandt Bygg AB", checkedName);
             string kundnr = Device.Get<TextBox>(order, "kundnrTb").Text;
             Assert.NotEqual("K-1", kundnr);
             TSearchResult result;

@@ -37,7 +37,7 @@ namespace OrderOnlineLibrary.Tests
         {
             string company = Path.Combine(Folder, "company");
             Directory.CreateDirectory(company);
-            File.WriteAllText(Path.Combine(company, "Ftg.ini"), "[Company]\r\nExclusive=0\r\nCurrencyClient=0\r\nCurrencySupplier=0\r\n[Byggtjanst]\r\nActive=0\r\n[DataSource]\r\nDBInstance=\r\n");
+            File.WriteAllText(Path.Combine(company, "Ftg.ini"), "[Company]\r\nExclusive=0\r\nCurrencyClient=0\r\nCurrencySupplier=0\r\n[Byggtjanst]\r\nActive=0\r\n[DataSource]\r\nDBInstance=(local)\r\n");
             string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample");
             string wcf = "http://127.0.0.1:" + FreePort() + "/";
             string config = Path.Combine(Folder, "ServicesHost.config");
@@ -52,7 +52,7 @@ namespace OrderOnlineLibrary.Tests
 
             Adk(() =>
             {
-                using (var c = new Customer()) { c.Number = "K-1"; c.Name = "Brandt Bygg AB"; c.City = "Umeå"; c.AddRecord(); }
+                using (var c = new Customer()) { c.Number = "K-1"; c.Name = "Brandt Bygg AB"; c.City = "Umeå"; c.OrgNumber = "556000-1111"; c.AddRecord(); }
                 foreach (string art in new[] { "A-1", "A-2", "A-3" })
                     using (var a = new Article()) { a.Number = art; a.Name = "Artikel " + art; a.Unit_code = "st"; a.AddRecord(); }
                 using (var o = new Order())
