@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
-using System.Data.Odbc;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
@@ -128,18 +127,7 @@ namespace ServicesHost
             var scripts = new List<string> { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sql", "company.sql") };
             if (data.Length > 0)
                 scripts.Add(data);
-            using (var con = new OdbcConnection(AdminConnectionString.FromPath(company)))
-            {
-                con.Open();
-                foreach (string script in scripts)
-                    foreach (string statement in File.ReadAllText(script).Split(new[] { ";\n", ";\r\n" }, StringSplitOptions.RemoveEmptyEntries))
-                    {
-                        string sql = string.Join("\n", statement.Split('\n').Where(l => !l.TrimStart().StartsWith("--")));
-                        if (sql.Trim().Length > 0)
-                            using (var cmd = new OdbcCommand(sql, con))
-                                cmd.ExecuteNonQuery();
-                    }
-            }
+            AdminConnectionString.CreateDatabase(company, scripts.ToArray());
             logger.InfoFormat("Company database made in {0}", company);
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using System.Data.Odbc;
 using System.IO;
 using System.Linq;
 using BELNOLIO.Adk;
@@ -20,15 +19,7 @@ namespace BELNOLIO.Tests
         {
             Directory.CreateDirectory(Folder);
             File.WriteAllText(Path.Combine(Folder, "Ftg.ini"), "[Company]\r\nExclusive=0\r\nCurrencyClient=0\r\nCurrencySupplier=0\r\n[Byggtjanst]\r\nActive=0\r\n[DataSource]\r\nDBInstance=\r\n");
-            var script = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sql", "company.sql"));
-            using (var con = new OdbcConnection(AdminConnectionString.FromPath(Folder)))
-            {
-                con.Open();
-                foreach (var statement in script.Split(';'))
-                    if (statement.Split('\n').Any(l => l.Trim().Length > 0 && !l.Trim().StartsWith("--")))
-                        using (var cmd = new OdbcCommand(statement, con))
-                            cmd.ExecuteNonQuery();
-            }
+            AdminConnectionString.CreateDatabase(Folder, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sql", "company.sql"));
             adk.ConnectAdk(null, Folder);
             AdkUtils.InitDefaultSQLHelper(Folder);
         }

@@ -3,6 +3,7 @@ using System.Data.Odbc;
 using System.IO;
 using System.Text;
 using BELNOLIO.Adk;
+using BELNOLIO.ODBC;
 using OrderOnlineLib.DataTypes;
 using Xunit;
 
@@ -24,13 +25,7 @@ namespace OrderOnlineLib.Tests
             Directory.CreateDirectory(Folder);
             File.WriteAllText(Path.Combine(Folder, "Ftg.ini"), "[Company]\r\nExclusive=0\r\nCurrencyClient=0\r\nCurrencySupplier=0\r\n[Byggtjanst]\r\nActive=0\r\n[DataSource]\r\nDBInstance=\r\n");
 
-            string sql = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "company.sql"));
-            foreach (string statement in sql.Split(new[] { ";\n", ";\r\n" }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                string s = statement.Trim();
-                while (s.StartsWith("--")) s = s.Substring(s.IndexOf('\n') + 1).Trim();
-                if (s.Length > 0) Execute(s);
-            }
+            AdminConnectionString.CreateDatabase(Folder, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "company.sql"));
 
             // Users: 1 Anna sells as AA, 2 Bo sells as BB, 3 Cilla is administrator (level 5),
             // 4 Dan sells as AA and is shown posts without a salesman too (ShowEmptyPosts 1).

@@ -2,6 +2,7 @@ using BELNOLIO.Adk;
 using BeltaVex.Adk;
 using BELNOLIO.Helpers;
 using System;
+using System.Linq;
 
 namespace BELNOLIO.ODBC
 {
@@ -15,6 +16,27 @@ namespace BELNOLIO.ODBC
         private const string SQLITE = "Driver=SQLite3;Database={0};";
         private const string MSSQL_CREDENTIALS = "Driver={{SQL Server}};Server={0};Database={1};Uid={2};Pwd={3};";
         private const string MSSQL_WIN_AUTH = "Driver={{SQL Server}};Server={0};Database={1};Trusted_Connection=yes;";
+
+        /// <summary>
+        /// Makes the company database of companyFolder (its Ftg.ini already there) by running the
+        /// scripts in order: sql/company.sql, then data. A statement ends with ';' at the end of a
+        /// line; lines starting with "--" are comments.
+        /// </summary>
+        public static void CreateDatabase(string companyFolder, params string[] scripts)
+        {
+            using (var con = new System.Data.Odbc.OdbcConnection(FromPath(companyFolder)))
+            {
+                con.Open();
+                foreach (string script in scripts)
+                    foreach (string statement in System.IO.File.ReadAllText(script).Split(new[] { ";\n", ";\r\n" }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        string sql = string.Join("\n", statement.Split('\n').Where(l => !l.TrimStart().StartsWith("--")));
+                        if (sql.Trim().Length > 0)
+                            using (var cmd = new System.Data.Odbc.OdbcCommand(sql, con))
+                                cmd.ExecuteNonQuery();
+                    }
+            }
+        }
 
         /// <summary>
         /// Returns an ODBC connection string for the company's own data, or an empty string when
