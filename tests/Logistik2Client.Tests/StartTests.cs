@@ -120,6 +120,44 @@ namespace Logistik2Client.Tests
         }
 
         /// <summary>
+        /// Settings and server list: on a device with no server, the server is added in the
+        /// server list and chosen in the settings; OK stores it and the main form connects to it.
+        /// </summary>
+        [Fact]
+        public void SettingsAddTheServerAndConnectToIt()
+        {
+            Uri url = new Uri(server.Url);
+            string host = url.Host + ":" + url.Port;
+            using (FrmMain main = Device.Start(server, "ServerName", ""))
+            {
+                Assert.True(StartTests.Find(main, "frontReconnectPanel").Visible);
+                Device.Messages.Clear();
+                Device.Answer<SettingsFrm>(f =>
+                {
+                    Device.Answer<ServerListFrm>(l =>
+                    {
+                        Device.Type(l, "serverTB", host);
+                        Device.Click(l, "button1_Click");
+                        Device.Click(l, "Confirm_Click");
+                    });
+                    Device.Click(f, "EditServerButton_Click");
+                    Assert.Equal(host, StartTests.Find(f, "serverListCombo").Text);
+                    Device.Click(f, "OKBtn_Click");
+                });
+                Device.Click(main, "ButtonShowSettings_Click");
+
+                Assert.Empty(Device.Messages);
+                using (RegistryKey key = Registry.LocalMachine.OpenSubKey(Settings.BaseRegistryKey))
+                {
+                    Assert.Equal(host, key.GetValue("ServerName"));
+                    Assert.Equal(host, key.GetValue("Servers"));
+                }
+                Assert.False(StartTests.Find(main, "frontReconnectPanel").Visible);
+                Assert.NotEqual("Server: N/A", StartTests.Find(main, "serverVersionLabel").Text);
+            }
+        }
+
+        /// <summary>
         /// Article information: a search by article number shows the article (a stock article,
         /// as the sample settings search stock articles only).
         /// </summary>

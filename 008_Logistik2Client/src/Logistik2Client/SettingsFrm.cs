@@ -559,6 +559,9 @@ namespace Logistik2Client
             accessnyckelTB.Text = Logistik2ClientI.setting.Accesskey;
             storeIDTB.Text = Logistik2ClientI.setting.StoreIDInventerory;
             printerlistcombo.Text = Logistik2ClientI.setting.DispatchNotePrinter;
+            // The dispatcher list is bound directly, as FetchDispatchers_Click does; bound through
+            // settingsBindingSource, attaching the setting object below fails under Mono.
+            dispatchersBindingSource.DataSource = Logistik2ClientI.setting.Dispatchers;
             // The bound controls take their values from the shared setting object only once it is
             // attached here.
             settingsBindingSource.DataSource = Logistik2ClientI.setting;
