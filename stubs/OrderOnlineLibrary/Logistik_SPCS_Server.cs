@@ -378,6 +378,27 @@ namespace OrderOnlineLibrary
             };
         }
 
+        public TGetBookingsResponse getBookings(TGetBookingsRequest request)
+        {
+            var res = Ok(service.GetBookings(Req(request.AccessKey, new L.GetBookingsRequest { SearchValue = request.SearchValue, SearchField = (int)request.SearchField })));
+            return new TGetBookingsResponse
+            {
+                Success = true,
+                Items = res.Items.Select(i => new TGetBookingsItem { BookingNo = i.BookingNo, SupplierNo = i.SupplierNo, SupplierName = i.SupplierName, BookingDate = i.BookingDate, SupplierOrderNo = i.SupplierOrderNo }).ToArray()
+            };
+        }
+
+        public TGetBookingRowForResponse GetBookingRowFor(TGetBookingRowForRequest request)
+        {
+            var r = Ok(service.GetBookingRowFor(new L.GetBookingRowForRequest { BookingNo = request.BookingNo, ArticleNo = request.ArticleNo, Barcode = request.Barcode, SupplierArticleNo = request.SupplierArticleNo }));
+            return new TGetBookingRowForResponse
+            {
+                BookingNo = r.BookingNo, SupplierNo = r.SupplierNo, BookingRowNo = r.BookingRowNo, ArticleNo = r.ArticleNo, Barcode = r.Barcode, SupplierArticleNo = r.SupplierArticleNo,
+                QuantityOriginal = r.QuantityOriginal, QuantityRemaining = r.QuantityRemaining, QuantityDelivered = r.QuantityDelivered, UnitCode = r.UnitCode, Text = r.Text,
+                ArticleName = r.ArticleName, ArticleNameX = r.ArticleName2, ArticleShortName = r.ArticleShortname
+            };
+        }
+
         public void UppdateraStreckkod(string accesskey, string artnr, string streckkod, string streckkodstyp)
         {
             Ok(service.SetArticleBarcode(Req(accesskey, new L.SetArticleBarcodeRequest { ArticleNo = artnr, Barcode = streckkod, BarcodeType = streckkodstyp })));

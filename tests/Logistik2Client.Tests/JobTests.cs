@@ -89,6 +89,71 @@ namespace Logistik2Client.Tests
             }
         }
 
+        /// <summary>Goods receipt: a purchase order fetched by number, its row received in full, the delivery note saved.</summary>
+        [Fact]
+        public void GoodsReceiptReceivesTheBookedRows()
+        {
+            server.Adk(() => { using (var s = new Supplier()) { s.Number = "L-IN"; s.Name = "Inleverantören AB"; s.AddRecord(); } });
+            string artnr = StockArticle("J-INLEV");
+            string bestnr = new OrderOnlineLibrary.Logistik_SPCS_Server().SkapaBest("", new TBest { BestHuvud = new TBestHuvud { levnr = "L-IN" },
+                BestRader = new[] { new TBestRad { artnr = artnr, bestallt = 4 } } }, TCreateBestMode.BySupplier).Single().bestnr;
+            using (Device.Start(server))
+            {
+                Device.Answer<BestArtInfo>(f =>
+                {
+                    Device.Type(f, "AntalTB", "4");
+                    Device.Click(f, "OkBtn_Click");
+                });
+                Device.Answer<BestRaderFrm>(f =>
+                {
+                    Device.Click(f, "btnPlocka_Click");
+                    Device.Click(f, "btnAvsluta_Click");
+                });
+                Device.Dialog(new BestListFrm(), f =>
+                {
+                    Device.Type(f, "bstnrText", bestnr);
+                    Device.Click(f, "HamtaBestBtn_Click");
+                    Device.Click(f, "BtnPlocka_Click");
+                });
+                Assert.Matches("^Fick följesedelsnr [1-9]", Device.Messages.Single());
+            }
+            Assert.Equal(1, Count(() => new DeliveryNote(), m => m.Supplier_number == "L-IN"));
+        }
+
+        /// <summary>Mixed goods receipt: the supplier's printed purchase orders fetched, an article received on the one that waits for it.</summary>
+        [Fact]
+        public void MixedGoodsReceiptReceivesOnTheBookingThatWaits()
+        {
+            string other = StockArticle("J-MIX1"), artnr = StockArticle("J-MIX2");
+            server.Adk(() =>
+            {
+                using (var s = new Supplier()) { s.Number = "L-MIX"; s.Name = "Blandleverantören AB"; s.AddRecord(); }
+                foreach (string a in new[] { other, artnr })
+                    using (var b = new Booking())
+                    {
+                        b.Supplier_number = "L-MIX"; b.Printed = true;
+                        b.AddRows(1);
+                        b.LoadRows();
+                        b.rows[0].Article_number = a; b.rows[0].Quantity1 = 5;
+                        b.AddRecord();
+                    }
+            });
+            using (Device.Start(server))
+            {
+                Device.Dialog(new FrmInleverans2(), f =>
+                {
+                    Device.Type(f, "searchTB", "L-MIX");
+                    Device.Click(f, "Fetch_Click");
+                    Device.Type(f, "quantityTB", "2");
+                    Device.Type(f, "articleTB", artnr);
+                    Device.Call(f, "ArticleTB_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                    Device.Click(f, "Finish_Click");
+                });
+                Assert.Equal(new[] { "Inleveransen är klar." }, Device.Messages);
+            }
+            Assert.Equal(1, Count(() => new DeliveryNote(), m => m.Supplier_number == "L-MIX"));
+        }
+
         /// <summary>Inventory: the article found by number, its counted quantity saved.</summary>
         [Fact]
         public void InventoryStoresTheCountedQuantity()

@@ -179,7 +179,10 @@ namespace Logistik2Client
                         request.Barcode = code;
                     else
                         request.ArticleNo = code;
-                    TGetBookingRowForResponse row = Logistik2ClientI.theServer.GetBookingRowFor(request);
+                    TGetBookingRowForResponse row;
+                    // The server answers with an error for a booking that does not hold the article.
+                    try { row = Logistik2ClientI.theServer.GetBookingRowFor(request); }
+                    catch (RemObjects.SDK.Types.ServerException) { continue; }
                     if (row == null || (double)row.QuantityRemaining - ReceivedOn(row) <= 0)
                         continue;
                     TInkommandeFSRad rad = new TInkommandeFSRad();

@@ -19,7 +19,8 @@ namespace Logistik2Client.Usercontrols
 
         protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum, Brush backBrush, Brush foreBrush, bool alignToRight)
         {
-            DataRowView rowView = source.List[rowNum] as DataRowView;
+            // The grid may paint a row the table no longer holds while it is being cleared.
+            DataRowView rowView = rowNum < source.List.Count ? source.List[rowNum] as DataRowView : null;
             if (rowView != null && rowView["Plockad"] is bool && (bool)rowView["Plockad"])
             {
                 backBrush = new SolidBrush(Settings.OrderRaderListaColorBack);
