@@ -109,7 +109,7 @@ namespace ServicesHost
         static ServiceHost Open(Type service, Type contract, string address)
         {
             var host = new WebServiceHost(service, new Uri(address));
-            host.AddServiceEndpoint(contract, new WebHttpBinding(), string.Empty);
+            host.AddServiceEndpoint(contract, new WebHttpEmptyBodyBinding(), string.Empty);
             host.Description.Behaviors.Add(new WebFaultErrorHandler());
             host.Open();
             logger.InfoFormat("{0} on {1}", contract.Name, address);

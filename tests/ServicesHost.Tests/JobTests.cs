@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -318,8 +319,27 @@ namespace ServicesHost.Tests
         }
 
         [Fact]
-        public void Error_replies_a_library_fault_is_500_with_its_message_a_refused_request_a_state()
+        public void Error_replies_an_unreadable_request_is_400_a_library_fault_500_with_its_message_a_refused_request_a_state()
         {
+            Func<string, string, string> raw = (operation, body) =>
+            {
+                try
+                {
+                    using (var client = new WebClient { Encoding = Encoding.UTF8 })
+                    {
+                        client.Headers[HttpRequestHeader.ContentType] = "application/json";
+                        return client.UploadString(host.Address + operation, body);
+                    }
+                }
+                catch (WebException e) when (e.Response != null)
+                {
+                    using (var reader = new StreamReader(e.Response.GetResponseStream()))
+                        return (int)((HttpWebResponse)e.Response).StatusCode + " " + reader.ReadToEnd();
+                }
+            };
+            Assert.StartsWith("400 \"There was an error deserializing the object of type OO4Service.SearchCustomerRequest", raw("OO4Service/SearchCustomer", "{\"SearchField\":\"Name\",\"SearchValue\":\"x\"}"));
+            Assert.StartsWith("400 \"", raw("AuthService/HeartBeat", ""));
+
             string message;
             Assert.Equal(HttpStatusCode.InternalServerError, host.Post("Logistik/SearchBooking", new L.SearchBookingRequest(), out message));
             Assert.Contains("not yet implemented", message);
