@@ -161,7 +161,7 @@ namespace OO4ServiceImpl
             logger.DebugFormat("Entering {0}", System.Reflection.MethodBase.GetCurrentMethod().Name);
             try
             {
-                throw new NotImplementedException();
+                return new OrderOnlineService().GetCustomers(req);
             }
             catch (System.Exception e)
             {

@@ -107,7 +107,7 @@ namespace ServicesHost.Tests
         }
 
         [Fact]
-        public void SearchCustomer_by_name_and_by_phone_then_GetCustomer()
+        public void SearchCustomer_by_name_and_by_phone_then_GetCustomer_and_GetCustomers()
         {
             Func<O.SearchCustomerField, string, string> search = (field, value) => string.Join(",", host.Post<O.SearchCustomerResponse>("OO4Service/SearchCustomer",
                 new O.SearchCustomerRequest { SearchField = field, SearchValue = value, UserId = -1 }).Items.Select(i => i.Nr));
@@ -115,6 +115,10 @@ namespace ServicesHost.Tests
             Assert.Equal("1002", search(O.SearchCustomerField.Name, "Åkes"));
             Assert.Equal("1001", search(O.SearchCustomerField.Telephone, "018102030"));
             Assert.Equal("Uppsala", host.Post<O.GetCustomerResponse>("OO4Service/GetCustomer", new O.GetCustomerRequest { Nr = "1001" }).ort);
+            Assert.Equal(new[] { "Åkessons Järn HB", "Bygg & Montage AB" }, host.Post<O.GetCustomersResponse>("OO4Service/GetCustomers", new O.GetCustomersRequest
+            {
+                Items = new[] { new O.GetCustomerRequest { Nr = "1002" }, new O.GetCustomerRequest { Nr = "1001" } }.ToList()
+            }).Items.Select(i => i.namn));
         }
 
         [Fact]
