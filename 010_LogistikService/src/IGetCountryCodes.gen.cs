@@ -28,17 +28,16 @@ public class GetCountryCodesResponse : GenericResponse
 }
 
 
-/// <summary>
-/// The class is a DataContract, but these members have no DataMember attribute, so Code, ISO and
-/// Name are not serialized.
-/// </summary>
 [DataContract]
 public class GetCountryCodesResponseItem
 {
+	[DataMember]
 	public string Code { get; set; }
 
+	[DataMember]
 	public string ISO { get; set; }
 
+	[DataMember]
 	public string Name { get; set; }
 }
 

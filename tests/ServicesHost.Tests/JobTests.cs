@@ -317,7 +317,7 @@ namespace ServicesHost.Tests
             Assert.Equal("10", host.Post<L.GetProfitCentresResponse>("Logistik/GetProfitCentres", new L.GetProfitCentresRequest()).Items.Single().Code);
             Assert.Contains(host.Post<L.GetPackageTypesResponse>("Logistik/GetPackageTypes", new L.GetPackageTypesRequest()).Items, i => i.Code == "PE");
             Assert.Equal("Per Persson", host.Post<L.GetCustomerResponse>("Logistik/GetCustomer", new L.GetCustomerRequest { Nr = "1001" }).kontaktperson);
-            Assert.Equal(0, host.Post<L.GetCountryCodesResponse>("Logistik/GetCountryCodes", new L.GetCountryCodesRequest()).State);
+            Assert.Equal("SE SE Sverige", string.Join(";", host.Post<L.GetCountryCodesResponse>("Logistik/GetCountryCodes", new L.GetCountryCodesRequest()).Items.Select(i => i.Code + " " + i.ISO + " " + i.Name)));
             Assert.Equal(0, host.Post<L.GetSettingsResponse>("Logistik/GetSettings", new L.GetSettingsRequest()).State);
             Assert.Empty(host.Post<string[]>("Logistik/GetPrinters", new object()));
         }
