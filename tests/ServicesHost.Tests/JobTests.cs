@@ -214,12 +214,13 @@ namespace ServicesHost.Tests
                 DocumentNo = nr,
                 Items = new[] { new L.ReportPicklistItem { OrderNo = nr, Mode = (int)L.ReportPicklistRowRequestModes.Edit, RowNo = 2, Quantity = 6, BatchNo = "", SerialNo = "" } },
                 KolliData = new[] { new L.ReportPicklistRequestKolliItem { Quantity = 1, PackageCode = "CT", GrossWeight = "3.5", Lines = new[] {
-                    new L.ReportPicklistRequestKolliItemLine { RowNo = 1, ArticleNo = "1001", Quantity = 4 }, new L.ReportPicklistRequestKolliItemLine { RowNo = 2, ArticleNo = "1003", Quantity = 6 } } } }
+                    new L.ReportPicklistRequestKolliItemLine { RowNo = 1, ArticleNo = "1001", Name = "Skruv M6x20", Quantity = 4 }, new L.ReportPicklistRequestKolliItemLine { RowNo = 2, ArticleNo = "1003", Name = "Bricka M6", Quantity = 6 } } } }
             });
             Assert.True(report.State == 0, report.ErrorMessage);
 
             var package = host.Post<O.GetPackagesForOrderResponse>("OO4Service/GetPackagesForOrder", new O.GetPackageForOrderRequest { Ordernr = nr.ToString() }).Packages.Single();
             Assert.Equal(new object[] { "CT", 3.5m, 2 }, new object[] { package.PackageType, package.BruttoWeight, package.PackageRows.Count });
+            Assert.Equal(new[] { "1001 Skruv M6x20", "1003 Bricka M6" }, package.PackageRows.Select(r => r.ArticleNr + " " + r.ArticleName));
         }
 
         [Fact]

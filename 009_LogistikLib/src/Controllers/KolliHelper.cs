@@ -118,6 +118,8 @@ namespace LogistikLib.Controllers {
 
                 for (var n = 0; n < kolli.Rows.Count(); n++) {
                     adk.Rows[n].Quantity = kolli.Rows[n].Quantity.GetValueOrDefault(0);
+                    adk.Rows[n].Article_nr = (kolli.Rows[n].ArticleNo ?? string.Empty);
+                    adk.Rows[n].Row_name = (kolli.Rows[n].Name ?? string.Empty);
                     adk.Rows[n].Batch_nr = (kolli.Rows[n].BatchNo ?? string.Empty);
                     adk.Rows[n].Order_row_nr = kolli.Rows[n].RowNo;
                     adk.Rows[n].Serial_nr = (kolli.Rows[n].SerialNo ?? string.Empty);
