@@ -106,7 +106,7 @@ namespace AdkNet4Wrapper
                 if (!File.Exists(file)) return E(NOT_OPEN);
                 try
                 {
-                    db = new OdbcConnection("Driver=SQLite3;Database=" + file + ";");
+                    db = new OdbcConnection("Driver=SQLite3;Database=" + file + ";LoadExt=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libsqlserverfunc.so") + ";");
                     db.Open();
                 }
                 catch (OdbcException)

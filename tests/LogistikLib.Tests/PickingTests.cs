@@ -78,6 +78,10 @@ namespace LogistikLib.Tests
             Assert.Equal(ErrorState.OK, res.State);
             Assert.Contains(res.Items, i => i.OrderNo == no && i.CustomerNo == "K-1" && i.CustomerName == "Brandt Bygg AB");
             Assert.DoesNotContain(res.Items, i => i.OrderNo == notPrinted);
+
+            var byPrefix = new Service().GetOrdersForPick(new GetOrdersForPickRequest { SearchField = (int)GetOrdersForPickSearchFields.OrderNoStartsWith, SearchValue = no.ToString() });
+            Assert.True(byPrefix.State == ErrorState.OK, byPrefix.ErrorMessage);
+            Assert.Contains(byPrefix.Items, i => i.OrderNo == no);
         }
 
         [Fact]

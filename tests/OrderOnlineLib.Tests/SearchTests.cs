@@ -15,9 +15,9 @@ namespace OrderOnlineLib.Tests
             Company.Execute("insert into kund (kundnr, namn) values (?, ?)", "1004", "Anderö Fisk");
         }
 
-        static string[] Customers(int userId)
+        static string[] Customers(int userId, string name = "ande")
         {
-            var res = new OrderOnlineService().SearchCustomer(new SearchCustomerRequest { SearchField = SearchCustomerField.Name, SearchValue = "ande", UserId = userId });
+            var res = new OrderOnlineService().SearchCustomer(new SearchCustomerRequest { SearchField = SearchCustomerField.Name, SearchValue = name, UserId = userId });
             return res.Items.Select(i => i.kundnr).OrderBy(k => k).ToArray();
         }
 
@@ -27,6 +27,7 @@ namespace OrderOnlineLib.Tests
             Settings.OldConfig.FILTER_CUSTOMERS = OOMassSrvIni.FilterCustomer.No;
 
             Assert.Equal(new[] { "1001", "1002", "1004" }, Customers(1));
+            Assert.Equal(new[] { "1004" }, Customers(1, "anderö"));
         }
 
         [Fact]

@@ -10,10 +10,13 @@ namespace BELNOLIO.ODBC
     {
         /// <summary>
         /// The company database: one SQLite file in the company folder, made from sql/company.sql
-        /// and reached through unixODBC's SQLite3 driver (OLE DB is not implemented in Mono).
+        /// and reached through unixODBC's SQLite3 driver (OLE DB is not implemented in Mono). The
+        /// driver loads the SQL Server functions the SQL uses (upper, str) from libsqlserverfunc.so
+        /// in the application's folder.
         /// </summary>
         public const string COMPANY_DB_FILE = "company.db";
-        private const string SQLITE = "Driver=SQLite3;Database={0};";
+        private const string SQLITE = "Driver=SQLite3;Database={0};LoadExt={1};";
+        private static readonly string SQL_FUNCTIONS = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libsqlserverfunc.so");
         private const string MSSQL_CREDENTIALS = "Driver={{SQL Server}};Server={0};Database={1};Uid={2};Pwd={3};";
         private const string MSSQL_WIN_AUTH = "Driver={{SQL Server}};Server={0};Database={1};Trusted_Connection=yes;";
 
@@ -149,7 +152,7 @@ namespace BELNOLIO.ODBC
         // create the connection to the database file in the folder
         public static string GetVFPConnectionString(string path)
         {
-            return string.Format(SQLITE, System.IO.Path.Combine(path, COMPANY_DB_FILE));
+            return string.Format(SQLITE, System.IO.Path.Combine(path, COMPANY_DB_FILE), SQL_FUNCTIONS);
         }
     }
 }
