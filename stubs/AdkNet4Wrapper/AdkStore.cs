@@ -536,6 +536,8 @@ namespace AdkNet4Wrapper
                 if (r.T.Key.Count > 0 && First(r.T, KeyWhere(r, args, KeyOf(r)), args, "rowid") != null)
                     return r.T.No == 28 ? Update(h) : E(EXISTS, r.T.No, r.T.Key[0].No); // the inventory basis: a count added again for an article replaces it
                 Stamp(r);
+                var dated = r.T.Fields.Values.FirstOrDefault(f => documentDates.Contains(r.T.Name + "." + f.Column));
+                if (dated != null && Convert.ToInt32(Value(r, dated)) == 0) r.V[dated.No] = ToLong(DateTime.Today, false); // added without its date: today's, as the ADK does
                 var cols = r.T.ConstCols.ToList(); var vals = r.T.ConstVals.Cast<object>().ToList();
                 foreach (var f in Stored(r.T)) { cols.Add(f.Column); vals.Add(ToDb(f, Value(r, f))); }
                 Exec("insert into " + r.T.Name + " (" + string.Join(", ", cols) + ") values (" + string.Join(", ", cols.Select(c => "?")) + ")", vals);
@@ -546,6 +548,9 @@ namespace AdkNet4Wrapper
                 return E(OK);
             }
         }
+
+        // The date of a document: order, offer or invoice, purchase order, delivery note, manual in/out delivery.
+        static readonly string[] documentDates = { "oof.datum1", "bst.bestdat", "inlev.date", "maninlev.date", "manutlev.date" };
 
         // What the ADK fills in an order, offer or invoice added with it blank: the head from the
         // customer (document column=customer column where the names differ), each article row's
@@ -692,7 +697,9 @@ namespace AdkNet4Wrapper
             return res;
         }
 
-        // ---- dates: a date is a day number from 1899-12-30, a time stamp seconds from 1970 ----
+        // ---- dates: a date is a day number from 1899-12-30, a time stamp seconds from 1970; stored as
+        // text in SQL Server's datetime form (yyyy-MM-dd HH:mm:ss.fff), the form the ODBC driver gives a
+        // DateTime parameter, so the given SQL compares a stored date with one as SQL Server does ----
         static readonly DateTime dayZero = new DateTime(1899, 12, 30), secondZero = new DateTime(1970, 1, 1);
         const int SECONDS_FROM = 10000000;
 
@@ -709,9 +716,10 @@ namespace AdkNet4Wrapper
 
         internal static string LongToDate(int value) => LongToDate(value, false);
 
-        static string LongToDate(int value, bool seconds)
+        static string LongToDate(int value, bool stored)
         {
-            if (value >= SECONDS_FROM) return secondZero.AddSeconds(value).ToString(seconds ? "yyyy-MM-dd HH:mm:ss" : "yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture);
+            if (stored) return (value >= SECONDS_FROM ? secondZero.AddSeconds(value) : dayZero.AddDays(value)).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
+            if (value >= SECONDS_FROM) return secondZero.AddSeconds(value).ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture);
             return dayZero.AddDays(value).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
         }
 
@@ -721,7 +729,7 @@ namespace AdkNet4Wrapper
             lock (sync)
             {
                 if (db == null) return E(NOT_OPEN);
-                var d = LongToDate(date).Substring(0, 10);
+                var d = LongToDate(date).Substring(0, 10) + " 00:00:00.000"; // the day, as stored
                 var row = Query("select id from raekaar where start <= ? and slut >= ? order by start", new List<object> { d, d }).FirstOrDefault();
                 id = Pad(row == null ? "" : Convert.ToString(row["id"]), len);
                 return E(OK);

@@ -54,7 +54,7 @@ namespace LogistikLib.Tests
             Assert.True(list.State == 0, list.ErrorMessage);
             Assert.Equal(new[] { no }, list.Items.Select(i => (long)i.BookingNo));
             Assert.Equal(new DateTime(2026, 4, 1), list.Items[0].BookingDate);
-            Assert.Contains(new Service().GetBookings(new GetBookingsRequest { SearchField = 200 }).Items, i => i.BookingNo == levA);
+            Assert.Contains(new Service().GetBookings(new GetBookingsRequest { SearchField = 200 }).Items, i => i.BookingNo == levA && i.BookingDate == DateTime.Today); // added without a date: today's
         }
 
         [Fact]

@@ -38,8 +38,8 @@ namespace LogistikLib.Tests
 
             Assert.True(inRes.State == ResponseResult.Ok, inRes.ErrorMessage);
             Assert.True(outRes.State == ResponseResult.Ok, outRes.ErrorMessage);
-            Assert.Equal(new[] { "M-1 12 7.5 Retur 2026-03-02" }, Rows("select article_number, quantity, priceeach, text, date from maninlev where article_number = ?", "M-1"));
-            Assert.Equal(new[] { "M-1 5 2026-03-02" }, Rows("select article_number, quantity, date from manutlev where article_number = ?", "M-1"));
+            Assert.Equal(new[] { "M-1 12 7.5 Retur 2026-03-02 00:00:00.000" }, Rows("select article_number, quantity, priceeach, text, date from maninlev where article_number = ?", "M-1"));
+            Assert.Equal(new[] { "M-1 5 2026-03-02 00:00:00.000" }, Rows("select article_number, quantity, date from manutlev where article_number = ?", "M-1"));
         }
 
         [Fact]

@@ -66,6 +66,10 @@ namespace OrderOnlineLib.Tests
             Assert.Equal(3, article.antal);
             Assert.Equal(12.5, article.pris);
             Assert.Contains(got.OrderRows, r => r.textrad && r.text.Trim() == "Levereras till baksidan");
+
+            // Found by its delivery day, and by today's order date, which the order got on adding.
+            foreach (var (field, day) in new[] { (SearchOrderFields.Levdat, "2026-12-24"), (SearchOrderFields.Orderdat, DateTime.Today.ToString("yyyy-MM-dd")) })
+                Assert.Contains(svc.SearchOrder(new SearchOrderRequest { SearchField = field, SearchValue = day, SearchData = new SearchOrderRequestSearchData() }).Items, i => i.Ordernr == created.Nr);
         }
     
         [Fact]
