@@ -320,7 +320,7 @@ namespace AdkNet4Wrapper
                     if (b.Rows[i].V.Count == 0)
                     {
                         b.Rows[i].V = new Dictionary<int, object>(old.Rows[i].V);
-                        b.Rows[i].Modified = new HashSet<int>(b.Rows[i].V.Keys);
+                        b.Rows[i].Modified = new HashSet<int>(old.Rows[i].Modified);
                     }
             r.Rows = b; r.RowsLoaded = true; b.Dirty = true;
             return e;
@@ -340,6 +340,7 @@ namespace AdkNet4Wrapper
                     var rows = RowsOf(r);
                     if (rows == null || i < 1 || i > rows.Rows.Count) return E(BAD_ROW, r.T.No);
                     rows.Rows.RemoveAt(i - 1); rows.Dirty = true;
+                    Renumber(rows);
                     SaveRows(r, null);
                     return E(OK);
                 }
@@ -349,7 +350,15 @@ namespace AdkNet4Wrapper
             lock (sync) handles.Remove(HandleOf(b.Rows[i]));
             b.Rows.RemoveAt(i);
             b.Dirty = true;
+            Renumber(b);
             return E(OK);
+        }
+
+        // A document's rows are numbered 1..n by position, after a delete too.
+        static void Renumber(Block b)
+        {
+            for (int i = 0; i < b.Rows.Count; i++)
+                foreach (var f in b.Rows[i].T.Fields.Values.Where(x => x.Column == "radnr" || x.Column == "rownumber")) b.Rows[i].V[f.No] = (double)(i + 1);
         }
 
         /// <summary>
@@ -387,6 +396,7 @@ namespace AdkNet4Wrapper
         static void SaveRows(Rec r, object[] oldKey)
         {
             if (r.Rows == null || !r.Rows.Dirty) return;
+            if (r.T.Name == "oof") Total(r);
             var ct = tables[r.T.RowsTable];
             string where; var args = ChildWhere(r, ct, oldKey ?? KeyOf(r), out where);
             Exec("delete from " + ct.Name + " where " + where, args);
@@ -402,6 +412,23 @@ namespace AdkNet4Wrapper
                 row.Modified.Clear();
             }
             r.Rows.Dirty = false;
+        }
+
+        // What the ADK keeps on an order, offer or invoice: each article row's amount (belopp:
+        // quantity ordered × price, less the discount, an amount or a percentage) and the total (totalt:
+        // the sum of its rows).
+        static void Total(Rec r)
+        {
+            Func<Rec, string, Field> field = (x, c) => x.T.Fields.Values.First(f => f.Column == c);
+            Func<Rec, string, double> d = (x, c) => Convert.ToDouble(Value(x, field(x, c)));
+            foreach (var row in r.Rows.Rows.Where(x => Convert.ToString(Value(x, field(x, "radtyp"))).Trim().Length == 0))
+            {
+                double amount = d(row, "antal2") * d(row, "pris_st_i");
+                row.V[field(row, "belopp").No] = Math.Round(amount - (Convert.ToBoolean(Value(row, field(row, "amount_discount_flag"))) ? d(row, "rabatt") : amount * d(row, "rabatt") / 100), 2);
+            }
+            var total = field(r, "totalt");
+            r.V[total.No] = Math.Round(r.Rows.Rows.Sum(x => d(x, "belopp")), 2);
+            Exec("update " + r.T.Name + " set " + total.Column + " = ? where rowid = ?", new List<object> { r.V[total.No], r.RowId });
         }
 
         // ---- navigation ----
@@ -529,7 +556,7 @@ namespace AdkNet4Wrapper
                     double next = (max is DBNull ? 0 : Convert.ToDouble(max)) + 1;
                     r.V[kf.No] = kf.Type == 'D' ? (object)next : next.ToString(CultureInfo.InvariantCulture);
                 }
-                if (r.T.Name == "oof") Defaults(r);
+                if (r.T.Name == "oof" || r.T.Name == "bst") Defaults(r, true);
                 // A purchase order row added with its ordered quantity (antal1) awaits all of it: the remaining quantity (antal2) starts there.
                 if (r.T.Name == "bst") foreach (var row in RowsOf(r)?.Rows ?? new List<Rec>()) if (Convert.ToDouble(Value(row, row.T.Fields[3])) == 0) row.V[3] = Value(row, row.T.Fields[2]);
                 var args = new List<object>();
@@ -549,23 +576,28 @@ namespace AdkNet4Wrapper
 
         // What the ADK fills in an order, offer or invoice added with it blank: the head from the
         // customer (document column=customer column where the names differ), each article row's
-        // text and unit from the article and its price from the customer's price list.
+        // text and unit from the article and its price from the customer's price list; a row that
+        // gets its article in an update is filled the same way. Order and purchase-order rows also
+        // get the article's barcode.
         static readonly string[][] customerDefaults = ("namn postadr postadr2 postnr ort land landkod levnamn levadr levadr2 levpostnr levort levland " +
             "levlandkod ref saeljare levsaett speditor currency_code=valutakod language_code=spraakkod list_of_price_code=prisl " +
             "code_of_terms_of_payment=betvillk code_of_terms_of_delivery=levvillk").Split(' ').Select(x => x.Split('=')).ToArray();
 
-        static void Defaults(Rec r)
+        static void Defaults(Rec r, bool add)
         {
             Func<Rec, string, Field> field = (x, c) => x.T.Fields.Values.First(f => f.Column == c);
             Action<Rec, string, object> fill = (x, c, v) => { var f = field(x, c); if (!(v is DBNull) && Convert.ToString(Value(x, f)).Trim().Length == 0) x.V[f.No] = Convert.ToString(v); };
-            string customer = Convert.ToString(Value(r, field(r, "kundnr"))).Trim();
-            var k = Query("select * from kund where kundnr = ?", new List<object> { customer }).FirstOrDefault();
+            bool order = r.T.Name == "oof";
+            string customer = order ? Convert.ToString(Value(r, field(r, "kundnr"))).Trim() : "";
+            var k = order && add ? Query("select * from kund where kundnr = ?", new List<object> { customer }).FirstOrDefault() : null;
             if (k != null) foreach (var d in customerDefaults) fill(r, d[0], k[d.Last()]);
-            foreach (var row in RowsOf(r)?.Rows ?? new List<Rec>())
+            foreach (var row in (RowsOf(r)?.Rows ?? new List<Rec>()).Where(x => add || x.Modified.Contains(field(x, "artnr").No)))
             {
                 string article = Convert.ToString(Value(row, field(row, "artnr"))).Trim();
-                var a = article.Length == 0 ? null : Query("select benaemn, enhkod from art where artnr = ?", new List<object> { article }).FirstOrDefault();
+                var a = article.Length == 0 ? null : Query("select benaemn, enhkod, streckkod from art where artnr = ?", new List<object> { article }).FirstOrDefault();
                 if (a == null) continue;
+                fill(row, "bar_code", a["streckkod"]);
+                if (!order) continue;
                 fill(row, "benaemn", a["benaemn"]); fill(row, "enhet", a["enhkod"]);
                 var p = field(row, "pris_st_i"); double price = 0;
                 if (Convert.ToDouble(Value(row, p)) == 0 && GetCustomerPrice(customer, article, Convert.ToDouble(Value(row, field(row, "antal2"))), ref price).lRc == OK) row.V[p.No] = price;
@@ -585,6 +617,7 @@ namespace AdkNet4Wrapper
                 long rowid = Locate(r);
                 if (rowid <= 0) return E(NOT_FOUND, r.T.No, r.T.Key.Select(k => k.No).FirstOrDefault());
                 var oldKey = r.LoadedKey ?? KeyOf(r);
+                if (r.Rows != null && (r.T.Name == "oof" || r.T.Name == "bst")) Defaults(r, false);
                 Stamp(r);
                 var set = r.Modified.Select(n => r.T.Fields[n]).Where(f => f.Type != 'R' && f.Type != 'N').ToList();
                 if (set.Count > 0)

@@ -18,7 +18,8 @@ namespace OrderOnlineLib.Tests
             Company.Execute("insert into enhet (code, text, decimals) values (?, ?, ?)", "st", "Styck", 0.0);
             Company.Execute("insert into levsaett (code, text) values (?, ?)", "POST", "Posten");
             Company.Execute("insert into levsaett (code, text) values (?, ?)", "BIL", "Bil");
-            Company.Execute("insert into kund (kundnr, namn, saeljare, postadr, postnr, ort) values (?, ?, ?, ?, ?, ?)", "2001", "Carlsson AB", "AA", "Storgatan 1", "111 22", "Stockholm");
+            Company.Execute("insert into kund (kundnr, namn, saeljare, postadr, postnr, ort, prisl) values (?, ?, ?, ?, ?, ?, ?)", "2001", "Carlsson AB", "AA", "Storgatan 1", "111 22", "Stockholm", "A");
+            Company.Execute("insert into pris (prisl, artnr, antal, pris) values (?, ?, ?, ?)", "A", "MUT-8", 0.0, 4.0);
         }
 
         [Fact]
@@ -49,11 +50,12 @@ namespace OrderOnlineLib.Tests
                 DeliveryDate = new DateTime(2026, 12, 24),
                 Rows = new[]
                 {
-                    new CreateOrderRequestRows { ArticleNr = "SKR-8", QtyOrdered = 3, Price = new CreateOrderRequestRowsPrice { Price = 12.5m } },
+                    new CreateOrderRequestRows { ArticleNr = "SKR-8", QtyOrdered = 3, Price = new CreateOrderRequestRowsPrice { Price = 12.5m, DiscountPercent = 10 } },
                     new CreateOrderRequestRows { Text = "Levereras till baksidan" },
                 }
             });
             Assert.Equal(0, created.State);
+            Assert.Equal("33.75 33.75", Amounts(created.Nr));
             Assert.True(created.Nr > 0);
 
             var got = svc.GetOrder(new GetOrderRequest { OrderNr = created.Nr });
@@ -68,6 +70,14 @@ namespace OrderOnlineLib.Tests
             Assert.Contains(got.OrderRows, r => r.textrad && r.text.Trim() == "Levereras till baksidan");
         }
     
+        /// <summary>The row amounts and the order's total, as the pick and delivery lists read them.</summary>
+        static string Amounts(long nr)
+        {
+            using (var sql = BELNOLIO.Adk.AdkUtils.GetSQLHelper(true))
+                return string.Join(" ", sql.GetAsTable("select belopp, rad from artrad where typ = 'O' and doknr = ? and coalesce(radtyp, '') = '' union all select totalt, 999 from oof where doktyp = 'O' and doknr = ? order by 2", (double)nr, (double)nr)
+                    .Rows.Cast<System.Data.DataRow>().Select(r => (r[0] is DBNull ? 0 : Convert.ToDouble(r[0])).ToString(System.Globalization.CultureInfo.InvariantCulture)));
+        }
+
         [Fact]
         public void UpdatedOrderKeepsChangedAndNewRows()
         {
@@ -76,10 +86,14 @@ namespace OrderOnlineLib.Tests
             {
                 CustomerNr = "2001",
                 DeliveryDate = new DateTime(2026, 12, 24),
-                Rows = new[] { new CreateOrderRequestRows { ArticleNr = "SKR-8", QtyOrdered = 3 } }
+                Rows = new[]
+                {
+                    new CreateOrderRequestRows { ArticleNr = "SKR-10", QtyOrdered = 1 },
+                    new CreateOrderRequestRows { ArticleNr = "SKR-8", QtyOrdered = 3, Price = new CreateOrderRequestRowsPrice { Price = 12.5m } },
+                }
             });
 
-            // Row 1 changes quantity; the row without a number is new (as the clients' server sends it).
+            // Row 1 is dropped, row 2 changes quantity; the row without a number is new (as the clients' server sends it).
             var updated = svc.UpdateOrder(new CreateOrderRequest
             {
                 DocumentNumber = created.Nr,
@@ -87,14 +101,29 @@ namespace OrderOnlineLib.Tests
                 DeliveryDate = new DateTime(2026, 12, 24),
                 Rows = new[]
                 {
-                    new CreateOrderRequestRows { RowNo = 1, ArticleNr = "SKR-8", QtyOrdered = 5 },
+                    new CreateOrderRequestRows { RowNo = 2, ArticleNr = "SKR-8", QtyOrdered = 5 },
                     new CreateOrderRequestRows { ArticleNr = "MUT-8", QtyOrdered = 2 },
                 }
             });
             Assert.Equal(0, updated.State);
+            // Updated again with the rows as they came back.
+            updated = svc.UpdateOrder(new CreateOrderRequest
+            {
+                DocumentNumber = created.Nr,
+                CustomerNr = "2001",
+                DeliveryDate = new DateTime(2026, 12, 24),
+                Rows = new[]
+                {
+                    new CreateOrderRequestRows { RowNo = 1, ArticleNr = "SKR-8", QtyOrdered = 5 },
+                    new CreateOrderRequestRows { RowNo = 2, ArticleNr = "MUT-8", QtyOrdered = 2 },
+                }
+            });
+            Assert.True(updated.State == 0, updated.ErrorMessage);
 
             var rows = svc.GetOrder(new GetOrderRequest { OrderNr = created.Nr }).OrderRows;
-            Assert.Equal(new[] { "SKR-8:5", "MUT-8:2" }, rows.Select(r => r.artnr.Trim() + ":" + r.antal).ToArray());
+            Assert.Equal(new[] { "1 SKR-8:5 12.5", "2 MUT-8:2 4 Mutter M8" },
+                rows.Select(r => r.befintligtradnr + " " + r.artnr.Trim() + ":" + r.antal + " " + r.pris.ToString(System.Globalization.CultureInfo.InvariantCulture) + (r.artnr.Trim() == "MUT-8" ? " " + r.text.Trim() : "")).ToArray());
+            Assert.Equal("62.5 8 70.5", Amounts(created.Nr));
         }
     }
 }
