@@ -112,28 +112,43 @@ namespace Logistik2Client.Tests
             Assert.Equal(new[] { 2m, 7m }, Packages(nr).Select(p => p.BruttoWeight).OrderBy(w => w));
         }
 
-        /// <summary>A row picked in the row dialog goes into the current kolli; finishing reports that kolli with its row.</summary>
+        /// <summary>
+        /// Rows picked in the row dialog, the current row by Plocka and one by scanning its article's barcode, go into the
+        /// current kolli; finishing reports that kolli with its rows.
+        /// </summary>
         [Fact]
         public void PickingWithKolliFromTransactionsReportsThePickedRows()
         {
             long nr = NewOrder(server, "A-1", "A-3");
             using (Device.Start(server))
             {
+                bool scanned = false;
                 Device.Answer<OrderArtInfo>(row =>
                 {
                     Device.Type(row, "antalTB", "2");
                     Device.Click(row, "OkBtn_Click");
                 });
+                Device.Answer<OrderArtInfo>(row =>
+                {
+                    Device.Type(row, "antalTB", "3");
+                    Device.Click(row, "OkBtn_Click");
+                    scanned = true;
+                });
                 Pick(nr, Logistik2ClientI.KolliMode.FromTransactions, p =>
                 {
                     Device.Click(p, "PlockaBtn_Click");
+                    // On the device the row dialog deactivates the list and its closing activates it again (which arms the
+                    // scanner); Xvfb has no window manager to do so. The Intermec reader is made with each FrmMain (the Symbol one once a process).
+                    Device.Call(p, "OnDeactivate", System.EventArgs.Empty);
+                    Device.Call(p, "OnActivated", System.EventArgs.Empty);
+                    Logistik2ClientI.intermecBarcodeReader.SimulateScan("7310000000034"); // A-3's barcode
+                    for (int i = 0; i < 100 && !scanned; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
                     Device.Click(p, "ToVisma_Click");
                 });
 
                 Assert.Empty(Device.Messages);
             }
-            var line = Packages(nr).Single().PackageRows.Single();
-            Assert.Equal(new object[] { 1, 2m }, new object[] { line.Order_Row_Nr, line.Quantity });
+            Assert.Equal(new[] { "1 2", "2 3" }, Packages(nr).Single().PackageRows.Select(l => l.Order_Row_Nr + " " + l.Quantity).OrderBy(l => l));
         }
     }
 }

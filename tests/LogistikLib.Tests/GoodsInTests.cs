@@ -20,11 +20,11 @@ namespace LogistikLib.Tests
             this.company = company;
             company.Adk(() =>
             {
-                foreach (var a in new[] { ("G-1", "LEV-A"), ("G-2", "LEV-B"), ("G-3", "LEV-A") })
+                foreach (var a in new[] { ("G-1", "LEV-A", "7310011"), ("G-2", "LEV-B", ""), ("G-3", "LEV-A", "") })
                     using (var art = new Article())
                         if (!art.Get(a.Item1))
                         {
-                            art.Number = a.Item1; art.Name = "Vara " + a.Item1; art.Supplier_number = a.Item2;
+                            art.Number = a.Item1; art.Name = "Vara " + a.Item1; art.Supplier_number = a.Item2; art.Bar_code = a.Item3;
                             art.AddRecord();
                         }
             });
@@ -39,7 +39,7 @@ namespace LogistikLib.Tests
             Assert.True(bySupplier.State == 0, bySupplier.ErrorMessage);
             Assert.Equal(new[] { "LEV-A", "LEV-B" }, bySupplier.Items.Select(i => i.SupplierNo.Trim()).OrderBy(s => s));
             var levA = bySupplier.Items.Single(i => i.SupplierNo.Trim() == "LEV-A").BookingNo;
-            Assert.Equal(new[] { "G-1 2", "G-3 3" }, StockTests.Rows("select artnr, antal1 from bstrad where bstnr = ? order by rad", (double)levA));
+            Assert.Equal(new[] { "G-1 2 7310011", "G-3 3 " }, StockTests.Rows("select artnr, antal1, bar_code from bstrad where bstnr = ? order by rad", (double)levA));
 
             var single = new Service().CreateBooking(new CreateBookingRequest
             {

@@ -12,7 +12,7 @@ namespace OrderOnlineLibrary.Tests
 {
     /// <summary>
     /// A new company folder set up by the services host's start (its database from 002's
-    /// company.sql, the sample's ini files), one customer, three articles and an order with its
+    /// company.sql, the sample's ini files), one customer, three articles with barcodes and an order with its
     /// picklist printed, and the clients' server on a free port of 127.0.0.1.
     /// </summary>
     public sealed class Server : IDisposable
@@ -53,8 +53,8 @@ namespace OrderOnlineLibrary.Tests
             Adk(() =>
             {
                 using (var c = new Customer()) { c.Number = "K-1"; c.Name = "Brandt Bygg AB"; c.City = "Umeå"; c.OrgNumber = "556000-1111"; c.AddRecord(); }
-                foreach (string art in new[] { "A-1", "A-2", "A-3" })
-                    using (var a = new Article()) { a.Number = art; a.Name = "Artikel " + art; a.Unit_code = "st"; a.AddRecord(); }
+                foreach (var art in new[] { ("A-1", "7310000000010"), ("A-2", "7310000000027"), ("A-3", "7310000000034") })
+                    using (var a = new Article()) { a.Number = art.Item1; a.Name = "Artikel " + art.Item1; a.Unit_code = "st"; a.Bar_code = art.Item2; a.AddRecord(); }
                 using (var o = new Order())
                 {
                     o.Customer_number = "K-1";
