@@ -207,6 +207,7 @@ namespace NorriNia
             // menuItem3
             // 
             this.menuItem3.Text = "Uppdatera registervärden";
+            this.menuItem3.Click += new System.EventHandler(this.menuItem3_Click_1);
             // 
             // menuItem1
             // 
@@ -1421,13 +1422,21 @@ namespace NorriNia
         }
 
         /// <summary>
-        /// Clears the cached lists. Refetching happens only when getRegistryValues passes its
-        /// 30-minute check.
+        /// Clears the cached lists and the time of the last fetch, so the next order fetches them
+        /// again.
         /// </summary>
         private void menuItem5_Click(object sender, EventArgs e)
         {
             GlobalSettings.ClearItems();
+            lastRegistryRequest = null;
             MessageBox.Show("Register cache har rensats.\nNya värden hämtas i samband med nästa order.");
+        }
+
+        private void menuItem3_Click_1(object sender, EventArgs e)
+        {
+            GlobalSettings.ClearItems();
+            lastRegistryRequest = null;
+            getRegistryValues();
         }
 
         private void OpenWebButton_Click(object sender, EventArgs e)

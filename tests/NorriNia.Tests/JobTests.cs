@@ -221,7 +221,7 @@ namespace NorriNia.Tests
             Assert.False(Device.Get<MenuItem>(main, "miLogout").Enabled);
         }
 
-        /// <summary>Clear caches: the registers are fetched again, and the stored orders are deleted.</summary>
+        /// <summary>Clear caches: the registers are fetched again for the next order, and the stored orders are deleted.</summary>
         [Fact]
         public void ClearCachesEmptiesRegistersAndStoredOrders()
         {
@@ -236,6 +236,9 @@ namespace NorriNia.Tests
             Assert.Null(GlobalSettings.VarRefAL);
             Assert.Null(GlobalSettings.CountryCodesAL);
             Assert.False(File.Exists(stored));
+            // A new order, as NyOrderBtn_Click opens it: its form loads with the registers fetched again.
+            Device.Call(main, "getRegistryValues");
+            (FrmMain.frmOrder = new OrderFrm()).Show();
         }
 
         OrderFrm OrderWithRow(string kund, string artnr, double antal, Action<ArtInfo> info = null)
