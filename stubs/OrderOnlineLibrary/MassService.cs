@@ -273,7 +273,8 @@ namespace OrderOnlineLibrary
         {
             var res = Ok(service.SearchCustomer(Req(accesskey, new O.SearchCustomerRequest { SearchValue = sokvarde, SearchField = CustomerFields[falt], UserId = userid, IgnoreFilter = ignoreFilter })));
             searchresult = new TSearchResult { hitcount = res.Items.Count, totalcount = res.Items.Count };
-            return res.Items.Select(Kund).ToArray();
+            // No hit is null, as the clients take it (NykundFrm's org-nr check checks only for null).
+            return res.Items.Count == 0 ? null : res.Items.Select(Kund).ToArray();
         }
 
         /// <summary>

@@ -338,7 +338,7 @@ namespace NorriNia.Tests
             Assert.Equal(new[] { "A-1:3", "A-2:5" }, rows.Rows.Cast<DataRow>().Select(r => r["Artnr"] + ":" + r["Antal"]).ToArray());
         }
 
-        /// <summary>New customer from the order (Kund › Ny): stored in the register and set on the order.</summary>
+        /// <summary>New customer from the order (Kund › Ny): the org-nr check tells of a number no customer has; stored in the register and set on the order.</summary>
         [Fact]
         public void NewCustomerIsStoredAndSetOnTheOrder()
         {
@@ -347,6 +347,8 @@ namespace NorriNia.Tests
             string checkedName = null;
             Device.Answer<NykundFrm>(n =>
             {
+                Device.Get<TextBox>(n, "TBOrgnr").Text = "556999-0001";
+                Device.Click(n, "btnRecheck_Click");
                 Device.Get<TextBox>(n, "TBOrgnr").Text = "5560001111";
                 Device.Click(n, "btnRecheck_Click");
                 checkedName = Device.Get<TextBox>(n, "TBNamn").Text;
@@ -357,6 +359,7 @@ namespace NorriNia.Tests
             });
             Device.Click(order, "btnAddCustomer_Click");
 
+            Assert.Equal(new[] { "Ingen kund kunde hittas" }, Device.Messages);
             Assert.Equal("Brandt Bygg AB", checkedName);
             string kundnr = Device.Get<TextBox>(order, "kundnrTb").Text;
             Assert.NotEqual("K-1", kundnr);
