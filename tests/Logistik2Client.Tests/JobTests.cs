@@ -53,35 +53,44 @@ namespace Logistik2Client.Tests
             return n;
         }
 
-        /// <summary>Create purchase order: supplier and article searched, a row with its quantity, saved to Visma.</summary>
+        /// <summary>
+        /// Create purchase order: supplier and articles searched (each search dialog opened twice),
+        /// rows with their quantities, saved to Visma.
+        /// </summary>
         [Fact]
         public void CreatePurchaseOrderSavesItToVisma()
         {
             server.Adk(() => { using (var s = new Supplier()) { s.Number = "L-1"; s.Name = "Leverantören AB"; s.AddRecord(); } });
-            string artnr = StockArticle("J-BEST");
+            string artnr = StockArticle("J-BEST"), artnr2 = StockArticle("J-BEST2");
             using (Device.Start(server))
             {
                 Logistik2ClientI.setting.GetCountryCodes();
-                Device.Answer<SearchSupplierForm>(f =>
+                for (int i = 0; i < 2; i++)
+                    Device.Answer<SearchSupplierForm>(f =>
+                    {
+                        Device.Type(f, "searchTextBox", "L-1");
+                        Device.Click(f, "ButtonHamta_Click");
+                        Device.Click(f, "ConfirmMenuItem_Click");
+                    });
+                foreach (string a in new[] { artnr, artnr2 })
                 {
-                    Device.Type(f, "searchTextBox", "L-1");
-                    Device.Click(f, "ButtonHamta_Click");
-                    Device.Click(f, "ConfirmMenuItem_Click");
-                });
-                Device.Answer<SearchArticleForm>(f =>
-                {
-                    Device.Type(f, "searchTextBox", artnr);
-                    Device.Click(f, "ButtonHamta_Click");
-                    Device.Click(f, "OkMenuItem_Click");
-                });
-                Device.Answer<EditBestRowForm>(f =>
-                {
-                    Device.Type(f, "antalTB", "6");
-                    Device.Click(f, "MenuOK_Click");
-                });
+                    Device.Answer<SearchArticleForm>(f =>
+                    {
+                        Device.Type(f, "searchTextBox", a);
+                        Device.Click(f, "ButtonHamta_Click");
+                        Device.Click(f, "OkMenuItem_Click");
+                    });
+                    Device.Answer<EditBestRowForm>(f =>
+                    {
+                        Device.Type(f, "antalTB", "6");
+                        Device.Click(f, "MenuOK_Click");
+                    });
+                }
                 Device.Dialog(new CreateBestForm(), f =>
                 {
                     Device.Click(f, "ChangeSupplierButton_Click");
+                    Device.Click(f, "ChangeSupplierButton_Click");
+                    Device.Click(f, "NyArtradButton_Click");
                     Device.Click(f, "NyArtradButton_Click");
                     Device.Click(f, "SaveToVismaMenuItem_Click");
                 });
@@ -176,7 +185,10 @@ namespace Logistik2Client.Tests
             }
         }
 
-        /// <summary>Order delivery: the order from the delivery list, signed and delivered to Visma.</summary>
+        /// <summary>
+        /// Order delivery: the order from the delivery list (the second Leverans of the session),
+        /// signed and delivered to Visma.
+        /// </summary>
         [Fact]
         public void OrderDeliveryWithSignatureReportsTheOrder()
         {
@@ -197,6 +209,7 @@ namespace Logistik2Client.Tests
                     Device.Call(sign, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 60, 30, 0));
                     Device.Click(f, "DeliverOrder_Click");
                 });
+                Device.Dialog(new DeliverOrderListForm(), f => { });
                 Device.Dialog(new DeliverOrderListForm(), f =>
                 {
                     Device.Click(f, "btnHamta_Click");

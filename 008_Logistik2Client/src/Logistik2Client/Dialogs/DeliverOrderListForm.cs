@@ -315,6 +315,8 @@ namespace Logistik2Client.Dialogs
             // compare equal. Without it, later model updates would reach this closed form.
             OrderForDeliveryListController.Instance.Model.ModelUpdated -=
                 new DeliveryOrderListModel.DataChangedHandler(OnSearchUpdated);
+            // The order list is shared too: a closed dialog's grid stays bound to it otherwise.
+            itemsBindingSource.DataSource = null;
         }
 
         // sätt datasource för list control

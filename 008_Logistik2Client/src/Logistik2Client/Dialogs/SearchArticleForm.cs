@@ -245,6 +245,9 @@ namespace Logistik2Client.Dialogs
        // A new delegate removes the earlier one, because delegates compare equal by target and
        // method.
        Logistik2Client.Controllers.SearchArticleController.Instance.Model.ModelUpdated-= new SearchArticleModel.DataChangedHandler(OnSearchUpdated);
+       // The hit list is shared too: the closed dialog's grid lets go of it (the binding source
+       // keeps the chosen row, which the caller reads after closing).
+       dataGrid1.DataSource = null;
     }
     void OkMenuItem_Click(object sender, EventArgs e)
     {

@@ -430,6 +430,9 @@ namespace Logistik2Client.Dialogs
         private void SearchSupplierForm_Closed(object sender, EventArgs e)
         {
             SearchSupplierController.Instance.Model.ModelUpdated -= OnSearchUpdated;
+            // The hit list is shared too: the closed dialog's grid lets go of it (the binding
+            // source keeps the chosen row, which the caller reads after closing).
+            dataGrid1.DataSource = null;
         }
 
         private void ConfirmMenuItem_Click(object sender, EventArgs e)
