@@ -187,7 +187,7 @@ namespace Logistik2Client.Tests
 
         /// <summary>
         /// Order delivery: the order from the delivery list (the second Leverans of the session),
-        /// signed and delivered to Visma.
+        /// signed and delivered to Visma; its row keeps the ordered quantity.
         /// </summary>
         [Fact]
         public void OrderDeliveryWithSignatureReportsTheOrder()
@@ -219,6 +219,9 @@ namespace Logistik2Client.Tests
                 });
                 Assert.Contains("Order återrapporterad till Visma.", Device.Messages);
             }
+            double ordered = 0;
+            server.Adk(() => { using (var o = new Order()) { o.Get(nr.ToString()); o.LoadRows(); ordered = o.rows[0].QuantityOrdered; } });
+            Assert.Equal(2, ordered);
         }
 
         /// <summary>Manual out delivery: the article found by number, a quantity delivered out.</summary>

@@ -43,6 +43,8 @@ namespace Logistik2Client.Models
       primitive.streckkod = basedata.streckkod;
       primitive.text = basedata.text;
       primitive.textrad = basedata.textrad;
+      primitive.qtyordered = basedata.qtyordered;
+      primitive.qtydelivered = basedata.qtydelivered;
       // Snapshot of the quantity at construction. Changing LevAntal leaves it as it is.
       ursprungligtAntal = basedata.antal;
       this.returrad = returrad;
