@@ -1,6 +1,7 @@
 // Stand-in replacement for the RemObjects server "OrderOnlineLibrary", service Logistik_SPCS_Server
 // (008_Logistik2Client): each call the client makes is handed on to LogistikLib.Service (009),
-// the T* wire types mapped to LogistikService's requests and responses and back.
+// the T* wire types mapped to LogistikService's requests and responses and back. The company
+// stands in for a store's own inventory database (SokArtikelDatabas, InventeraArtikelTillDatabas).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -469,6 +470,19 @@ namespace OrderOnlineLibrary
         {
             Ok(service.InventoryArticle(Req(accesskey, new L.InventoryArticleRequest { ArticleNo = Artnr, Quantity = Antal })));
             return true;
+        }
+
+        // SokArtikelDatabas and InventeraArtikelTillDatabas go to the store's own database (the
+        // handheld's InvStoreID), which is not in the tree: the one company stands in for it.
+        public TLogArtikel[] SokArtikelDatabas(string Sokvarde, TLogArtikelsokFalt Falt, string Accesskey, string LagerID)
+        {
+            TSearchResult metadata;
+            return SokArtikel(Sokvarde, Falt, Accesskey, out metadata);
+        }
+
+        public bool InventeraArtikelTillDatabas(string accesskey, string Artnr, string Ben, double Antal, string IDnr)
+        {
+            return InventeraArtikel(accesskey, Artnr, Antal);
         }
 
         public bool ManuellInleverans(string accesskey, string Artnr, double Antal, string Pris, string Frakt, string Kommentar, string Konto, string Projekt, string Resenhet, DateTime Datum)

@@ -176,6 +176,34 @@ namespace Logistik2Client.Tests
             }
         }
 
+        /// <summary>Inventory with a store (InvStoreID): the article found by barcode in the store's database (the company), its count stored.</summary>
+        [Fact]
+        public void InventoryInAStoreStoresTheCountFoundByBarcode()
+        {
+            server.Adk(() =>
+            {
+                using (var a = new Article()) { a.Number = "J-INVS"; a.Name = "Butiksvara"; a.Unit_code = "st"; a.Stock_goods = true; a.Bar_code = "7310000000501"; a.AddRecord(); }
+            });
+            using (Device.Start(server, "InvStoreID", "B1"))
+            {
+                Device.Answer<InvArtInfo>(f =>
+                {
+                    Device.Type(f, "invAntalTb", "7");
+                    Device.Click(f, "OKBtn_Click");
+                });
+                Device.Dialog(new InvMain(), f =>
+                {
+                    Device.Get<ComboBox>(f, "SokvardeCB").SelectedIndex = 2;
+                    Device.Type(f, "SokvardeTB", "7310000000501");
+                    Device.Click(f, "SokBtn_Click");
+                });
+                Assert.Empty(Device.Messages);
+            }
+            double counted = 0;
+            server.Adk(() => { using (var inv = new Inventory()) { Assert.True(inv.AdkNavFind("J-INVS", true, true)); counted = inv.Quantity; } });
+            Assert.Equal(7, counted);
+        }
+
         /// <summary>Order delivery: the order from the delivery list, signed and delivered to Visma.</summary>
         [Fact]
         public void OrderDeliveryWithSignatureReportsTheOrder()
