@@ -1,7 +1,7 @@
 // Stand-in replacement for the RemObjects server "OrderOnlineLibrary", service MassService /
 // OrderOnlineService (012_NorriNia): each call the client makes is handed on to
 // OrderOnlineLib.OrderOnlineService (004), the T* wire types mapped to OO4Service's requests and
-// responses and back.
+// responses and back. UppdateraKundRatingBC stands in for the outside credit-rating service.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -326,6 +326,19 @@ namespace OrderOnlineLibrary
                 KundUppg = Kund(Ok(service.GetCustomer(new O.GetCustomerRequest { Nr = CustomerNumber })))
             };
         }
+
+        /// <summary>
+        /// Stand-in for the outside credit-rating service the client asks through this call, which
+        /// can't be had here: answers the customer as the company holds it (004's GetCustomer),
+        /// its rating unchanged, i.e. its credit limit, which the client's credit box shows and
+        /// 004 takes as the customer's rating. An unknown customer answers GetCustomer's error.
+        /// </summary>
+        public TKund UppdateraKundRatingBC(string kundnr)
+        {
+            var kund = Kund(Ok(service.GetCustomer(new O.GetCustomerRequest { Nr = kundnr })));
+            kund.rating = kund.kreditlimit.ToString();
+            return kund;
+        }
         #endregion
 
         #region Articles
@@ -432,6 +445,49 @@ namespace OrderOnlineLibrary
             });
             var res = Ok(h.ordernr > 0 ? service.UpdateOrder(req) : service.CreateOrder(req));
             return (int)res.Nr;
+        }
+
+        /// <summary>
+        /// Creates an offer from the head and rows, mapped as SkapaOrder maps them; answers with
+        /// its number. No library creates offers: it is written through 002's Offer model, whose
+        /// fields only read, by the offer table's field numbers, its rows added as Order.AddRows
+        /// adds them. Blank fields the accounting system fills from the customer and articles.
+        /// </summary>
+        public int SkapaOffert(TOrderhuvud Huvud, TOrderrad[] Rader, string accesskey)
+        {
+            var h = Huvud;
+            var rader = Rader ?? new TOrderrad[0];
+            using (new OrderOnlineLib.Controllers.VismaController(true))
+            using (var offer = new BELNOLIO.Adk.Models.Offer())
+            {
+                foreach (var f in new[]
+                {
+                    (0xe, h.kundnr), (0x1b, h.erref), (0x1c, h.ertordernr), (0x1e, h.varref), (0x20, h.saljare_kod), (0x9, h.levdatum.ToString("yyyy-MM-dd")),
+                    (0x10, h.adress), (0x11, h.adress2), (0x12, h.postnr), (0x13, h.ort), (0x71, h.landkod), (0x14, h.land),
+                    (0x15, h.levnamn), (0x16, h.levadress), (0x17, h.levadress2), (0x18, h.levpostnr), (0x19, h.levort), (0x72, h.levlandkod), (0x1a, h.levland),
+                    (0x30, h.levsatt), (0x30, h.leveranssatt), (0x2e, h.betalvillkor), (0x40, h.resultatenhet), (0x3f, h.projekt), (0x69, h.anteckning)
+                })
+                    if (!string.IsNullOrWhiteSpace(f.Item2)) offer.SetAsString(f.Item1, f.Item2);
+
+                offer.SetAsString(0x68, rader.Length.ToString());
+                BELNOLIO.Adk.AdkHelper.HandleError(AdkNet4Wrapper.Api.AdkSetData(offer.AdkStruct, 0x67, AdkNet4Wrapper.Api.AdkCreateDataRow((int)BELNOLIO.Adk.AdkTables.OfferRows, rader.Length)));
+                offer.LoadRows();
+                for (int i = 0; i < rader.Length; i++)
+                {
+                    var r = rader[i];
+                    var row = offer.rows[i];
+                    if (!string.IsNullOrWhiteSpace(r.text)) row.SetAsString(0xe, r.text);
+                    if (r.textrad) { row.SetAsString(0x13, "T"); continue; }
+                    row.SetAsString(0x0, r.artnr);
+                    row.SetAsDouble(0x3, r.antal);
+                    if (r.levdag != DateTime.MinValue) row.SetAsString(0x12, r.levdag.ToString("yyyy-MM-dd"));
+                    row.SetAsBoolean(0x11, r.restnotera_ej);
+                    if (r.egetpris) row.SetAsDouble(0x5, r.pris);
+                    if (r.rabatt != 0) { row.SetAsBoolean(0x8, r.rabatttyp == TRabattTyp.Valuta); row.SetAsDouble(0x7, r.rabatt); }
+                }
+                offer.AddRecord();
+                return int.Parse(offer.Document_number);
+            }
         }
         #endregion
     }

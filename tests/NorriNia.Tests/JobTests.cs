@@ -363,6 +363,42 @@ namespace NorriNia.Tests
             Assert.Equal("556677-8899", kund.orgnr);
         }
 
+        /// <summary>Save as offer (the menu item behind the licence's FEATURE_OFFERT): the offer is in the company with its rows.</summary>
+        [Fact]
+        public void SaveAsOfferCreatesTheOfferWithItsRows()
+        {
+            OrderFrm order = OrderWithRow("Brandt", "A-2", 4);
+            Device.Click(order, "MiSaveOffer_Click");
+
+            string nr = Device.Messages.Last().Split(' ')[1];
+            Assert.Equal("Offertnr " + nr + " skapades", Device.Messages.Last());
+            server.Adk(() =>
+            {
+                using (var offer = new BELNOLIO.Adk.Models.Offer())
+                {
+                    // Walked to, as the ADK stand-in finds no offer by its number (a text key over the number column).
+                    for (bool found = offer.Get(); found && offer.Document_number != nr; found = offer.AdkNavNext()) { }
+                    Assert.Equal(nr, offer.Document_number);
+                    Assert.Equal("K-1", offer.Customer_number);
+                    offer.LoadRows();
+                    Assert.Equal(new[] { "A-2:4" }, offer.rows.Select(r => r.Article_number + ":" + r.QuantityOffered).ToArray());
+                }
+            });
+        }
+
+        /// <summary>Uppdatera beside the credit box: the rating service's stand-in answers the stored rating, which the box shows.</summary>
+        [Fact]
+        public void CreditButtonShowsTheStoredRating()
+        {
+            server.Adk(() => { using (var c = new BELNOLIO.Adk.Models.Customer()) { c.Number = "K-KR"; c.Name = "Kreditkunden AB"; c.Credit_Limit = 25000; c.AddRecord(); } });
+            ChooseCustomer("Kreditkunden");
+            OrderFrm order = OpenOrder(OrderFrm.OrderPopulationState.PopulateFromClean);
+            Device.Click(order, "btnUppdateraKredit_Click");
+
+            Assert.Empty(Device.Messages);
+            Assert.Equal(25000d.ToString(), Device.Get<TextBox>(order, "KreditTB").Text);
+        }
+
         /// <summary>Article info: its bookings (open purchase orders) are fetched and shown.</summary>
         [Fact]
         public void ArticleInfoShowsTheBookings()
