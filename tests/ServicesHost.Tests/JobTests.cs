@@ -314,7 +314,7 @@ namespace ServicesHost.Tests
             Assert.Equal("Per Persson", host.Post<L.GetCustomerResponse>("Logistik/GetCustomer", new L.GetCustomerRequest { Nr = "1001" }).kontaktperson);
             Assert.Equal(0, host.Post<L.GetCountryCodesResponse>("Logistik/GetCountryCodes", new L.GetCountryCodesRequest()).State);
             Assert.Equal(0, host.Post<L.GetSettingsResponse>("Logistik/GetSettings", new L.GetSettingsRequest()).State);
-            Assert.Empty(host.Post<string[]>("Logistik/GetPrinters", new object()));
+            Assert.Contains("PDF", host.Post<string[]>("Logistik/GetPrinters", new object()));
         }
 
         [Fact]
