@@ -166,6 +166,10 @@ namespace NorriNia.Tests
             var model = Device.Get<Models.OrderModel>(order, "ordermodel");
             model.OrderAckSendMail = true;
             model.OrderAckEmailRecipient = "kund@example.com";
+            // The handheld prints the order on its own printer too (the PrinterCE stand-in's document beside the program).
+            GlobalSettings.MiscSettings.PrinterSettings.PrinterEnabled = true;
+            GlobalSettings.MiscSettings.PrinterSettings.PrinterMode = TPrintMode.Always;
+            DateTime start = DateTime.Now;
             string mail = ReceiveMail(() => Device.Click(order, "SaveBtn_Click"));
 
             Assert.Equal(new[] { "Antalet överstiger disp + påväg hem. Är du säker?", "Antalet överstiger disp + påväg hem. Är du säker?" }, Device.Messages.ToArray());
@@ -174,6 +178,8 @@ namespace NorriNia.Tests
             Assert.Equal(new[] { "A-2:2", "S-9:1", ":0" }, saved.Orderrader.Select(r => r.artnr + ":" + r.antal).ToArray());
             Assert.Equal("Leverans efter jul", saved.Orderrader[2].text);
             Assert.Contains("kund@example.com", mail);
+            Assert.Contains(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PrinterCE")).Where(f => File.GetLastWriteTime(f) >= start).Select(File.ReadAllText),
+                t => t.Contains("Ordernr: " + model.ResultingDocumentNo));
         }
     
         /// <summary>A logged in user (REQUIRE_LOGON set on the server), as the program's CheckLogin asks.</summary>
