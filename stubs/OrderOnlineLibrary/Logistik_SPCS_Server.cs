@@ -342,6 +342,8 @@ namespace OrderOnlineLibrary
                     }).ToArray()
                 }).ToArray()
             })));
+            if (!string.IsNullOrEmpty(aprinter))
+                SkrivUtFoljesedel(accesskey, Ordernr, false, aprinter);
             return true;
         }
 
@@ -544,6 +546,8 @@ namespace OrderOnlineLibrary
                     ArticleNo = r.artnr, QuantityOrdered = (double)r.qtyordered, QuantityDelivered = r.antal, RowNo = r.befintligtradnr
                 }).ToArray()
             }));
+            if (!string.IsNullOrEmpty(aPrinter))
+                SkrivUtFoljesedel(null, orderno.ToString(), false, aPrinter);
             return true;
         }
 
@@ -588,7 +592,10 @@ namespace OrderOnlineLibrary
                 return new TPrintTemplateImage { title = imagetitle, image = new Binary(File.ReadAllBytes(file)), width = image.Width, height = image.Height };
         }
 
-        /// <summary>The order's delivery note on a server printer (003's print call, 004's JobController).</summary>
+        /// <summary>
+        /// The order's delivery note on a server printer (003's print call, 004's JobController);
+        /// also printed when an order is reported back with the handheld's DispatchNotePrinter.
+        /// </summary>
         public void SkrivUtFoljesedel(string accesskey, string ordernr, bool asLeverans, string aprinter)
         {
             new OO4ServiceImpl.OO4ServiceImpl().PrintDeliveryNote(new OO4Service.PrintDeliveryNoteRequest

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BELNOLIO.Adk.Models;
@@ -176,14 +177,32 @@ namespace Logistik2Client.Tests
             }
         }
 
-        /// <summary>Order delivery: the order from the delivery list, signed and delivered to Visma.</summary>
+        /// <summary>
+        /// Order delivery: the order from the delivery list, signed and delivered to Visma; the server
+        /// prints its dispatch note on the handheld's DispatchNotePrinter (the CUPS printer "PDF"), the
+        /// handheld its receipt (the PrinterCE stand-in's document beside the program).
+        /// </summary>
         [Fact]
         public void OrderDeliveryWithSignatureReportsTheOrder()
         {
             long nr = PickingTests.NewOrder(server, "A-1");
             server.Adk(() => Order.SetExtraDocument(nr, true));
-            using (Device.Start(server))
+            // The sample's report templates and receipt layout; payment terms for the customer, which the dispatch note prints.
+            Directory.CreateDirectory(Path.Combine(server.Folder, "Templates"));
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample", "Templates")))
+                File.Copy(file, Path.Combine(server.Folder, "Templates", Path.GetFileName(file)), true);
+            using (var db = new System.Data.Odbc.OdbcConnection("Driver=SQLite3;Database=" + Path.Combine(server.Folder, "company", "company.db") + ";"))
             {
+                db.Open();
+                foreach (string sql in new[] { "INSERT OR IGNORE INTO betvillk (code, text, paymentcode) VALUES ('30', '30 dagar netto', '')", "UPDATE kund SET betvillk = '30' WHERE kundnr = 'K-1'" })
+                    using (var cmd = new System.Data.Odbc.OdbcCommand(sql, db))
+                        cmd.ExecuteNonQuery();
+            }
+            string receipts = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PrinterCE");
+            DateTime start = DateTime.Now;
+            using (Device.Start(server, "DispatchNotePrinter", "PDF"))
+            {
+                Logistik2ClientI.setting.OrderDeliveryPrinterSettings.PrinterMode = TPrintMode.Always;
                 Logistik2ClientI.setting.GetDispatchers();
                 Device.Answer<DeliverOrderForm>(f =>
                 {
@@ -204,8 +223,19 @@ namespace Logistik2Client.Tests
                     orders.Position = Enumerable.Range(0, orders.Count).Single(i => ((TLogOrderinfo)orders[i]).Ordernr == nr);
                     Device.Click(f, "HamtaOrder_Click");
                 });
-                Assert.Contains("Order återrapporterad till Visma.", Device.Messages);
+                Assert.Equal(new[] { "Order återrapporterad till Visma." }, Device.Messages);
             }
+            Assert.Contains(Directory.GetFiles(receipts).Where(f => File.GetLastWriteTime(f) >= start).Select(File.ReadAllText), t => t.Contains("Följesedel " + nr));
+            // The PDF printer writes its file (~/PDF) a moment after the job; its text read with pdftotext (CUPS brings it).
+            string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"), printed = "";
+            for (int i = 0; i < 120 && !printed.Contains("Document_number: " + nr + "\n"); i++, System.Threading.Thread.Sleep(500))
+                printed = string.Join("\n", (Directory.Exists(pdfs) ? Directory.GetFiles(pdfs, "*.pdf") : new string[0]).Where(f => File.GetLastWriteTime(f) >= start).Select(f =>
+                {
+                    using (var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }))
+                        return p.StandardOutput.ReadToEnd();
+                }));
+            Assert.Contains("Följesedel", printed);
+            Assert.Contains("Document_number: " + nr + "\n", printed);
         }
 
         /// <summary>Manual out delivery: the article found by number, a quantity delivered out.</summary>
