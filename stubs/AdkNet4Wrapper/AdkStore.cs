@@ -563,7 +563,7 @@ namespace AdkNet4Wrapper
                 if (r.T.Key.Count > 0 && First(r.T, KeyWhere(r, args, KeyOf(r)), args, "rowid") != null)
                     return r.T.No == 28 ? Update(h) : E(EXISTS, r.T.No, r.T.Key[0].No); // the inventory basis: a count added again for an article replaces it
                 Stamp(r);
-                var dated = r.T.Fields.Values.FirstOrDefault(f => documentDates.Contains(r.T.Name + "." + f.Column));
+                var dated = r.T.Fields.Values.FirstOrDefault(f => f.Type == 'T' && documentDates.Contains(r.T.Name + "." + f.Column));
                 if (dated != null && Convert.ToInt32(Value(r, dated)) == 0) r.V[dated.No] = ToLong(DateTime.Today, false); // added without its date: today's, as the ADK does
                 var cols = r.T.ConstCols.ToList(); var vals = r.T.ConstVals.Cast<object>().ToList();
                 foreach (var f in Stored(r.T)) { cols.Add(f.Column); vals.Add(ToDb(f, Value(r, f))); }
