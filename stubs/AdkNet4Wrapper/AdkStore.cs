@@ -414,19 +414,21 @@ namespace AdkNet4Wrapper
             r.Rows.Dirty = false;
         }
 
+        // A record's field by its column.
+        static Field FieldOf(Rec r, string column) => r.T.Fields.Values.First(f => f.Column == column);
+
         // What the ADK keeps on an order, offer or invoice: each article row's amount (belopp:
         // quantity ordered × price, less the discount, an amount or a percentage) and the total (totalt:
         // the sum of its rows).
         static void Total(Rec r)
         {
-            Func<Rec, string, Field> field = (x, c) => x.T.Fields.Values.First(f => f.Column == c);
-            Func<Rec, string, double> d = (x, c) => Convert.ToDouble(Value(x, field(x, c)));
-            foreach (var row in r.Rows.Rows.Where(x => Convert.ToString(Value(x, field(x, "radtyp"))).Trim().Length == 0))
+            Func<Rec, string, double> d = (x, c) => Convert.ToDouble(Value(x, FieldOf(x, c)));
+            foreach (var row in r.Rows.Rows.Where(x => Convert.ToString(Value(x, FieldOf(x, "radtyp"))).Trim().Length == 0))
             {
                 double amount = d(row, "antal2") * d(row, "pris_st_i");
-                row.V[field(row, "belopp").No] = Math.Round(amount - (Convert.ToBoolean(Value(row, field(row, "amount_discount_flag"))) ? d(row, "rabatt") : amount * d(row, "rabatt") / 100), 2);
+                row.V[FieldOf(row, "belopp").No] = Math.Round(amount - (Convert.ToBoolean(Value(row, FieldOf(row, "amount_discount_flag"))) ? d(row, "rabatt") : amount * d(row, "rabatt") / 100), 2);
             }
-            var total = field(r, "totalt");
+            var total = FieldOf(r, "totalt");
             r.V[total.No] = Math.Round(r.Rows.Rows.Sum(x => d(x, "belopp")), 2);
             Exec("update " + r.T.Name + " set " + total.Column + " = ? where rowid = ?", new List<object> { r.V[total.No], r.RowId });
         }
@@ -590,22 +592,21 @@ namespace AdkNet4Wrapper
 
         static void Defaults(Rec r, bool add)
         {
-            Func<Rec, string, Field> field = (x, c) => x.T.Fields.Values.First(f => f.Column == c);
-            Action<Rec, string, object> fill = (x, c, v) => { var f = field(x, c); if (!(v is DBNull) && Convert.ToString(Value(x, f)).Trim().Length == 0) x.V[f.No] = Convert.ToString(v); };
+            Action<Rec, string, object> fill = (x, c, v) => { var f = FieldOf(x, c); if (!(v is DBNull) && Convert.ToString(Value(x, f)).Trim().Length == 0) x.V[f.No] = Convert.ToString(v); };
             bool order = r.T.Name == "oof";
-            string customer = order ? Convert.ToString(Value(r, field(r, "kundnr"))).Trim() : "";
+            string customer = order ? Convert.ToString(Value(r, FieldOf(r, "kundnr"))).Trim() : "";
             var k = order && add ? Query("select * from kund where kundnr = ?", new List<object> { customer }).FirstOrDefault() : null;
             if (k != null) foreach (var d in customerDefaults) fill(r, d[0], k[d.Last()]);
-            foreach (var row in (RowsOf(r)?.Rows ?? new List<Rec>()).Where(x => add || x.Modified.Contains(field(x, "artnr").No)))
+            foreach (var row in (RowsOf(r)?.Rows ?? new List<Rec>()).Where(x => add || x.Modified.Contains(FieldOf(x, "artnr").No)))
             {
-                string article = Convert.ToString(Value(row, field(row, "artnr"))).Trim();
+                string article = Convert.ToString(Value(row, FieldOf(row, "artnr"))).Trim();
                 var a = article.Length == 0 ? null : Query("select benaemn, enhkod, streckkod from art where artnr = ?", new List<object> { article }).FirstOrDefault();
                 if (a == null) continue;
                 fill(row, "bar_code", a["streckkod"]);
                 if (!order) continue;
                 fill(row, "benaemn", a["benaemn"]); fill(row, "enhet", a["enhkod"]);
-                var p = field(row, "pris_st_i"); double price = 0;
-                if (Convert.ToDouble(Value(row, p)) == 0 && GetCustomerPrice(customer, article, Convert.ToDouble(Value(row, field(row, "antal2"))), ref price).lRc == OK) row.V[p.No] = price;
+                var p = FieldOf(row, "pris_st_i"); double price = 0;
+                if (Convert.ToDouble(Value(row, p)) == 0 && GetCustomerPrice(customer, article, Convert.ToDouble(Value(row, FieldOf(row, "antal2"))), ref price).lRc == OK) row.V[p.No] = price;
             }
         }
 
