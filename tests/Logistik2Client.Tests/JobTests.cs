@@ -265,14 +265,7 @@ namespace Logistik2Client.Tests
                 Assert.Equal(new[] { "Order återrapporterad till Visma." }, Device.Messages);
             }
             Assert.Contains(Directory.GetFiles(receipts).Where(f => File.GetLastWriteTime(f) >= start).Select(File.ReadAllText), t => t.Contains("Följesedel " + nr));
-            // The PDF printer writes its file (~/PDF) a moment after the job; its text read with pdftotext (CUPS brings it).
-            string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"), printed = "";
-            for (int i = 0; i < 120 && !printed.Contains("Document_number: " + nr + "\n"); i++, System.Threading.Thread.Sleep(500))
-                printed = string.Join("\n", (Directory.Exists(pdfs) ? Directory.GetFiles(pdfs, "*.pdf") : new string[0]).Where(f => File.GetLastWriteTime(f) >= start).Select(f =>
-                {
-                    using (var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }))
-                        return p.StandardOutput.ReadToEnd();
-                }));
+            string printed = ServicesHost.Tests.PdfPrinter.PrintedSince(start, "Document_number: " + nr + "\n");
             Assert.Contains("Följesedel", printed);
             Assert.Contains("Document_number: " + nr + "\n", printed);
             double ordered = 0;

@@ -199,7 +199,6 @@ namespace ServicesHost.Tests
         [Fact]
         public void PrintPickList_prints_and_mails_the_picklist()
         {
-            string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             DateTime start = DateTime.Now;
             OO4Service.PrintPickListResponse res = null;
             string mail = host.ReceiveMail(() => res = host.Post<OO4Service.PrintPickListResponse>("OO4Service/PrintPickList",
@@ -208,15 +207,7 @@ namespace ServicesHost.Tests
             Assert.True(res.PrintSuccess && res.EmailSuccess, res.ErrorMessage);
             Assert.Contains("To: per@example.com", mail);
             Assert.Contains("filename=Plocklista.pdf", mail);
-            // The PDF printer writes its file a moment after the job; its text read with pdftotext (CUPS brings it).
-            string printed = "";
-            for (int i = 0; i < 120 && !printed.Contains("Mutter M6"); i++, Thread.Sleep(500))
-                printed = string.Join("\n", (Directory.Exists(pdfs) ? Directory.GetFiles(pdfs, "*.pdf") : new string[0])
-                    .Where(f => File.GetLastWriteTime(f) >= start).Select(f =>
-                    {
-                        using (var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }))
-                            return p.StandardOutput.ReadToEnd();
-                    }));
+            string printed = PdfPrinter.PrintedSince(start, "Mutter M6");
             Assert.Contains("Skruv M6x20", printed);
             Assert.Contains("Mutter M6", printed);
         }
