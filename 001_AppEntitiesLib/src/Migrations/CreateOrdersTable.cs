@@ -25,7 +25,6 @@ namespace AppEntitiesLib.Migrations
         
         public override void Down()
         {
-            DropIndex("dbo.KolliItems", new[] { "KolliId" });
             DropTable("dbo.Orders");
         }
         
