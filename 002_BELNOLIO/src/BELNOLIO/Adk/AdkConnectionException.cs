@@ -18,6 +18,11 @@ namespace BELNOLIO.Adk
         {
 
         }
+        protected AdkConnectionException(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
+            Company = info.GetString("Company");
+            CommonFiles = info.GetString("CommonFiles");
+        }
 
         public string Company { get; set; }
         public string CommonFiles { get; set; }
