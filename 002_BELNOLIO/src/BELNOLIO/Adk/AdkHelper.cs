@@ -868,9 +868,9 @@ namespace BELNOLIO.Adk
 			{
 				for (int irow = 0; irow < rowCount; irow++)
 				{
-					// Each row gets a fresh helper, but its struct handle is replaced by the row
-					// pointer inside LoadRowToTable.
-					AdkHelper rowAdk = new AdkHelper(GetChildTableFor(this.adktable));
+					// Each row gets a helper without a struct of its own. Its handle is set to the
+					// row pointer inside LoadRowToTable.
+					AdkHelper rowAdk = new AdkHelper(GetChildTableFor(this.adktable), 0);
 					int tbownr =0;					
 					// This fetches the pointer of row irow from the parent's row-data field into
 					// tbownr.
@@ -1503,9 +1503,9 @@ namespace BELNOLIO.Adk
 		public AdkHelper CreateRows(int n, Type tp)
 		{
 			AdkTables myTable = this.adktable;
-			// The type tp is instantiated twice: first with this table, and the result cast to
-			// AdkTables, then with that value as the helper itself.
-			AdkTables childtable = (AdkTables)Activator.CreateInstance(tp, myTable);
+			// The child table comes from this table's mapping, and tp is instantiated with that
+			// value as the helper itself.
+			AdkTables childtable = AdkHelper.GetChildTableFor(myTable);
 			
 			AdkHelper ret =  (AdkHelper)Activator.CreateInstance(tp, childtable);
 
@@ -1580,6 +1580,18 @@ namespace BELNOLIO.Adk
 					break;
 				case AdkTables.DeliveryNote:
 					childtable = AdkTables.DeliveryNoteRows;
+					break;
+				case AdkTables.Offer:
+					childtable = AdkTables.OfferRows;
+					break;
+				case AdkTables.Booking:
+					childtable = AdkTables.BookingRows;
+					break;
+				case AdkTables.SupplierInvoice:
+					childtable = AdkTables.SupplierInvoicerows;
+					break;
+				case AdkTables.Agreements:
+					childtable = AdkTables.AgreementRows;
 					break;
 
 				default:
