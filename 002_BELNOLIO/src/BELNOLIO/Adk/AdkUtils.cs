@@ -363,9 +363,8 @@ namespace BELNOLIO.Adk {
                     cfpath = AdkUtils.GetCommonFiles();
                 }
 
-                // PreferAdkOpen already falls back to the setting, so the second test only matters
-                // when the property was set to false.
-                if (PreferAdkOpen || BeltaVex.Properties.Settings.Default.PreferAdkOpen) {
+                // PreferAdkOpen already falls back to the setting when the property was never set.
+                if (PreferAdkOpen) {
                     // The log message is written once per process, on whichever path runs first.
                     if (!hasWarnedForLegacyAdkOpen) {
                         logger.Info("This connection has been forced with AdkOpen(). Set <setting name=\"PreferAdkOpen\" serializeAs=\"String\">< value >False</ value ></ setting > in the App.config");
