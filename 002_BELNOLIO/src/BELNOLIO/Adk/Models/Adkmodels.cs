@@ -564,9 +564,9 @@ namespace BELNOLIO.Adk.Models {
     public DateTime Date { get { return AsDateTime(28); } set { SetAsDate(28, value); } }
     /// <summary>
     /// The delivery date is stored as text and parsed with the current culture. An empty or
-    /// malformed value makes the getter throw a FormatException.
+    /// malformed value makes the getter return DateTime.MinValue.
     /// </summary>
-    public DateTime Delivery_date { get { return DateTime.Parse(this.AsString(29)); } }
+    public DateTime Delivery_date { get { DateTime d; DateTime.TryParse(this.AsString(29), out d); return d; } }
     public string Project_code { get { return AsString(30); } }
     public string Profit_centre { get { return AsString(31); } }
     public double Total_amount { get { return (AsDouble(32)); } }
