@@ -1171,12 +1171,12 @@ namespace BELNOLIO.Adk.Models
 
         /// <summary>
         /// Truncates toward negative infinity, not rounding. Example: 12.349 gives 1234, and -1.005
-        /// gives -101. Binary doubles can also lose a cent, since 0.29 * 100 is a little under 29
-        /// and floors to 28.
+        /// gives -101. The amount is taken as a decimal first, so 0.29 gives 29 rather than the
+        /// binary double's slightly lower value.
         /// </summary>
         public long GetAmountInCents()
         {
-            return Convert.ToInt64(Math.Floor(this.Amount_current_currency * 100));
+            return Convert.ToInt64(Math.Floor((decimal)this.Amount_current_currency * 100));
         }
         /// <summary>
         /// Worked from the already floored cents, then floored again. Example: 1234 cents at 25
