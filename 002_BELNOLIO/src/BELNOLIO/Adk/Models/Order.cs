@@ -53,8 +53,7 @@ namespace BELNOLIO.Adk.Models
         //Column 1
         public long Document_connection_number1
         {
-            // Read-only; the Offer_number and Original_order_number properties below both narrow
-            // this same column to an int.
+            // Read-only; the Offer_number property below narrows this column to an int.
             get { return this.AsLong(1); }
         }
         //Column 2
@@ -1138,14 +1137,13 @@ namespace BELNOLIO.Adk.Models
         }
 
         /// <summary>
-        /// Reads connection number 1, the same column as Offer_number, so both always return the
-        /// same value.
+        /// Narrows connection number 4 to an int, throwing on overflow like Offer_number.
         /// </summary>
         public int Original_order_number
         {
             get
             {
-                return Convert.ToInt32(this.Document_connection_number1);
+                return Convert.ToInt32(this.Document_connection_number4);
             }
         }
         #endregion
