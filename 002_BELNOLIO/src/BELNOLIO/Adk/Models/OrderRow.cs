@@ -359,12 +359,12 @@ namespace BELNOLIO.Adk.Models
         #endregion
 
         /// <summary>
-        /// Returns AdkIsReadWrite for the column unchanged, so the result follows that call rather
-        /// than inverting it.
+        /// Returns the inverse of AdkIsReadWrite for the column, so the result is true only for
+        /// columns that cannot be written.
         /// </summary>
         public bool IsReadOnly(int columnPivot)
         {
-            return Api.AdkIsReadWrite(this.adkstruct, columnPivot);
+            return !Api.AdkIsReadWrite(this.adkstruct, columnPivot);
         }
     }
 }
