@@ -79,7 +79,7 @@ namespace BELNOLIO.Adk {
         }
 
         /// <summary>
-        /// Separate from passwordplain, which is what CreateConnectionString uses.
+        /// Separate from passwordplain; CreateConnectionString uses this value.
         /// </summary>
         public string Password { get; set; }
 
@@ -173,7 +173,7 @@ namespace BELNOLIO.Adk {
 
             if (!useTrustedConnection) {
                 ret.Append(String.Format(";user id={0:s}", username));
-                ret.Append(String.Format(";password={0:s}", passwordplain));
+                ret.Append(String.Format(";password={0:s}", Password));
             }
             ret.Append(String.Format(";database={0:s}", database));
             ret.Append(String.Format(";Trusted_Connection={0:s}", (useTrustedConnection) ? "SSPI" : "No"));
