@@ -135,8 +135,8 @@ namespace OrderOnlineLib.Controllers
                         // article was not found. Unlike the single-article path, quantity-break
                         // rows (Qty other than 0) are included here.
                         w.Prices = new List<GetArticlePriceItem>();
-                        string nr = w.Nr.ToUpper();
-                        if (dict.ContainsKey(nr))
+                        string nr = w.Nr == null ? null : w.Nr.ToUpper();
+                        if (nr != null && dict.ContainsKey(nr))
                         {
                             var pq = dict[nr].Select(pr => new GetArticlePriceItem() { Pricelist = pr.Pricelist, Price = Convert.ToDecimal(pr.Price) });
                             if (pq.Any())
