@@ -139,8 +139,9 @@ namespace OrderOnlineLib.Controllers
                         {
                             resp.State = -1;
                             resp.Message = "No such customer " + req.Nr;
+                            return resp;
                         }
-                        else
+                        else if (!string.IsNullOrEmpty(req.Nr))
                         {
                             doInsert = false;
                             if (!string.IsNullOrWhiteSpace(req.Nr))
