@@ -68,7 +68,7 @@ namespace OrderOnlineLib.Controllers
                         }
                         catch (Exception pex)
                         {
-
+                            throw;
                         }
                         try
                         {
@@ -302,6 +302,7 @@ namespace OrderOnlineLib.Controllers
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
