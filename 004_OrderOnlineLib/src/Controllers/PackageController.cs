@@ -14,8 +14,8 @@ namespace OrderOnlineLib.Controllers
         private static ILog logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         /// <summary>
-        /// A failure is only logged. State stays 0 and ErrorMessage stays empty, so the caller sees
-        /// success with whatever packages were added before the error.
+        /// A failure is logged, State is -1 and its message is placed in ErrorMessage; the
+        /// packages added before the error remain in the response.
         /// </summary>
         public GetPackagesForOrderResponse GetPackagesForOrder(GetPackageForOrderRequest req)
         {
@@ -36,6 +36,8 @@ namespace OrderOnlineLib.Controllers
             catch (Exception ex)
             {
                 logger.Error(ex.Message, ex);
+                result.State = -1;
+                result.ErrorMessage = ex.Message;
             }
 
             return result;
