@@ -122,7 +122,7 @@ namespace OrderOnlineLib.Controllers
                     stb.AppendLine(" , avviklevadr.levnamn as levaddr, avviklevadr.levadr as avlevadr, avviklevadr.levadr2 as avlevadr2, avviklevadr.levpostnr as avlevpostnr, avviklevadr.levort as avlevort, avviklevadr.levlandkod as avlevlandkod, ");
                     stb.AppendLine(" avviklevadr.levland as avlevland, avviklevadr.levadrid as levadrid ");
                     stb.AppendLine(" from kund left join avviklevadr on (kund.kundnr = avviklevadr.kundnr) ");
-                    stb.AppendLine(" where ( upper(avviklevadr.levnamn) like ? ) or ( upper(kund.levnamn) like ? )" + userFilter + " order by avviklevadr.levadr");
+                    stb.AppendLine(" where (( upper(avviklevadr.levnamn) like ? ) or ( upper(kund.levnamn) like ? )) " + userFilter + " order by avviklevadr.levadr");
                     search1 = search;
                     break;
                 case SearchCustomerField.ShippingAddress:
@@ -135,7 +135,7 @@ namespace OrderOnlineLib.Controllers
                     stb.AppendLine(" , avviklevadr.levnamn as levaddr, avviklevadr.levadr as avlevadr, avviklevadr.levadr2 as avlevadr2, avviklevadr.levpostnr as avlevpostnr, avviklevadr.levort as avlevort, avviklevadr.levlandkod as avlevlandkod, ");
                     stb.AppendLine(" avviklevadr.levland as avlevland, avviklevadr.levadrid as levadrid ");
                     stb.AppendLine(" from kund left join avviklevadr on (kund.kundnr = avviklevadr.kundnr) ");
-                    stb.AppendLine(" where ( upper(avviklevadr.levadr) like ? ) or ( upper(kund.levadr) like ? )" + userFilter + " order by avviklevadr.levadr");
+                    stb.AppendLine(" where (( upper(avviklevadr.levadr) like ? ) or ( upper(kund.levadr) like ? )) " + userFilter + " order by avviklevadr.levadr");
                     search1 = search;
                     break;
                 case SearchCustomerField.SalesPerson:
@@ -201,7 +201,7 @@ namespace OrderOnlineLib.Controllers
                         stb.AppendLine("where UPPER(replace(replace(orgnr,' ',''),'-','')) like ? " + userFilter + " order by orgnr");
                     else
                         stb.AppendLine("where UPPER(strtran(strtran(orgnr,' ',''),'-','')) like ? " + userFilter + " order by orgnr");
-                    search1 = search;
+                    search1 = (search ?? string.Empty).Replace(" ", "").Replace("-", "");
 
                     break;
                 case SearchCustomerField.OrgNrExact:
@@ -216,7 +216,7 @@ namespace OrderOnlineLib.Controllers
                         stb.AppendLine("where UPPER(replace(replace(orgnr,' ',''),'-','')) like ? " + userFilter + " order by orgnr");
                     else
                         stb.AppendLine("where UPPER(strtran(strtran(orgnr,' ',''),'-','')) like ? " + userFilter + " order by orgnr");
-                    search1 = search;
+                    search1 = (search ?? string.Empty).Replace(" ", "").Replace("-", "");
 
                     if (string.IsNullOrWhiteSpace(search1))
                         throw new Exception("Sökbegreppet får inte vara tomt när vi gör en sökning mot organisationsnr");
@@ -321,7 +321,7 @@ namespace OrderOnlineLib.Controllers
                         {
                             if (!string.IsNullOrWhiteSpace(row["levaddr"] == DBNull.Value ? string.Empty : row["levaddr"].ToString()))
                             {
-                                if ((row["levaddr"] == DBNull.Value ? string.Empty : row["levaddr"].ToString()).Trim().StartsWith(search ?? string.Empty))
+                                if ((row[SearchField == SearchCustomerField.ShippingAddress ? "avlevadr" : "levaddr"] == DBNull.Value ? string.Empty : row[SearchField == SearchCustomerField.ShippingAddress ? "avlevadr" : "levaddr"].ToString()).Trim().ToUpper().StartsWith((search ?? string.Empty).ToUpper()))
                                 {
                                     item.levnamn = (row["levaddr"] == DBNull.Value ? string.Empty : row["levaddr"].ToString()).Trim();
                                     item.levadress = (row["avlevadr"] == DBNull.Value ? string.Empty : row["avlevadr"].ToString()).Trim();
