@@ -76,11 +76,11 @@ namespace OrderOnlineLib.Controllers {
             settings.OrderAckExistingAllowPrint = true;
             // A null printer name or BCC address is sent as an empty string.
             settings.OrderAckExistingDefaultPrinterName = pdasettings.PRINT_OE_DEFAULT_PRINTER ?? String.Empty;
-            settings.OrderAckExistingPrintDefaultValue = (int)pdasettings.PRINT_OEN_PRINT;
+            settings.OrderAckExistingPrintDefaultValue = (int)pdasettings.PRINT_OEE_PRINT;
             settings.OrderAckNewAllowChangePrinter = pdasettings.PRINT_OEN_SHOW_PRINTERS != 0;
             settings.OrderAckNewAllowPrint = true;
             settings.OrderAckNewDefaultPrinterName = pdasettings.PRINT_OE_DEFAULT_PRINTER ?? String.Empty;
-            settings.OrderAckNewPrintDefaultValue = (int)pdasettings.PRINT_OEE_PRINT;
+            settings.OrderAckNewPrintDefaultValue = (int)pdasettings.PRINT_OEN_PRINT;
             settings.EmailOrderAckExistingBCC = pdasettings.MAILOAN_BCC ?? String.Empty;
 
             return settings;
