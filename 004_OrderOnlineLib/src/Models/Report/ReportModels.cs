@@ -204,6 +204,7 @@ namespace OrderOnlineLib.Models.Report
             // May be null, because the constructor never sets it.
             if (reportTermsOfPaymentModel != null)
                 reportTermsOfPaymentModel.Dispose();
+            base.Dispose();
         }
 
         public class ReportOrderItemModel : IDisposable
