@@ -554,6 +554,8 @@ namespace Logistik2Client {
 									currentrow._rad.rest=an_rest;
 								else if(DialogResult.Cancel == result)
 									return;
+								else
+									currentrow._rad.rest=0.0d;
 							}
 						}
 						else {
