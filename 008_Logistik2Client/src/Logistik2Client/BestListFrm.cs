@@ -45,6 +45,7 @@ namespace Logistik2Client
 		private System.Windows.Forms.ContextMenu contextMenu1;
 		private System.Windows.Forms.MenuItem cmiArtInfo;
 		private ArrayList uniquebests;
+		private bool enterFetched;
 
 		public BestListFrm()
 		{
@@ -476,8 +477,9 @@ namespace Logistik2Client
 			{
 				// Don't beep!
 				e.Handled = true;
-				// Enter is handled on KeyDown and KeyPress alike. Both may fire for one press, and
-				// the second fetch is then rejected as already in the list.
+				// Enter is handled on KeyDown and KeyPress alike. When both fire for one press,
+				// the KeyPress that follows a KeyDown fetch is skipped.
+				this.enterFetched = true;
 				HamtaBestBtn_Click(sender, e);
 				return;
 			}
@@ -486,6 +488,16 @@ namespace Logistik2Client
 		private void BstnrText_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			char pressedKey = e.KeyChar;
+
+			if (this.enterFetched)
+			{
+				this.enterFetched = false;
+				if (pressedKey == '\r')
+				{
+					e.Handled = true;
+					return;
+				}
+			}
 
 			// Skriv av enter
 			if (pressedKey.ToString() == Keys.Enter.ToString())
