@@ -921,6 +921,7 @@ namespace Logistik2Client
                                 }
                             }
                             catch { }
+                            StopScannerTimer();
                             AutoIncSelectedLine(qtyToAdd);
                             return;
                         }
@@ -930,6 +931,7 @@ namespace Logistik2Client
                         // The match is still ambiguous, so the window is restarted to allow
                         // another narrowing scan.
                         timeleft = 15;
+                        EnableScanner();
                     }
                 }
             }
@@ -1106,6 +1108,7 @@ namespace Logistik2Client
                 utbfs._rad.rest = 0;
                 rows[i]["Plockad"] = true;
                 rows[i]["Rest"] = 0;
+                rows[i]["Plockat"] = utbfs._rad.lev;
             }
             AvslutaPlockning();
         }
