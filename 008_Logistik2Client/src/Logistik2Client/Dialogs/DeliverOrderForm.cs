@@ -89,63 +89,65 @@ namespace Logistik2Client.Dialogs
         {
             try
             {
-                DataGridTableStyle style = new DataGridTableStyle();
-                // Both grids show views of the same table, so one style with this mapping name
-                // serves both.
-                style.MappingName = itemsBindingSource.GetListName(null);
+                foreach (DataGrid grid in new DataGrid[] { dataGrid1, dataGrid2 })
+                {
+                    DataGridTableStyle style = new DataGridTableStyle();
+                    // Both grids show views of the same table, so each gets a style with this
+                    // mapping name.
+                    style.MappingName = itemsBindingSource.GetListName(null);
 
-                DataGridColumnStyle c;
+                    DataGridColumnStyle c;
 
-                c = new DataGridTextBoxColumn();
-                c.MappingName = "Artnr";
-                c.HeaderText = "Artnr";
-                c.NullText = string.Empty;
-                c.Width = 110;
-                style.GridColumnStyles.Add(c);
+                    c = new DataGridTextBoxColumn();
+                    c.MappingName = "Artnr";
+                    c.HeaderText = "Artnr";
+                    c.NullText = string.Empty;
+                    c.Width = 110;
+                    style.GridColumnStyles.Add(c);
 
-                c = new DataGridTextBoxColumn();
-                c.MappingName = "LevAntal";
-                c.HeaderText = "Att leverera";
-                c.Width = 50;
-                style.GridColumnStyles.Add(c);
+                    c = new DataGridTextBoxColumn();
+                    c.MappingName = "LevAntal";
+                    c.HeaderText = "Att leverera";
+                    c.Width = 50;
+                    style.GridColumnStyles.Add(c);
 
-                c = new DataGridTextBoxColumn();
-                c.MappingName = "Text";
-                c.HeaderText = "Text";
-                c.NullText = string.Empty;
-                c.Width = 120;
-                style.GridColumnStyles.Add(c);
+                    c = new DataGridTextBoxColumn();
+                    c.MappingName = "Text";
+                    c.HeaderText = "Text";
+                    c.NullText = string.Empty;
+                    c.Width = 120;
+                    style.GridColumnStyles.Add(c);
 
-                c = new DataGridTextBoxColumn();
-                c.MappingName = "Annan text";
-                c.HeaderText = "AlternativeText";
-                c.NullText = string.Empty;
-                c.Width = 50;
-                style.GridColumnStyles.Add(c);
+                    c = new DataGridTextBoxColumn();
+                    c.MappingName = "Annan text";
+                    c.HeaderText = "AlternativeText";
+                    c.NullText = string.Empty;
+                    c.Width = 50;
+                    style.GridColumnStyles.Add(c);
 
-                c = new DataGridTextBoxColumn();
-                c.MappingName = "MainSupplier";
-                c.HeaderText = "Huvudleverantör";
-                c.NullText = string.Empty;
-                c.Width = 100;
-                style.GridColumnStyles.Add(c);
+                    c = new DataGridTextBoxColumn();
+                    c.MappingName = "MainSupplier";
+                    c.HeaderText = "Huvudleverantör";
+                    c.NullText = string.Empty;
+                    c.Width = 100;
+                    style.GridColumnStyles.Add(c);
 
-                c = new DataGridTextBoxColumn();
-                c.MappingName = "Unit";
-                c.HeaderText = "Enhet";
-                c.NullText = string.Empty;
-                c.Width = 50;
-                style.GridColumnStyles.Add(c);
+                    c = new DataGridTextBoxColumn();
+                    c.MappingName = "Unit";
+                    c.HeaderText = "Enhet";
+                    c.NullText = string.Empty;
+                    c.Width = 50;
+                    style.GridColumnStyles.Add(c);
 
-                c = new DataGridTextBoxColumn();
-                c.MappingName = "Barcode";
-                c.HeaderText = "Streckkod";
-                c.NullText = string.Empty;
-                c.Width = 100;
-                style.GridColumnStyles.Add(c);
+                    c = new DataGridTextBoxColumn();
+                    c.MappingName = "Barcode";
+                    c.HeaderText = "Streckkod";
+                    c.NullText = string.Empty;
+                    c.Width = 100;
+                    style.GridColumnStyles.Add(c);
 
-                dataGrid1.TableStyles.Add(style);
-                dataGrid2.TableStyles.Add(style);
+                    grid.TableStyles.Add(style);
+                }
             }
             catch
             { }
@@ -502,7 +504,9 @@ namespace Logistik2Client.Dialogs
             if (itemsBindingSource.DataSource == null)
                 return null;
 
-            BindingManagerBase bindingManager = dataGrid1.BindingContext[itemsBindingSource];
+            BindingManagerBase bindingManager = this.GetRowTypeBasedOnGui()
+                ? dataGrid2.BindingContext[returnItemsBindingsource]
+                : dataGrid1.BindingContext[itemsBindingSource];
 
 
             try
@@ -543,7 +547,7 @@ namespace Logistik2Client.Dialogs
                 {
                     int dummy = int.Parse(themodel.OrderNo);
                 }
-                catch (FormatException)
+                catch (Exception)
                 {
                     MessageBox.Show(string.Format("Ogitligt ordernr: [{0:s}]", themodel.OrderNo));
                     return;
