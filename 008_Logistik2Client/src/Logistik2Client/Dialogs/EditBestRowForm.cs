@@ -91,10 +91,11 @@ namespace Logistik2Client.Dialogs
 
         private void EditBestRowForm_Closing(object sender, CancelEventArgs e)
         {
+            if (this.DialogResult != DialogResult.OK)
+                return;
             // ugly kludge to force exit event to fire when clicking ok menu with next line/Leave event
             antalTB.Focus();
-            // Moving focus off antalTB and back raises its leave events. Closing runs after Cancel
-            // as well as after OK, so this happens on both paths.
+            // Moving focus off antalTB and back raises its leave events. This only happens after OK.
             ettbutton.Focus();
             antalTB.Focus();
         }
@@ -167,6 +168,7 @@ namespace Logistik2Client.Dialogs
 
         private void MenuCancel_Click(object sender, EventArgs e)
         {
+            antalTB.DataBindings["Text"].DataSourceUpdateMode = DataSourceUpdateMode.Never;
             this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
