@@ -157,6 +157,7 @@ namespace Logistik2Client.Dialogs
     }
     void CancelDialog_Click(object sender, EventArgs e)
     {
+      textrowTextbox.DataBindings["Text"].DataSourceUpdateMode = DataSourceUpdateMode.Never;
       clearButton.Focus();
       DialogResult = DialogResult.Cancel;
     }
