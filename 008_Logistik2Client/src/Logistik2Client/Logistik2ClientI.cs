@@ -676,6 +676,7 @@ namespace Logistik2Client
             if (SymbolReader != null && SymbolReaderData != null && SymbolScannerEnabled)
             {
                 // Register for the read notify event
+                SymbolReader.ReadNotify -= SymbolEventHandler;
                 SymbolReader.ReadNotify += SymbolEventHandler;
 
                 // Purge any old data and issue a trigger pull read cycle to the Reader
@@ -749,7 +750,8 @@ namespace Logistik2Client
                 intermecBarcodeReader.ScannerEnable = true;
             }
 
-            hhscannerdevice.IsConnected();
+            if (hhscannerdevice != null)
+                hhscannerdevice.IsConnected();
 
         }
 
