@@ -38,6 +38,7 @@ namespace Logistik2Client
         private DateTimePicker dateTimePicker1;
         private Label label1;
         private System.ComponentModel.BindingList<Logistik2Client.Controllers.ProfitCentreModelItem> profitcentres;
+        private bool populated;
         
         private System.ComponentModel.BindingList<Logistik2Client.Models.ModelManUtlev> viewmodels; 
 
@@ -438,6 +439,7 @@ namespace Logistik2Client
 
                 if (log.ManuellUtleverans(key, artnr, invA, contact, account, resenhet, projekt, dt ?? DateTime.Now.Date))
                 {
+                    this.populated = false;
                     Close();
                 }
                 else
@@ -456,12 +458,17 @@ namespace Logistik2Client
 
 		private void CancelBtn_Click(object sender, EventArgs e)
 		{
+			this.populated = false;
 			Close();
 		}
 
 		private void ManUtLevArtInfo_Activated(object sender, EventArgs e)
 		{
-			Populate();
+			if (!this.populated)
+			{
+				Populate();
+				this.populated = true;
+			}
 			Focus();
 			this.utlevAntalTB.Focus();
 			this.utlevAntalTB.SelectAll();
