@@ -224,6 +224,7 @@ namespace Logistik2Client.Models
             FirePropertyChanged("Barcode");
             FirePropertyChanged("AlternativeText");
             FirePropertyChanged("Supplier");
+            FirePropertyChanged("IsTextRow");
             FirePropertyChanged("MainSupplier");
             FirePropertyChanged("Disponibelt");
             FirePropertyChanged("InStock");
