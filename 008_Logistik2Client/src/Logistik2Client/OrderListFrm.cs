@@ -876,10 +876,10 @@ namespace Logistik2Client
             var retval = string.Empty;
             try
             {
-                // Unlike GetCurrentOrdernr, this indexes tPlockorder.Rows by the grid row number,
-                // which ignores any sort applied through DefaultView; any failure, including no
-                // current cell, leaves the empty string.
-                retval = tPlockorder.Rows[Orderlista.CurrentCell.RowNumber].ItemArray[0].ToString();
+                // This indexes tPlockorder.DefaultView by the grid row number, so it follows any
+                // sort applied through DefaultView; any failure, including no current cell,
+                // leaves the empty string.
+                retval = tPlockorder.DefaultView[Orderlista.CurrentCell.RowNumber][0].ToString();
             }
             catch
             {
