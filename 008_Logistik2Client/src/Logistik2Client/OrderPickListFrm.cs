@@ -1086,7 +1086,7 @@ namespace Logistik2Client
                         if (this.fleraArtiklar)
                         {
                             this.MultiArtradDV.Sort = "Streckkod";
-                            if (this.MultiArtradDV.Find(this.oldBarcodeData) != -1)
+                            if (this.MultiArtradDV.Find(matchtext) != -1)
                             {
                                 // Values go through EscapeFilterValue because a quote in a scanned
                                 // code would otherwise break the RowFilter expression.
@@ -2073,15 +2073,15 @@ namespace Logistik2Client
                 return;
             }
 
-            // The row number refers to the grid's current position, while it is used as an index
-            // into the unsorted table, so under a sort or filter it can name a different row.
+            // The row number refers to the grid's current position, so it is used as an index
+            // into the default view, which the grid shows with the same sort and filter.
             DataGridCell curcel = this.orderraderLista.CurrentCell;
 
             if (curcel.RowNumber > -1)
             {
                 try
                 {
-                    string artnr = this.tOrderrader.Rows[orderraderLista.CurrentCell.RowNumber]["Artnr"].ToString();
+                    string artnr = this.tOrderrader.DefaultView[orderraderLista.CurrentCell.RowNumber]["Artnr"].ToString();
                     try
                     {
                         Logistik2ClientI.WaitForNetwork();
