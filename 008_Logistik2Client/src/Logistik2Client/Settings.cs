@@ -1398,13 +1398,14 @@ namespace Logistik2Client
             enabledTypes.Code38 = true;
             enabledTypes.Delimited = true;
             enabledTypes.EANEnabled = true;
+            TBarcodeTypesAllowed defaultTypes = enabledTypes;
             try
             {
                 switch (p)
                 {
                     case Modules.Order:
                         // A null section assigned here, rather than thrown on, leaves enabledTypes
-                        // null, and the lookup below then throws.
+                        // null, and the defaults are then restored below.
                         enabledTypes = welldefs.order_settings.BarcodeTypesAllowed_OrderRows;
                         break;
                     case Modules.OrderArtInfo:
@@ -1438,6 +1439,10 @@ namespace Logistik2Client
             catch (Exception)
             {
                 // Det här kan inträffa t.ex. om servern inte känner till en modul, gör inget
+            }
+            if (enabledTypes == null)
+            {
+                enabledTypes = defaultTypes;
             }
 
             switch (barcodeTypes)
