@@ -21,6 +21,8 @@ namespace Logistik2Client.Usercontrols
 		                                                                       
 		protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum, Brush backBrush, Brush foreBrush, bool alignToRight)
 		{
+			Brush origBackBrush = backBrush;
+			Brush origForeBrush = foreBrush;
 			try
 			{
 				try
@@ -49,7 +51,17 @@ namespace Logistik2Client.Usercontrols
 			finally
 			{
 				// Paint always runs here, even after an error, so the cell is still drawn.
-				base.Paint(g, bounds, source, rowNum, backBrush, foreBrush, alignToRight);
+				try
+				{
+					base.Paint(g, bounds, source, rowNum, backBrush, foreBrush, alignToRight);
+				}
+				finally
+				{
+					if (backBrush != origBackBrush)
+						backBrush.Dispose();
+					if (foreBrush != origForeBrush)
+						foreBrush.Dispose();
+				}
 			}
 		}
     }
