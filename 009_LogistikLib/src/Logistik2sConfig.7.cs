@@ -129,7 +129,7 @@ namespace LogistikLib
       [Description("Låt orderraden ligga kvar")]
       DontReportDirect,
       [Description("Fråga om order skall rapporteras")]
-      AskToReport = 1,
+      AskToReport,
     }
 
     [Category("Visma flags")]
