@@ -47,7 +47,7 @@ namespace LogistikLib.Models
 
             // Opened with FileMode.Open, so a missing file throws rather than yielding an empty
             // list.
-            using (TextFieldParser parser = new TextFieldParser(new FileStream(filename, FileMode.Open), Encoding.GetEncoding("iso-8859-1")))
+            using (TextFieldParser parser = new TextFieldParser(new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read), Encoding.GetEncoding("iso-8859-1")))
             {
                 parser.HasFieldsEnclosedInQuotes = true;
                 parser.Delimiters = new string[] { "\t", ";" };
