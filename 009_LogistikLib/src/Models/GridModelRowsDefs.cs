@@ -39,7 +39,7 @@ namespace LogistikLib.Models
 
             // The file is read as ISO-8859-1, so Save-side writers must use the same encoding or
             // non-ASCII names are garbled.
-            using (TextFieldParser parser = new TextFieldParser(new FileStream(filename, FileMode.Open), Encoding.GetEncoding("iso-8859-1")))
+            using (TextFieldParser parser = new TextFieldParser(new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read), Encoding.GetEncoding("iso-8859-1")))
             {
                 parser.HasFieldsEnclosedInQuotes = true;
                 // Tab and semicolon both split fields, so a value can contain neither unless it is
