@@ -93,11 +93,11 @@ namespace LogistikLib.Models.Settings
                 }
 
                 long linesTotal = 0;
-                using (TextFieldParser parser = new TextFieldParser(new FileStream(filename, FileMode.Open), Encoding.GetEncoding("iso-8859-1")))
+                using (TextFieldParser parser = new TextFieldParser(new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read), Encoding.GetEncoding("iso-8859-1")))
                 {
                     parser.HasFieldsEnclosedInQuotes = true;
-                    // Underscore, not semicolon, separates fields here, so a map name or separator
-                    // containing an underscore breaks the columns on reload.
+                    // Underscore, not semicolon, separates fields here; Save quotes text fields so
+                    // an underscore inside a value does not break the columns on reload.
                     parser.Delimiters = new string[] { "\t", "_" };
 
                     bool isHeaderRead = false;
@@ -184,21 +184,21 @@ namespace LogistikLib.Models.Settings
                 sb.AppendLine();
                 foreach (BCCodeMapping item in delimitedBarcodeSettings)
                 {
-                    sb.Append(item.MapName);
+                    sb.Append(QuoteField(item.MapName));
                     sb.Append(seperator);
-                    sb.Append(item.Separator);
+                    sb.Append(QuoteField(item.Separator));
                     sb.Append(seperator);
-                    sb.Append(item.MaxFields);
+                    sb.Append(QuoteField(item.MaxFields));
                     sb.Append(seperator);
                     sb.Append(((int)item.ArtNoField).ToString());
                     sb.Append(seperator);
                     sb.Append(((int)item.BarcodeField).ToString());
                     sb.Append(seperator);
-                    sb.Append(item.SerialField);
+                    sb.Append(QuoteField(item.SerialField));
                     sb.Append(seperator);
-                    sb.Append(item.BatchnoField);
+                    sb.Append(QuoteField(item.BatchnoField));
                     sb.Append(seperator);
-                    sb.Append(item.BestBeforeDateField);
+                    sb.Append(QuoteField(item.BestBeforeDateField));
                     sb.AppendLine();
                 }
 
@@ -209,6 +209,11 @@ namespace LogistikLib.Models.Settings
                 logger.Error("Failed to write file", exp);
                 throw;
             }
+        }
+
+        private static string QuoteField(string value)
+        {
+            return "\"" + (value ?? string.Empty).Replace("\"", "\"\"") + "\"";
         }
 
         public void FirePropertyChanged(string propertyName)
