@@ -32,7 +32,7 @@ namespace LogistikLib.Models.Settings
             {
                 return unitConversion;
             }
-            using (TextFieldParser parser = new TextFieldParser(new FileStream(filename, FileMode.Open), Encoding.GetEncoding("iso-8859-1")))
+            using (TextFieldParser parser = new TextFieldParser(new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read), Encoding.GetEncoding("iso-8859-1")))
             {
                 parser.HasFieldsEnclosedInQuotes = true;
                 parser.Delimiters = new string[] { "\t", ";" };
@@ -63,7 +63,7 @@ namespace LogistikLib.Models.Settings
                                 var obj = new UnitConversionMapping()
                                 {
                                     FromUnit = fields[0],
-                                    ToUnit = fields[1]
+                                    ToUnit = fields.Length > 1 ? fields[1] : string.Empty
                                 };
 
                                 unitConversion.Add(obj);
