@@ -36,7 +36,7 @@ namespace LogistikService
 		public int RowType { get; set; }
 
         /// <summary>
-        /// Items.Select throws if Items is null. Each row goes through its own Clone, so the copy
+        /// A null Items stays null in the copy. Each row goes through its own Clone, so the copy
         /// gets new row objects, not the same ones.
         /// </summary>
         public object Clone()
@@ -51,7 +51,7 @@ namespace LogistikService
                     MaxWidth = this.MaxWidth,
                     MinWidth = this.MinWidth,
                     RowType = this.RowType,
-                    Items = this.Items.Select( w => (GetDispatchNotePrintDataResponseItemRow)w.Clone() ).ToList()
+                    Items = this.Items?.Select( w => (GetDispatchNotePrintDataResponseItemRow)w.Clone() ).ToList()
                 };
         }
     }
