@@ -127,6 +127,10 @@ namespace NorriNia {
 	  {
 		  get {
 			  try {
+			      if (NyttPrisTB.Text.Trim().Length == 0)
+			      {
+				      return price;
+			      }
 			      CommonFunctions.setCorrectDecimalSeparator(NyttPrisTB);
 			      return Convert.ToDouble(NyttPrisTB.Text);
 			  } catch {
@@ -1138,9 +1142,9 @@ namespace NorriNia {
 		    {
 		        CommonFunctions.setCorrectDecimalSeparator(AntalTB);
 		        Antal = Convert.ToDouble(AntalTB.Text);
-		        // Pris assignments only store into the price field; the getter still reads
-		        // NyttPrisTB. The price falls back to the displayed list price when no new price
-		        // was typed.
+		        // Pris assignments only store into the price field; the getter reads NyttPrisTB
+		        // and returns that field when the box is empty. The price falls back to the
+		        // displayed list price when no new price was typed.
 		        Pris = 0;
 		        if (this.NyttPrisTB.Text.Trim().Length != 0)
 		        {
