@@ -487,6 +487,11 @@ namespace NorriNia.Controllers
                 }
                 // Success true means one "done" event. Otherwise one event is raised for each
                 // failed channel, print and/or e-mail.
+                if (e.Result is TPrintOrderAckResponse && !(e.Result as TPrintOrderAckResponse).Success
+                    && (!(e.Result as TPrintOrderAckResponse).PrintSuccess || !(e.Result as TPrintOrderAckResponse).EmailSuccess))
+                {
+                    HasErrors = true;
+                }
                 if (OnPrinterJobComplete != null && e.Result is TPrintOrderAckResponse)
                 {
                     if (!(e.Result as TPrintOrderAckResponse).Success)
@@ -549,6 +554,11 @@ namespace NorriNia.Controllers
                     return;
                 }
 
+                if (e.Result is TPrintPicklistResponse && !(e.Result as TPrintPicklistResponse).Success
+                    && (!(e.Result as TPrintPicklistResponse).PrintSuccess || !(e.Result as TPrintPicklistResponse).EmailSuccess))
+                {
+                    HasErrors = true;
+                }
                 if (OnPrinterJobComplete != null && e.Result is TPrintPicklistResponse)
                 {
                     if (!(e.Result as TPrintPicklistResponse).Success)
@@ -607,6 +617,11 @@ namespace NorriNia.Controllers
                         OnPrinterJobComplete(this, new PrinterJobCompleteEventArgs("Följesedel", false, err));
                     }
                     return;
+                }
+                if (e.Result is TPrintDispatchNoteResponse && !(e.Result as TPrintDispatchNoteResponse).Success
+                    && (!(e.Result as TPrintDispatchNoteResponse).PrintSuccess || !(e.Result as TPrintDispatchNoteResponse).EmailSuccess))
+                {
+                    HasErrors = true;
                 }
                 if (OnPrinterJobComplete != null && e.Result is TPrintDispatchNoteResponse)
                 {
