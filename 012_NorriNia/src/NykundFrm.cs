@@ -1056,6 +1056,7 @@ namespace NorriNia
                     RatingTB.Text = kund.rating;
                     LimitTB.Text = kund.kreditlimit.ToString();
                     
+                    CBLevNamn.Text = kund.levnamn;
                     TBLevAdr.Text = kund.levadress;
                     TBLevAdr2.Text = kund.levadress2;
                     TBLevPostnr.Text = kund.levpostnr;
@@ -1068,6 +1069,7 @@ namespace NorriNia
                     TBSortBegr.Text = kund.sortbegr;
                     TBKortnamn.Text = kund.kortnamn;
                     TBKontakt.Text = kund.kontaktperson;
+                    TBElectronicReference.Text = kund.erelektronisk_referenskod;
                     
                     CommonFunctions.SetSelValByCode(CBLandKod, kund.landkod);
                     CommonFunctions.SetSelValByCode(CBLevLandKod, kund.levlandkod);
