@@ -473,8 +473,8 @@ public partial class OrderFrm : Form
 				pc.DrawText("Datum: " + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString());
 				pc.DrawText(" ");
 				pc.FontSize = 10;
-				// Both sums stay zero when PrintRows is off, so the total printed under PrintTotal
-				// is then 0 rather than the order's real value.
+				// When PrintRows is off no rows are printed, but the order total is still summed
+				// so that PrintTotal shows the order's real value.
 				double num = 0.0;
 				double num2 = 0.0;
 				if (GlobalSettings.MiscSettings.PrinterSettings.PrintRows)
@@ -500,6 +500,16 @@ public partial class OrderFrm : Form
 					pc.DrawText(" ");
 					pc.DrawText("Antal varor: " + num2.ToString());
 					pc.DrawText(" ");
+				}
+				else
+				{
+					foreach (TOrderrad orderrad in orderInfo.Orderrader)
+					{
+						if (!orderrad.textrad)
+						{
+							num += orderrad.pris * orderrad.antal;
+						}
+					}
 				}
 				if (GlobalSettings.MiscSettings.PrinterSettings.PrintTotal)
 				{
