@@ -384,6 +384,7 @@ namespace NorriNia
             CheOrdererk.Enabled = true;
             ChePlocklista.Checked = false;
             ChePlocklista.Enabled = true;
+            CheLevererad.Checked = false;
             // Zero means no order number has been assigned to the form yet.
             Ordernr = 0;
         }
