@@ -86,6 +86,9 @@ namespace ServicesHost.Tests
 
             var many = host.Post<O.GetArticlesResponse>("OO4Service/GetArticles", new O.GetArticlesRequest { Nrs = new[] { new O.GetArticleRequest { Nr = "1001" }, new O.GetArticleRequest { Nr = "1003" } } });
             Assert.Equal(new[] { "1001", "1003" }, many.Items.Select(i => i.Nr));
+
+            var priced = host.Post<O.GetArticlesResponse>("OO4Service/GetArticles", new O.GetArticlesRequest { IncludePrices = 1, Nrs = new[] { new O.GetArticleRequest { Nr = "1002" }, new O.GetArticleRequest { Nr = "9999" } } });
+            Assert.Equal(new[] { 1, 0 }, priced.Items.Select(i => i.Prices.Count));
         }
 
         [Fact]
@@ -114,6 +117,10 @@ namespace ServicesHost.Tests
 
             Assert.Equal("1002", search(O.SearchCustomerField.Name, "Åkes"));
             Assert.Equal("1001", search(O.SearchCustomerField.Telephone, "018102030"));
+            Assert.Equal("Byggvägen 7", host.Post<O.SearchCustomerResponse>("OO4Service/SearchCustomer", new O.SearchCustomerRequest
+            {
+                SearchField = O.SearchCustomerField.ShippingAddress, SearchValue = "byggv", UserId = -1
+            }).Items.Single().levadress);
             Assert.Equal("Uppsala", host.Post<O.GetCustomerResponse>("OO4Service/GetCustomer", new O.GetCustomerRequest { Nr = "1001" }).ort);
             Assert.Equal(new[] { "Åkessons Järn HB", "Bygg & Montage AB" }, host.Post<O.GetCustomersResponse>("OO4Service/GetCustomers", new O.GetCustomersRequest
             {
@@ -132,6 +139,20 @@ namespace ServicesHost.Tests
 
             var customer = host.Post<O.GetCustomerResponse>("OO4Service/GetCustomer", new O.GetCustomerRequest { Nr = created.CustomerNr });
             Assert.Equal(new[] { "Nya Kunden AB", "Orten", "08-99 88 77", "" }, new[] { customer.namn, customer.ort, customer.telefon, customer.postadress });
+        }
+
+        [Fact]
+        public void SearchCustomer_by_org_no_as_written_and_UpdateCustomer_of_no_such_number()
+        {
+            Func<O.SearchCustomerField, string, string> search = (field, value) => string.Join(",", host.Post<O.SearchCustomerResponse>("OO4Service/SearchCustomer",
+                new O.SearchCustomerRequest { SearchField = field, SearchValue = value, UserId = -1 }).Items.Select(i => i.Nr));
+            string nr = host.Post<O.CreateCustomerResponse>("OO4Service/CreateCustomer", new O.CreateCustomerRequest { Name = "Orgnr Kunden AB", OrgNr = "556677-8899" }).CustomerNr;
+
+            Assert.Equal(nr, search(O.SearchCustomerField.OrgNr, "556677-88"));
+            Assert.Equal(nr, search(O.SearchCustomerField.OrgNrExact, "556677-8899"));
+
+            Assert.Equal(-1, host.Post<O.UpdateCustomerResponse>("OO4Service/UpdateCustomer", new O.UpdateCustomerRequest { Nr = "9999", Name = "Ingen Kund AB" }).State);
+            Assert.Equal("", search(O.SearchCustomerField.Name, "Ingen Kund"));
         }
 
         [Fact]
