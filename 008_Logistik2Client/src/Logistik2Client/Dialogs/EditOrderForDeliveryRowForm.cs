@@ -167,6 +167,7 @@ namespace Logistik2Client.Dialogs
 
         private void MenuCancel_Click(object sender, EventArgs e)
         {
+            antalTB.DataBindings["Text"].DataSourceUpdateMode = DataSourceUpdateMode.Never;
             this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
