@@ -1,10 +1,12 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BELNOLIO.Adk.Models;
 using Logistik2Client.Dialogs;
 using Logistik2Client.Controllers;
+using Logistik2Client.Models;
 using NorriNia;
 using OrderOnlineLibrary.Tests;
 using Xunit;
@@ -99,6 +101,44 @@ namespace Logistik2Client.Tests
             }
         }
 
+        /// <summary>
+        /// Create purchase order: a row's quantity changed and then cancelled stays as it was
+        /// entered with OK.
+        /// </summary>
+        [Fact]
+        public void CreatePurchaseOrderRowEditCancelledKeepsTheQuantity()
+        {
+            string artnr = StockArticle("J-BESTC");
+            using (Device.Start(server))
+            {
+                Logistik2ClientI.setting.GetCountryCodes();
+                Device.Answer<SearchArticleForm>(f =>
+                {
+                    Device.Type(f, "searchTextBox", artnr);
+                    Device.Click(f, "ButtonHamta_Click");
+                    Device.Click(f, "OkMenuItem_Click");
+                });
+                Device.Answer<EditBestRowForm>(f =>
+                {
+                    Device.Type(f, "antalTB", "6");
+                    Device.Click(f, "MenuOK_Click");
+                });
+                Device.Answer<EditBestRowForm>(f =>
+                {
+                    Device.Type(f, "antalTB", "9");
+                    Device.Click(f, "MenuCancel_Click");
+                });
+                BestModel model = null;
+                Device.Dialog(new CreateBestForm(), f =>
+                {
+                    Device.Click(f, "NyArtradButton_Click");
+                    Device.Click(f, "ModifyRow_Click");
+                    model = Device.Get<BestModel>(f, "themodel");
+                });
+                Assert.Equal(6, ((BestRowModel)model.ItemList.Rows[0]["instance"]).BestAntal);
+            }
+        }
+
         /// <summary>Goods receipt: a purchase order fetched by number, its row received in full, the delivery note saved.</summary>
         [Fact]
         public void GoodsReceiptReceivesTheBookedRows()
@@ -128,6 +168,28 @@ namespace Logistik2Client.Tests
                 Assert.Matches("^Fick följesedelsnr [1-9]", Device.Messages.Single());
             }
             Assert.Equal(1, Count(() => new DeliveryNote(), m => m.Supplier_number == "L-IN"));
+        }
+
+        /// <summary>Goods receipt: Enter in the order number box (KeyDown and then KeyPress '\r', as one press gives) fetches the order once.</summary>
+        [Fact]
+        public void GoodsReceiptEnterFetchesTheOrderOnce()
+        {
+            server.Adk(() => { using (var s = new Supplier()) { s.Number = "L-ENTER"; s.Name = "Enterleverantören AB"; s.AddRecord(); } });
+            string artnr = StockArticle("J-ENTER");
+            string bestnr = new OrderOnlineLibrary.Logistik_SPCS_Server().SkapaBest("", new TBest { BestHuvud = new TBestHuvud { levnr = "L-ENTER" },
+                BestRader = new[] { new TBestRad { artnr = artnr, bestallt = 2 } } }, TCreateBestMode.BySupplier).Single().bestnr;
+            using (Device.Start(server))
+            {
+                Device.Dialog(new BestListFrm(), f =>
+                {
+                    TextBox box = Device.Get<TextBox>(f, "bstnrText");
+                    box.Text = bestnr;
+                    Device.Call(f, "BstnrText_KeyDown", box, new KeyEventArgs(Keys.Enter));
+                    Device.Call(f, "BstnrText_KeyPress", box, new KeyPressEventArgs('\r'));
+                    Assert.Single(Device.Get<ArrayList>(f, "uniquebests"));
+                });
+                Assert.Empty(Device.Messages);
+            }
         }
 
         /// <summary>Mixed goods receipt: the supplier's printed purchase orders fetched, an article received on the one that waits for it.</summary>
@@ -271,6 +333,51 @@ namespace Logistik2Client.Tests
             double ordered = 0;
             server.Adk(() => { using (var o = new Order()) { o.Get(nr.ToString()); o.LoadRows(); ordered = o.rows[0].QuantityOrdered; } });
             Assert.Equal(2, ordered);
+        }
+
+        /// <summary>Order delivery: a return row opened on the returns tab and changed, then cancelled, keeps its text.</summary>
+        [Fact]
+        public void DeliveryReturnRowEditCancelledKeepsItsText()
+        {
+            using (Device.Start(server))
+            {
+                Device.Answer<EditOrderForDeliveryTextRowForm>(f =>
+                {
+                    Device.Type(f, "textrowTextbox", "Retur");
+                    Device.Click(f, "MenuOK_Click");
+                });
+                Device.Answer<EditOrderForDeliveryTextRowForm>(f =>
+                {
+                    Device.Type(f, "textrowTextbox", "Ändrad");
+                    Device.Click(f, "CancelDialog_Click");
+                });
+                DeliveryOrderModel model = null;
+                Device.Dialog(new DeliverOrderForm(), f =>
+                {
+                    TabPage tab = Device.Get<TabPage>(f, "tabReturns");
+                    ((TabControl)tab.Parent).SelectedTab = tab;
+                    Device.Click(f, "AddTextRow_Click");
+                    Device.Click(f, "ModifyRow_Click");
+                    model = Device.Get<DeliveryOrderModel>(f, "themodel");
+                });
+                Assert.Empty(Device.Messages);
+                Assert.Equal("Retur", ((DeliveryOrderRowModel)model.ItemList.Rows[0]["instance"]).Text);
+            }
+        }
+
+        /// <summary>Place article: the Symbol reader's scans come one by one, the second as the first.</summary>
+        [Fact]
+        public void PlaceArticleTakesTwoScans()
+        {
+            using (Device.Start(server))
+            {
+                Device.Dialog(new FormArticlePlacement(), f =>
+                {
+                    Logistik2ClientI.SymbolReader.SimulateScan("7310000000034");
+                    Logistik2ClientI.SymbolReader.SimulateScan("7310000000034");
+                });
+                Assert.Empty(Device.Messages);
+            }
         }
 
         /// <summary>Manual out delivery: the article found by number, a quantity delivered out.</summary>
