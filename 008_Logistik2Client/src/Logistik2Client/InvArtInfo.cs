@@ -34,6 +34,7 @@ namespace Logistik2Client
     private System.Windows.Forms.MenuItem menuItemCancel;
     private System.Windows.Forms.MenuItem menuItemOK;
     private System.Windows.Forms.Label benLbl;
+    private bool populated;
 
 		public InvArtInfo()
 		{
@@ -284,6 +285,7 @@ namespace Logistik2Client
       this.Text = "Inventering Artikel";
       this.Load += new System.EventHandler(this.InvArtInfo_Load);
       this.Activated += new System.EventHandler(this.InvArtInfo_Activated);
+      this.Closed += new System.EventHandler(this.InvArtInfo_Closed);
       this.GotFocus += new System.EventHandler(this.InvArtInfo_GotFocus);
       this.panel1.ResumeLayout(false);
       this.ResumeLayout(false);
@@ -362,13 +364,21 @@ namespace Logistik2Client
 
 		private void InvArtInfo_Activated(object sender, System.EventArgs e)
 		{
-			// This runs on every activation, so the typed count is cleared whenever the form is
-			// activated again.
-			Populate();
+			// Filled once per showing; InvMain shows this same form again for the next article.
+			if (!this.populated)
+			{
+				Populate();
+				this.populated = true;
+			}
 
 			this.Focus();
 			this.invAntalTb.Focus();
 
+		}
+
+		private void InvArtInfo_Closed(object sender, System.EventArgs e)
+		{
+			this.populated = false;
 		}
 
 		private void MenuItemOK_Click(object sender, System.EventArgs e)
