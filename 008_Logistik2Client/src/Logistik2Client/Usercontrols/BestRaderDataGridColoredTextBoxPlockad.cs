@@ -23,8 +23,12 @@ namespace Logistik2Client.Usercontrols
             DataRowView rowView = rowNum < source.List.Count ? source.List[rowNum] as DataRowView : null;
             if (rowView != null && rowView["Plockad"] is bool && (bool)rowView["Plockad"])
             {
-                backBrush = new SolidBrush(Settings.OrderRaderListaColorBack);
-                foreBrush = new SolidBrush(Settings.OrderRaderListaColorFore);
+                using (Brush plockadBackBrush = new SolidBrush(Settings.OrderRaderListaColorBack))
+                using (Brush plockadForeBrush = new SolidBrush(Settings.OrderRaderListaColorFore))
+                {
+                    base.Paint(g, bounds, source, rowNum, plockadBackBrush, plockadForeBrush, alignToRight);
+                }
+                return;
             }
             base.Paint(g, bounds, source, rowNum, backBrush, foreBrush, alignToRight);
         }
