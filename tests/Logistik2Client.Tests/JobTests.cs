@@ -404,6 +404,31 @@ namespace Logistik2Client.Tests
             Assert.Equal(1, Count(() => new ManualDeliveryOut(), m => m.Article_number == artnr));
         }
 
+        /// <summary>Manual out delivery: the quantity entered stays when the form is activated again (as when a message box over it closes).</summary>
+        [Fact]
+        public void ManualOutDeliveryKeepsTheQuantityOnActivation()
+        {
+            string artnr = StockArticle("J-UT2");
+            using (Device.Start(server))
+            {
+                ProjectController.Instance.GetProjects(false);
+                ProfitCentreController.Instance.GetProfitCentres(false);
+                Device.Answer<ManUtLevArtInfo>(f =>
+                {
+                    Device.Type(f, "utlevAntalTB", "4");
+                    Device.Call(f, "OnActivated", EventArgs.Empty);
+                    Device.Click(f, "OKBtn_Click");
+                });
+                Device.Dialog(new ManUtLevMain(), f =>
+                {
+                    Device.Type(f, "searchTB", artnr);
+                    Device.Click(f, "Search_Click");
+                });
+                Assert.Empty(Device.Messages);
+            }
+            Assert.Equal(1, Count(() => new ManualDeliveryOut(), m => m.Article_number == artnr && m.Quantity == 4));
+        }
+
         /// <summary>Manual in delivery: the article found by number, a quantity delivered in.</summary>
         [Fact]
         public void ManualInDeliveryIsWrittenToVisma()

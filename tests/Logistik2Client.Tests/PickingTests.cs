@@ -150,5 +150,61 @@ namespace Logistik2Client.Tests
             }
             Assert.Equal(new[] { "1 2", "2 3" }, Packages(nr).Single().PackageRows.Select(l => l.Order_Row_Nr + " " + l.Quantity).OrderBy(l => l));
         }
+
+        /// <summary>
+        /// Under a sort (a stored one or a header clicked) the order list's dispatch note and the picklist's article
+        /// information take the row the user selected.
+        /// </summary>
+        [Fact]
+        public void SortedListsTakeTheSelectedRow()
+        {
+            NewOrder(server, "A-1");
+            long nr = NewOrder(server, "A-1", "A-3");
+            using (Device.Start(server))
+            {
+                string dispatchNote = null, info = null;
+                Device.Answer<PrintFSForm>(f => dispatchNote = f.Ordernr);
+                Device.Dialog(new OrderListFrm { updateOnActive = true }, list =>
+                {
+                    Device.Get<DataTable>(list, "tPlockorder").DefaultView.Sort = "Ordernr DESC";
+                    Device.Get<BindingSource>(list, "bindingSource1").Position = 0;
+                    Device.Click(list, "menuItem4_Click");
+                });
+                Assert.Equal(nr.ToString(), dispatchNote);
+
+                Device.Answer<FormGenericArtikelInformation>(f => info = Device.Get<TextBox>(f, "searchTB").Text);
+                Pick(nr, Logistik2ClientI.KolliMode.Basic, p =>
+                {
+                    Device.Get<DataTable>(p, "tOrderrader").DefaultView.Sort = "Artnr DESC";
+                    Device.Get<DataGrid>(p, "orderraderLista").CurrentCell = new DataGridCell(0, 0);
+                    Device.Click(p, "CmiArtInfo_Click");
+                });
+                Assert.Equal("A-3", info);
+            }
+        }
+
+        /// <summary>A code on several rows asks for another scan; the next code scanned opens its own row.</summary>
+        [Fact]
+        public void ScanAfterSeveralMatchesOpensTheRowScanned()
+        {
+            long nr = NewOrder(server, "A-1", "A-1", "A-3");
+            using (Device.Start(server))
+            {
+                string opened = null;
+                Device.Answer<OrderArtInfo>(row => opened = Device.Get<TextBox>(row, "artnrTB").Text);
+                Pick(nr, Logistik2ClientI.KolliMode.Basic, p =>
+                {
+                    Device.Call(p, "OnDeactivate", System.EventArgs.Empty);
+                    Device.Call(p, "OnActivated", System.EventArgs.Empty);
+                    Logistik2ClientI.intermecBarcodeReader.SimulateScan("7310000000010"); // A-1's barcode, on two rows
+                    for (int i = 0; i < 100 && Device.Messages.Count == 0; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    Logistik2ClientI.intermecBarcodeReader.SimulateScan("7310000000034"); // A-3's barcode
+                    for (int i = 0; i < 100 && opened == null; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                });
+
+                Assert.Single(Device.Messages, m => m.StartsWith("Det fanns mer än en rad"));
+                Assert.Equal("A-3", opened);
+            }
+        }
     }
 }
