@@ -54,7 +54,7 @@ namespace LogistikLib.Models.Settings
             }
 
             int linenumber = 0;
-            using (TextFieldParser parser = new TextFieldParser(new FileStream(filename, FileMode.Open), Encoding.GetEncoding("iso-8859-1")))
+            using (TextFieldParser parser = new TextFieldParser(new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read), Encoding.GetEncoding("iso-8859-1")))
             {
                 parser.HasFieldsEnclosedInQuotes = true;
                 parser.Delimiters = new string[] { "\t", ";" };
