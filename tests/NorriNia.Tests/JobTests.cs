@@ -300,6 +300,31 @@ namespace NorriNia.Tests
             Assert.False(File.Exists(file));
         }
 
+        /// <summary>The order printed on the handheld's printer without its rows (PrintRows off): the total printed is the order's value.</summary>
+        [Fact]
+        public void PrintedOrderWithoutRowsShowsItsTotal()
+        {
+            OrderFrm order = OrderWithRow("Brandt", "A-1", 0, a =>
+            {
+                Device.Get<TextBox>(a, "AntalTB").Text = "4";
+                Device.Get<TextBox>(a, "NyttPrisTB").Text = "12";
+                Device.Click(a, "OkBtn_Click");
+            });
+            TPrinterSettings printer = GlobalSettings.MiscSettings.PrinterSettings;
+            printer.PrinterEnabled = true;
+            printer.PrinterMode = TPrintMode.Always;
+            printer.PrintRows = false;
+            printer.PrintTotal = true;
+            DateTime start = DateTime.Now;
+            Device.Click(order, "SaveBtn_Click");
+
+            TOrderrad row = ServerManager.TheServer.HamtaOrder("key", Device.Get<Models.OrderModel>(order, "ordermodel").ResultingDocumentNo).Orderrader.Single();
+            var sv = new System.Globalization.CultureInfo(1053);
+            sv.NumberFormat.CurrencySymbol = string.Empty;
+            Assert.Contains(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PrinterCE")).Where(f => File.GetLastWriteTime(f) >= start).Select(File.ReadAllText),
+                t => t.Contains((row.pris * row.antal).ToString("C", sv) + ":-"));
+        }
+
         /// <summary>Save as template, then a new order from the template: the template's rows come into the order.</summary>
         [Fact]
         public void OrderFromSavedTemplateHasItsRows()
