@@ -32,7 +32,7 @@ namespace OrderOnlineLib.Helpers
 
             // The file is read as Latin-1. Fields are split on tab or semicolon and may be
             // enclosed in quotes.
-            using (TextFieldParser parser = new TextFieldParser(new FileStream(filename, FileMode.Open), Encoding.GetEncoding("iso-8859-1")))
+            using (TextFieldParser parser = new TextFieldParser(new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read), Encoding.GetEncoding("iso-8859-1")))
             {
                 parser.HasFieldsEnclosedInQuotes = true;
                 parser.Delimiters = new string[] {"\t", ";"};
