@@ -23,7 +23,7 @@ namespace AuthServiceImpl.Helpers
 
             Int64 i = 0;            
             using (var parser = new TextFieldParser(
-                    new FileStream(filename, FileMode.Open), Encoding.GetEncoding("iso-8859-1")))
+                    new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read), Encoding.GetEncoding("iso-8859-1")))
             {
                 parser.HasFieldsEnclosedInQuotes = true;
                 parser.Delimiters = new[] { "\t", ";" };
