@@ -1054,10 +1054,10 @@ namespace OrderOnlineLib.Controllers
                         }
                         model.LoadRows();
 
-                        Dictionary<Int32, b<Int32, String, string, Double>> datefromorderline =
+                        Dictionary<Int32, OrderLineBefore<Int32, String, string, Double>> orderLinesBefore =
                             model
                             .rows
-                            .Select(w => new b<Int32, String, string, double>(w.Rownumber, w.Article_number, w.Unit, w.Price_each_current_currency))
+                            .Select(w => new OrderLineBefore<Int32, String, string, double>(w.Rownumber, w.Article_number, w.Unit, w.Price_each_current_currency))
                             .ToDictionary(q => q.RowNo);
 
                         model.Reset();
@@ -1127,17 +1127,17 @@ namespace OrderOnlineLib.Controllers
                                 int decimals = 2;
                                 bool decimalsFromOrderLine = false;
 
-                                if (datefromorderline != null)
+                                if (orderLinesBefore != null)
                                 {
                                     if (row.RowNo != null)
                                     {
-                                        if (datefromorderline.ContainsKey(row.RowNo.Value))
+                                        if (orderLinesBefore.ContainsKey(row.RowNo.Value))
                                         {
                                             decimalsFromOrderLine = true;
 
                                             UnitLookupModel d;
 
-                                            if (unitdecimals.TryGetValue((datefromorderline[row.RowNo.Value].Unit ?? string.Empty).ToUpper(),
+                                            if (unitdecimals.TryGetValue((orderLinesBefore[row.RowNo.Value].Unit ?? string.Empty).ToUpper(),
                                                 out d))
                                             {
                                                 decimals = Convert.ToInt32(d.Decimals);
@@ -1261,11 +1261,11 @@ namespace OrderOnlineLib.Controllers
                                     {
                                         if (row.RowNo.Value != 0)
                                         {
-                                            if (datefromorderline != null)
+                                            if (orderLinesBefore != null)
                                             {
-                                                if (datefromorderline.ContainsKey(row.RowNo.Value))
+                                                if (orderLinesBefore.ContainsKey(row.RowNo.Value))
                                                 {
-                                                    model.rows[openrow].Price_each_current_currency = datefromorderline[row.RowNo.Value].Price;
+                                                    model.rows[openrow].Price_each_current_currency = orderLinesBefore[row.RowNo.Value].Price;
                                                 }
                                             }
                                         }

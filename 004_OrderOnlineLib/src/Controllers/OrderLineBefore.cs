@@ -4,9 +4,9 @@ namespace OrderOnlineLib.Controllers
     /// What UpdateOrder remembers of an order line before rewriting it: row number, article,
     /// unit and price.
     /// </summary>
-    internal class b<TRow, TArticle, TUnit, TPrice>
+    internal class OrderLineBefore<TRow, TArticle, TUnit, TPrice>
     {
-        public b(TRow rowNo, TArticle articleNo, TUnit unit, TPrice price)
+        public OrderLineBefore(TRow rowNo, TArticle articleNo, TUnit unit, TPrice price)
         {
             RowNo = rowNo;
             ArticleNo = articleNo;
