@@ -320,14 +320,14 @@ namespace NorriNia
         }
 
         public delegate void ArticleSelectedHandler(TArtikel artikel);
-        private ArticleSelectedHandler u;
+        private ArticleSelectedHandler articleSelected;
 
         void SetNewArticleSelected(TArtikel artikel)
         {
             // With no subscribers, selecting an article does nothing.
-            if (u != null)
+            if (articleSelected != null)
             {
-                u(artikel);
+                articleSelected(artikel);
             }
            
            
@@ -339,14 +339,14 @@ namespace NorriNia
                 // Handlers are added and removed under a lock on the form.
                 lock (this)
                 {
-                    u += value;
+                    articleSelected += value;
                 }
             }
             remove
             {
                 lock (this)
                 {
-                    u -= value;
+                    articleSelected -= value;
                 }
             }
         }
