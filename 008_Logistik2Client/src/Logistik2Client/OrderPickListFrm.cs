@@ -64,7 +64,7 @@ namespace Logistik2Client
         }
 
         // Hack for C#-1,0-2.0 Stop
-        private BelnolioScannerArgs ee;
+        private BelnolioScannerArgs storedScan;
         private List<ModelTransaction> storedTransactionModels;
 
         public OrderPickListFrm()
@@ -935,7 +935,7 @@ namespace Logistik2Client
         public override void ScannerRead(object sender, BelnolioScannerArgs e)
         {
             DisableScanner();
-            ee = e;
+            storedScan = e;
             timer1.Enabled = true;
         }
         /// <summary>
@@ -2145,7 +2145,7 @@ namespace Logistik2Client
             try
             {
                 this.timer1.Enabled = false;
-                this.ScannerRead2(null, ee);
+                this.ScannerRead2(null, storedScan);
             }
             catch (Exception ex)
             {
