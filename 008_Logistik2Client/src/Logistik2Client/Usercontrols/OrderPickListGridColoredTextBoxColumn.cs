@@ -10,13 +10,13 @@ namespace Logistik2Client.Usercontrols
     /// </summary>
     class OrderPickListGridColoredTextBoxColumn : DataGridTextBoxColumn
     {
-        private DataTable dg;
-        private DataGrid  dgg;
+        private DataTable table;
+        private DataGrid  grid;
 
 		public OrderPickListGridColoredTextBoxColumn(DataTable connectedDataTable, DataGrid connectedGrid)
         {
-            this.dg = connectedDataTable;
-            this.dgg = connectedGrid;
+            this.table = connectedDataTable;
+            this.grid = connectedGrid;
         }
 		                                                                       
 		protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum, Brush backBrush, Brush foreBrush, bool alignToRight)
