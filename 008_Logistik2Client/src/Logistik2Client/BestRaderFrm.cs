@@ -975,9 +975,9 @@ namespace Logistik2Client
             {
                 // Plockat accumulates across scans. For example, 2 already received plus a scanned
                 // quantity of 3 gives lev 5.
-                double foo = Double.Parse(rows[bestallningarDataGrid.CurrentRowIndex]["Plockat"].ToString());
-                foo += qty;
-                rowobj._rad.lev = foo;
+                double picked = Double.Parse(rows[bestallningarDataGrid.CurrentRowIndex]["Plockat"].ToString());
+                picked += qty;
+                rowobj._rad.lev = picked;
 
                 // A backorder the user set explicitly keeps its stored rest. Otherwise rest is
                 // reset to 0 while quantity is being added.
@@ -989,7 +989,7 @@ namespace Logistik2Client
                 {
                     rows[bestallningarDataGrid.CurrentRowIndex]["Rest"] = 0;
                 }
-                rows[bestallningarDataGrid.CurrentRowIndex]["Plockat"] = foo;
+                rows[bestallningarDataGrid.CurrentRowIndex]["Plockat"] = picked;
                 rows[bestallningarDataGrid.CurrentRowIndex]["Plockad"] = true;
                 rows[bestallningarDataGrid.CurrentRowIndex]["Explicit"] = rowobj.explicit_restnotering;
             }
