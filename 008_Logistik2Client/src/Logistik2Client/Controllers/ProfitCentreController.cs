@@ -49,10 +49,10 @@ namespace Logistik2Client.Controllers {
 
 				TGetProfitCentresReponse response = null;
 				try {
-					TGetProfitCentresRequest crwq = new TGetProfitCentresRequest();
-					crwq.IncludeThisYearOnly = false;
-					crwq.TransactionDate = DateTime.MinValue;
-					response = Logistik2ClientI.theServer.GetProfitCentres(crwq);
+					TGetProfitCentresRequest request = new TGetProfitCentresRequest();
+					request.IncludeThisYearOnly = false;
+					request.TransactionDate = DateTime.MinValue;
+					response = Logistik2ClientI.theServer.GetProfitCentres(request);
 				} catch (Exception ex) {
 					// The user sees a Swedish message, with the cleaned server text on the next
 					// line.
