@@ -888,7 +888,7 @@ namespace LogistikLib.Controllers
 
                                         // A second instance reads the rows as they were before
                                         // this split. cur takes its text, price, discount and
-                                        // serial from here, while cqty is the row in the instance
+                                        // serial from here, while savedRow is the row in the instance
                                         // that actually gets saved.
                                         using (BELNOLIO.Adk.Models.Order order2 = new BELNOLIO.Adk.Models.Order())
                                         {
@@ -928,11 +928,11 @@ namespace LogistikLib.Controllers
 
                                             //New
                                             BELNOLIO.Adk.Models.OrderRow cur = null;
-                                            BELNOLIO.Adk.Models.OrderRow cqty = null;
+                                            BELNOLIO.Adk.Models.OrderRow savedRow = null;
                                             if (req.RowNo > 0)
                                             {
                                                 cur = order2.rows[req.RowNo - 1];
-                                                cqty = order.rows[req.RowNo - 1];
+                                                savedRow = order.rows[req.RowNo - 1];
                                                 var plat = cur.Serial_number;
                                                 var text = cur.Text;
                                                 var pris = cur.Price_each_current_currency;
@@ -981,15 +981,15 @@ namespace LogistikLib.Controllers
                                                 cached.Qty2 = Math.Round(cached.Qty2 - cur_new.Quantity2, 2);
                                                 if (cached.Qty2 > 0.0)
                                                 {
-                                                    cqty.Quantity2 = cached.Qty2; //reduce with what we plocked
-                                                    cqty.Quantity1 = cached.Qty1; //Delivered is what it is supposed to be
-                                                    cqty.Price_each_current_currency = cur.Price_each_current_currency;
+                                                    savedRow.Quantity2 = cached.Qty2; //reduce with what we plocked
+                                                    savedRow.Quantity1 = cached.Qty1; //Delivered is what it is supposed to be
+                                                    savedRow.Price_each_current_currency = cur.Price_each_current_currency;
                                                 }
                                                 else
                                                 {
-                                                    cqty.Quantity1 = cached.Qty1;  //Delivered is what it is supposed to be
-                                                    cqty.Quantity2 = cached.Qty1; //Order will have 0 because we complete the transaction
-                                                    cqty.Price_each_current_currency = cur.Price_each_current_currency;
+                                                    savedRow.Quantity1 = cached.Qty1;  //Delivered is what it is supposed to be
+                                                    savedRow.Quantity2 = cached.Qty1; //Order will have 0 because we complete the transaction
+                                                    savedRow.Price_each_current_currency = cur.Price_each_current_currency;
                                                 }
                                             }
                                             else
