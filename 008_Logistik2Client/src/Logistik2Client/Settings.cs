@@ -805,9 +805,8 @@ namespace Logistik2Client
             InitializeAppEventController.Instance.AddEvent("Ansluter till server");
             TypeManager.TypeAssemblies.Add(System.Reflection.Assembly.GetExecutingAssembly());
             winInetHttpChannel.TargetUrl = NiceServerName;
-            RemObjects.SDK.ClientChannel ident = winInetHttpChannel;
             binMessage.UseCompression = true;
-            Logistik2ClientI.theServer = CoLogistik_SPCS_Server.Create(binMessage, ident);
+            Logistik2ClientI.theServer = CoLogistik_SPCS_Server.Create(binMessage, winInetHttpChannel);
             ServerManager.CreateOrderOnlineServer(NiceServerName);
         }
 

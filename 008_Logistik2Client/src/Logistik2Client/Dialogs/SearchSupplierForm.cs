@@ -365,9 +365,8 @@ namespace Logistik2Client.Dialogs
         {
             try
             {
-                TLevSokFalt dddd = TLevSokFalt.levnr;
                 // Binding a DataSource replaces the items added in InitializeComponent.
-                SokvardeCB.DataSource = Logistik2Client.Helpers.EnumHelper.ToList((Logistik2Client.Datatypes.EnumWrappers.TLevSokFalt_Wrapper)dddd);
+                SokvardeCB.DataSource = Logistik2Client.Helpers.EnumHelper.ToList((Logistik2Client.Datatypes.EnumWrappers.TLevSokFalt_Wrapper)TLevSokFalt.levnr);
                 SokvardeCB.DisplayMember = "Value";
                 SokvardeCB.ValueMember = "Key";
                 // Set combo default value
