@@ -267,7 +267,7 @@ namespace LogistikLib
         {
             // Starts as a success response; the catch below switches it to failure. This method
             // takes no lock and never throws; errors come back in the response.
-            GetSignatureResponse res = new GetSignatureResponse { ErrorMessage = "", State = 0, Success = true };
+            GetSignatureResponse res = new GetSignatureResponse { ErrorMessage = "", State = ErrorState.OK, Success = true };
             try
             {
                 // Static call on OrderController, made outside the shared lock.
@@ -280,7 +280,7 @@ namespace LogistikLib
                 // message; Data stays unset.
                 res.ErrorMessage = ex.Message;
                 res.Success = false;
-                res.State = -1;
+                res.State = ErrorState.General;
             }
             return res;
         }
@@ -482,7 +482,7 @@ namespace LogistikLib
         {
             // Like GetSignature this takes no lock and reports errors in the response instead of
             // throwing: Success false, State -1.
-            StoreSignatureResponse res = new StoreSignatureResponse { ErrorMessage = "", State = 0, Success = true };
+            StoreSignatureResponse res = new StoreSignatureResponse { ErrorMessage = "", State = ErrorState.OK, Success = true };
             try
             {
                 // Static call, made outside the shared lock.
@@ -492,7 +492,7 @@ namespace LogistikLib
             {
                 res.ErrorMessage = ex.Message;
                 res.Success = false;
-                res.State = -1;
+                res.State = ErrorState.General;
             }
             return res;
         }

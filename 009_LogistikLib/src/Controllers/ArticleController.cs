@@ -27,7 +27,7 @@ namespace LogistikLib.Controllers
         /// barcode is empty.
         /// </summary>
         internal SetArticleBarcodeResponse SetArticleBarcode(SetArticleBarcodeRequest req) {
-            SetArticleBarcodeResponse res = new SetArticleBarcodeResponse() {ErrorMessage = string.Empty, State = 0};
+            SetArticleBarcodeResponse res = new SetArticleBarcodeResponse() {ErrorMessage = string.Empty, State = ErrorState.OK};
             try {
                 // The VismaController scope wraps each register access, and all article reads and
                 // writes happen inside it.
@@ -47,14 +47,14 @@ namespace LogistikLib.Controllers
             catch (System.Exception ex) {
                 logger.Error( "Error updating article barcode ", ex );
                 res.ErrorMessage = ex.Message;
-                res.State = -1;
+                res.State = ErrorState.General;
             }
             return res;
         }
 
 
         internal SetArticleStockplaceResponse SetArticleStockplace(SetArticleStockplaceRequest req) {
-            SetArticleStockplaceResponse res = new SetArticleStockplaceResponse() { ErrorMessage = string.Empty, State = 0 };
+            SetArticleStockplaceResponse res = new SetArticleStockplaceResponse() { ErrorMessage = string.Empty, State = ErrorState.OK };
             try {
                 using (new VismaController(true)) {
                     using (Article article = new Article()) {
@@ -75,7 +75,7 @@ namespace LogistikLib.Controllers
             catch (System.Exception ex) {
                 logger.Error("Error updating article stockplace ", ex);
                 res.ErrorMessage = ex.Message;
-                res.State = -1;
+                res.State = ErrorState.General;
             }
             return res;
         }
@@ -86,7 +86,7 @@ namespace LogistikLib.Controllers
         /// at the first one, so that callers can page through the register.
         /// </summary>
         internal GetOfflineArticlesResponse GetOfflineArticlesRequest( GetOfflineArticlesRequest req ) {
-            GetOfflineArticlesResponse res = new GetOfflineArticlesResponse() { ErrorMessage = string.Empty, State = 0 };
+            GetOfflineArticlesResponse res = new GetOfflineArticlesResponse() { ErrorMessage = string.Empty, State = ErrorState.OK };
             try {
                 List<GetOfflineArticlesResponseItem> items = new List<GetOfflineArticlesResponseItem>();
                 using (new VismaController(true)) {
@@ -133,14 +133,14 @@ namespace LogistikLib.Controllers
             catch (System.Exception ex) {
                 logger.Error("Failed to get offline articles ", ex);
                 res.ErrorMessage = ex.Message;
-                res.State = -1;
+                res.State = ErrorState.General;
             }
             return res;
         }
 
 
         internal InventoryArticleResponse InventoryArticle(InventoryArticleRequest req) {
-            InventoryArticleResponse res = new InventoryArticleResponse() { ErrorMessage = string.Empty, State = 0 };
+            InventoryArticleResponse res = new InventoryArticleResponse() { ErrorMessage = string.Empty, State = ErrorState.OK };
             try {
                 using (new VismaController(true)) {
                     double oldqty = 0;
@@ -160,7 +160,7 @@ namespace LogistikLib.Controllers
             catch (System.Exception ex) {
                 logger.Error("Error updating article barcode ", ex);
                 res.ErrorMessage = ex.Message;
-                res.State = -1;
+                res.State = ErrorState.General;
             }
             return res;
         }
@@ -171,7 +171,7 @@ namespace LogistikLib.Controllers
                 ErrorMessage = string.Empty,
                 SearchMessage = "",
                 HitCount = 0,
-                State = 0,
+                State = ErrorState.OK,
                 Success = true,
                 TotalCount = 0
             };
@@ -250,7 +250,7 @@ namespace LogistikLib.Controllers
             }
             catch (Exception ex) {
                 logger.Error( "Failed to SearchArticle", ex );
-                SearchArticleResponse.State = -1;
+                SearchArticleResponse.State = ErrorState.General;
                 SearchArticleResponse.ErrorMessage = ex.Message;
             }
             return SearchArticleResponse;
@@ -259,7 +259,7 @@ namespace LogistikLib.Controllers
 
         internal ClearInventoryFlagResponse ClearInventoryFlag(ClearInventoryFlagRequest req) {
             var res = new ClearInventoryFlagResponse() {
-                State = 0
+                State = ErrorState.OK
             };
             // Unlike the other operations, these three have no try/catch, so an exception
             // propagates to the caller instead of being turned into State -1.
@@ -274,7 +274,7 @@ namespace LogistikLib.Controllers
 
         internal SetInventoryToZeroResponse SetInventoryToZero( SetInventoryToZeroRequest req ) {
             var res = new SetInventoryToZeroResponse() {
-                State = 0
+                State = ErrorState.OK
             };
             using (var controller = new VismaController(true)) {
                 InventoryHelper.ClearInventoryQuantity(new InventoryHelper.ClearInventoryQuantityOptions() {
@@ -287,7 +287,7 @@ namespace LogistikLib.Controllers
 
         internal SetInventoryDateResponse SetInventoryDate( SetInventoryDateRequest req ) {
             var res = new SetInventoryDateResponse() {
-                State = 0
+                State = ErrorState.OK
             };
             using (var controller = new VismaController(true)) {
                 InventoryHelper.SetInventoryDate( new InventoryHelper.SetInventoryDateOptions() {

@@ -40,7 +40,7 @@ namespace LogistikLib.Controllers
         /// </summary>
         internal CreateBookingResponse CreateBookings(CreateBookingRequest req)
         {
-            CreateBookingResponse res = new CreateBookingResponse { ErrorMessage = string.Empty, State = 0 };
+            CreateBookingResponse res = new CreateBookingResponse { ErrorMessage = string.Empty, State = ErrorState.OK };
 
 
             try
@@ -65,7 +65,7 @@ namespace LogistikLib.Controllers
                             throw new NotImplementedException("Not implemented");
                     }
 
-                    var _res = new CreateBookingResponse { Success = true, ErrorMessage = "", State = 0 };
+                    var _res = new CreateBookingResponse { Success = true, ErrorMessage = "", State = ErrorState.OK };
                     // Item1 is the booking number and Item2 is the supplier number, matching how
                     // the create methods build the tuples.
                     _res.Items = _bookings.Select(w => {
@@ -82,14 +82,14 @@ namespace LogistikLib.Controllers
             catch (Exception ex)
             {
                 res.ErrorMessage = ex.Message;
-                res.State = -1;
+                res.State = ErrorState.General;
             }
             return res;
         }
 
         internal GetBookingRowForResponse GetBookingRowFor(GetBookingRowForRequest req)
         {
-            GetBookingRowForResponse res = new GetBookingRowForResponse { ErrorMessage = string.Empty, State = 0 };
+            GetBookingRowForResponse res = new GetBookingRowForResponse { ErrorMessage = string.Empty, State = ErrorState.OK };
 
             try
             {
@@ -170,7 +170,7 @@ namespace LogistikLib.Controllers
             catch (Exception ex)
             {
                 res.ErrorMessage = ex.Message;
-                res.State = -1;
+                res.State = ErrorState.General;
             }
 
             return res;
@@ -178,7 +178,7 @@ namespace LogistikLib.Controllers
 
         internal GetBookingsResponse GetBookings(GetBookingsRequest req)
         {
-            var _resp = new GetBookingsResponse { ErrorMessage = string.Empty, SearchMessage = "", HitCount = 0, State = 0, Success = true, TotalCount = 0 };
+            var _resp = new GetBookingsResponse { ErrorMessage = string.Empty, SearchMessage = "", HitCount = 0, State = ErrorState.OK, Success = true, TotalCount = 0 };
 
             try
             {
@@ -263,7 +263,7 @@ namespace LogistikLib.Controllers
             catch (Exception ex)
             {
                 logger.Error("Failed to GetBookings", ex);
-                _resp.State = -1;
+                _resp.State = ErrorState.General;
                 _resp.ErrorMessage = ex.Message;
                 _resp.Success = false;
             }
@@ -273,7 +273,7 @@ namespace LogistikLib.Controllers
 
         internal GetSingleBookingResponse GetSingleBooking(GetSingleBookingRequest req)
         {
-            GetSingleBookingResponse res = new GetSingleBookingResponse { ErrorMessage = string.Empty, State = 0 };
+            GetSingleBookingResponse res = new GetSingleBookingResponse { ErrorMessage = string.Empty, State = ErrorState.OK };
 
             try
             {
@@ -349,7 +349,7 @@ namespace LogistikLib.Controllers
             catch (Exception ex)
             {
                 res.ErrorMessage = ex.Message;
-                res.State = -1;
+                res.State = ErrorState.General;
             }
 
             return res;

@@ -83,19 +83,19 @@ namespace LogistikLib.Controllers
         internal GetCustomerResponse GetSingleCustomer(GetCustomerRequest req, BELNOLIO.Adk.Models.Customer model)
         {
             // State starts at -1 and is set to 0 only after the customer is found.
-            var res = new GetCustomerResponse {  State=-1, ErrorMessage=string.Empty};
+            var res = new GetCustomerResponse {  State=ErrorState.General, ErrorMessage=string.Empty};
                     
 
             // A missing customer is reported in the response instead of being thrown, so one bad
             // number does not stop a batch in GetCustomers.
             if (!model.AdkNavFind(req.Nr, true, true))
             {
-                res.State = -1;
+                res.State = ErrorState.General;
                 res.ErrorMessage = "No such customer " + req.Nr;
                 return res;
             }
 
-            res.State = 0;
+            res.State = ErrorState.OK;
             res.ErrorMessage = string.Empty;
 
             res.namn = model.Name;

@@ -13,7 +13,7 @@ namespace LogistikLib.Controllers {
         internal LogistikService.CreateDeliveryNoteResponse CreateDeliveryNote(LogistikService.CreateDeliveryNoteRequest req) {
             LogistikService.CreateDeliveryNoteResponse resp = new LogistikService.CreateDeliveryNoteResponse();
             resp.ErrorMessage = string.Empty;
-            resp.State = 0;
+            resp.State = LogistikService.ErrorState.OK;
 
             try {
                 //Denna kontroll måste göras innan vi skapar följesedeln
@@ -122,7 +122,7 @@ namespace LogistikLib.Controllers {
             }
             catch (Exception ex) {
                 resp.ErrorMessage = ex.Message;
-                resp.State = -1;
+                resp.State = LogistikService.ErrorState.General;
             }
             return (resp);
         }

@@ -195,7 +195,7 @@ namespace LogistikLib.Controllers
                 logger.Error("Failed to GetDispatchNotePrintData", err);
                 GetDispatchNotePrintDataResponse response = new GetDispatchNotePrintDataResponse();
                 response.ErrorMessage = err.Message;
-                response.State = -1;
+                response.State = ErrorState.General;
                 response.Success = false;
                 return response;
             }
@@ -341,7 +341,7 @@ namespace LogistikLib.Controllers
             GetDispatchNotePrintDataResponse response = new GetDispatchNotePrintDataResponse()
             {
                 ErrorMessage = "",
-                State = 0,
+                State = ErrorState.OK,
                 Success = true,
             };
             try
@@ -587,7 +587,7 @@ namespace LogistikLib.Controllers
             }
             catch (Exception err)
             {
-                response.State = -1;
+                response.State = ErrorState.General;
                 response.ErrorMessage = err.Message;
                 logger.Error("Failed to load", err);
             }

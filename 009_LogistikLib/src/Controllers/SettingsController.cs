@@ -194,7 +194,7 @@ namespace LogistikLib.Controllers
                 {
                     DefaultSearchField = (int)pref.GUI_BEST_SEARCH_SUP_DEF_SORT
                 },
-                State = 0,
+                State = ErrorState.OK,
                 Success = true,
                 TestSettings = new GetSettingsResponseTestSettings
                 {

@@ -37,7 +37,7 @@ namespace LogistikLib.Controllers
                 Items = new List<SearchSupplierResponseItem>(),
                 SearchMessage = "",
                 HitCount = 0,
-                State = 0,
+                State = ErrorState.OK,
                 Success = true,
                 TotalCount = 0
             };
@@ -122,7 +122,7 @@ namespace LogistikLib.Controllers
                 logger.Error("Failed to GetOrdersForDelivery", e);
                 // State -1 marks the failure and the exception message is passed on. Items keeps
                 // any rows added before the exception.
-                res.State = -1;
+                res.State = ErrorState.General;
                 res.ErrorMessage = e.Message;
             }
 
@@ -138,7 +138,7 @@ namespace LogistikLib.Controllers
             var res = new GetSupplierReferenceResponse
             {
                 ErrorMessage = string.Empty,
-                State = 0,
+                State = ErrorState.OK,
                 Success = true
             };
 
@@ -197,7 +197,7 @@ namespace LogistikLib.Controllers
             catch (Exception e)
             {
                 logger.Error("Failed to GetSupplierReference", e);
-                res.State = -1;
+                res.State = ErrorState.General;
                 res.ErrorMessage = e.Message;
             }
 
