@@ -1,6 +1,6 @@
-// The services host: the start the tree lacks (DESIGN "Programs and their starts" 1). It reads one
-// config, sets the libraries' static settings and serves OO4Service, AuthService and
-// LogistikService as JSON (WebServiceHost/WebHttpBinding) on the addresses the config names.
+// The services host. It reads one config, sets the libraries' static settings and serves
+// OO4Service, AuthService and LogistikService as JSON (WebServiceHost/WebHttpBinding) on the
+// addresses the config names.
 using System;
 using System.Collections.Generic;
 using System.Configuration;

@@ -10,7 +10,7 @@ using O = OO4Service;
 namespace ServicesHost.Tests
 {
     /// <summary>
-    /// One test a job of DESIGN's "Jobs" (services host), each as a caller makes it over HTTP.
+    /// One test a job of the services host, each as a caller makes it over HTTP.
     /// Jobs that change an order work on one they create, so the shared company stays as the
     /// other tests expect.
     /// </summary>
