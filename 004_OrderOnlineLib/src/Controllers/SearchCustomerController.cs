@@ -321,7 +321,9 @@ namespace OrderOnlineLib.Controllers
                         {
                             if (!string.IsNullOrWhiteSpace(row["levaddr"] == DBNull.Value ? string.Empty : row["levaddr"].ToString()))
                             {
-                                if ((row[SearchField == SearchCustomerField.ShippingAddress ? "avlevadr" : "levaddr"] == DBNull.Value ? string.Empty : row[SearchField == SearchCustomerField.ShippingAddress ? "avlevadr" : "levaddr"].ToString()).Trim().ToUpper().StartsWith((search ?? string.Empty).ToUpper()))
+                                // The column that the search matched: the delivery address or the delivery name.
+                                string matched = SearchField == SearchCustomerField.ShippingAddress ? "avlevadr" : "levaddr";
+                                if ((row[matched] == DBNull.Value ? string.Empty : row[matched].ToString()).Trim().ToUpper().StartsWith((search ?? string.Empty).ToUpper()))
                                 {
                                     item.levnamn = (row["levaddr"] == DBNull.Value ? string.Empty : row["levaddr"].ToString()).Trim();
                                     item.levadress = (row["avlevadr"] == DBNull.Value ? string.Empty : row["avlevadr"].ToString()).Trim();
