@@ -129,6 +129,12 @@ namespace Logistik2Client.Tests
             catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
+        /// <summary>Runs the message loop until done is true, for up to five seconds (a scan is handled on a timer).</summary>
+        public static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+        }
+
         /// <summary>A click on the control whose Click handler is named so.</summary>
         public static void Click(object form, string handler)
         {

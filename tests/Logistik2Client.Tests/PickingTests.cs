@@ -142,7 +142,7 @@ namespace Logistik2Client.Tests
                     Device.Call(p, "OnDeactivate", System.EventArgs.Empty);
                     Device.Call(p, "OnActivated", System.EventArgs.Empty);
                     Logistik2ClientI.intermecBarcodeReader.SimulateScan("7310000000034"); // A-3's barcode
-                    for (int i = 0; i < 100 && !scanned; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    Device.WaitFor(() => scanned);
                     Device.Click(p, "ToVisma_Click");
                 });
 
@@ -197,9 +197,9 @@ namespace Logistik2Client.Tests
                     Device.Call(p, "OnDeactivate", System.EventArgs.Empty);
                     Device.Call(p, "OnActivated", System.EventArgs.Empty);
                     Logistik2ClientI.intermecBarcodeReader.SimulateScan("7310000000010"); // A-1's barcode, on two rows
-                    for (int i = 0; i < 100 && Device.Messages.Count == 0; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    Device.WaitFor(() => Device.Messages.Count > 0);
                     Logistik2ClientI.intermecBarcodeReader.SimulateScan("7310000000034"); // A-3's barcode
-                    for (int i = 0; i < 100 && opened == null; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    Device.WaitFor(() => opened != null);
                 });
 
                 Assert.Single(Device.Messages, m => m.StartsWith("Det fanns mer än en rad"));

@@ -89,6 +89,12 @@ namespace NorriNia.Tests
             });
         }
 
+        /// <summary>The documents the handheld's printer (the PrinterCE stand-in, beside the program) wrote since start.</summary>
+        static System.Collections.Generic.IEnumerable<string> HandheldPrintsSince(DateTime start)
+        {
+            return Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PrinterCE")).Where(f => File.GetLastWriteTime(f) >= start).Select(File.ReadAllText);
+        }
+
         /// <summary>Takes one mail on the server's SMTP port while the action runs; returns what DATA carried.</summary>
         static string ReceiveMail(Action action)
         {
@@ -178,8 +184,7 @@ namespace NorriNia.Tests
             Assert.Equal(new[] { "A-2:2", "S-9:1", ":0" }, saved.Orderrader.Select(r => r.artnr + ":" + r.antal).ToArray());
             Assert.Equal("Leverans efter jul", saved.Orderrader[2].text);
             Assert.Contains("kund@example.com", mail);
-            Assert.Contains(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PrinterCE")).Where(f => File.GetLastWriteTime(f) >= start).Select(File.ReadAllText),
-                t => t.Contains("Ordernr: " + model.ResultingDocumentNo));
+            Assert.Contains(HandheldPrintsSince(start), t => t.Contains("Ordernr: " + model.ResultingDocumentNo));
         }
     
         /// <summary>A logged in user (REQUIRE_LOGON set on the server), as the program's CheckLogin asks.</summary>
@@ -321,8 +326,7 @@ namespace NorriNia.Tests
             TOrderrad row = ServerManager.TheServer.HamtaOrder("key", Device.Get<Models.OrderModel>(order, "ordermodel").ResultingDocumentNo).Orderrader.Single();
             var sv = new System.Globalization.CultureInfo(1053);
             sv.NumberFormat.CurrencySymbol = string.Empty;
-            Assert.Contains(Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PrinterCE")).Where(f => File.GetLastWriteTime(f) >= start).Select(File.ReadAllText),
-                t => t.Contains((row.pris * row.antal).ToString("C", sv) + ":-"));
+            Assert.Contains(HandheldPrintsSince(start), t => t.Contains((row.pris * row.antal).ToString("C", sv) + ":-"));
         }
 
         /// <summary>Save as template, then a new order from the template: the template's rows come into the order.</summary>
