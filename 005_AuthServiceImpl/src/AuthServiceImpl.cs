@@ -18,7 +18,7 @@ namespace AuthServiceImpl
             var compareusername = (req.Username ?? string.Empty).ToUpper();
             var user = Settings.Instance.Users.FirstOrDefault(w => (w.Username ?? string.Empty).ToUpper() == compareusername);
 
-            if (user == null)
+            if (user == null || (user.Password ?? string.Empty) != (req.Password ?? string.Empty))
             {
                 return new AuthorizeResponse() { State = -100 };
             }

@@ -16,7 +16,7 @@ namespace AuthServiceImpl.Tests
             Settings.Instance.Load();
 
             var svc = new AuthServiceImpl();
-            var ok = svc.Authorize(new AuthorizeRequest { Username = "anna", Password = "" });
+            var ok = svc.Authorize(new AuthorizeRequest { Username = "anna", Password = "hemligt" });
             Assert.Equal(0, ok.State);
             Assert.Equal(1, ok.Id);
             Assert.Equal("Anna A", ok.Ourref);
@@ -25,6 +25,7 @@ namespace AuthServiceImpl.Tests
             Assert.Equal(UserLevel.Administrator, Settings.Instance.Users[1].Level);
 
             Assert.Equal((int)Enums.Errors.NotAuthorized, svc.Authorize(new AuthorizeRequest { Username = "okänd" }).State);
+            Assert.Equal((int)Enums.Errors.NotAuthorized, svc.Authorize(new AuthorizeRequest { Username = "anna", Password = "" }).State);
             File.Delete(file);
         }
     }
