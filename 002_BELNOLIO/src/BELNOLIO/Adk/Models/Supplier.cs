@@ -278,13 +278,10 @@ namespace BELNOLIO.Adk.Models
             set { SetAsString(39, value); }
         }
 
-        /// <summary>
-        /// City of bank is typed bool at position 40; any change to its type must keep the index.
-        /// </summary>
-        public bool City_of_bank
+        public string City_of_bank
         {
-            get { return AsBoolean(40); }
-            set { SetAsBoolean(40, value); }
+            get { return AsString(40); }
+            set { SetAsString(40, value); }
         }
 
         public double Payment_abroad
