@@ -12,6 +12,6 @@ namespace BELNOLIO.Adk
         [Description("Kundnamn")]
         OOI_HEAD_CUSTOMER_NAME = 15,
         [Description("Speditör")]
-        DISPATCHER_ID = 0,
+        DISPATCHER_ID = 110,
     }
 }
