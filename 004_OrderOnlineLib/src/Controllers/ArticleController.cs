@@ -152,7 +152,7 @@ namespace OrderOnlineLib.Controllers
         }
 
         /// <summary>
-        /// Returns state OK with no items when SPCSAdmin1000 is set or IGNORE_BOOKINGS is False.
+        /// Returns state OK with no items when SPCSAdmin1000 is set or IGNORE_BOOKINGS is Ignore.
         /// Failures are logged and reported as FAILED instead of being thrown.
         /// </summary>
         internal GetArticleBookingsResponse GetArticleBookings(GetArticleBookingsRequest req)
