@@ -106,8 +106,6 @@ namespace NorriNia
                 kunden = f.KundData;
                 MapCustomerToWidgets(kunden);
             }
-            else
-                kunden = null;
         }
         private void CheEjKlar_CheckStateChanged(object sender, System.EventArgs e)
         {

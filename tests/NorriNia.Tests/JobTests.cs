@@ -252,10 +252,11 @@ namespace NorriNia.Tests
             (FrmMain.frmOrder = new OrderFrm()).Show();
         }
 
-        OrderFrm OrderWithRow(string kund, string artnr, double antal, Action<ArtInfo> info = null)
+        OrderFrm OrderWithRow(string kund, string artnr, double antal, Action<ArtInfo> info = null, Action<OrderFrm> first = null)
         {
             ChooseCustomer(kund);
             OrderFrm order = OpenOrder(OrderFrm.OrderPopulationState.PopulateFromClean);
+            if (first != null) first(order);
             Device.Get<TabControl>(order, "OrderSidor").SelectedTab = Device.Get<TabPage>(order, "OrderraderSida");
             Device.Answer<SokArtikelFrm>(s =>
             {
@@ -402,6 +403,20 @@ namespace NorriNia.Tests
             TKund kund = Assert.Single(ServerManager.TheServer.Sokkund(kundnr, TKundsokFalt.kundnr_exakt, "key", -1, out result, true, string.Empty));
             Assert.Equal("Nya Kunden AB", kund.namn);
             Assert.Equal("556677-8899", kund.orgnr);
+        }
+
+        /// <summary>New customer from the order, cancelled: the order keeps its customer, so an article can still be searched and added.</summary>
+        [Fact]
+        public void CancelledNewCustomerKeepsTheOrdersCustomer()
+        {
+            OrderFrm order = OrderWithRow("Brandt", "A-1", 4, first: o =>
+            {
+                Device.Answer<NykundFrm>(n => Device.Click(n, "AvbrytBtn_Click"));
+                Device.Click(o, "btnAddCustomer_Click");
+            });
+
+            Assert.Equal("K-1", Device.Get<TextBox>(order, "kundnrTb").Text);
+            Assert.Equal(new[] { "A-1:4" }, Device.Get<DataTable>(order, "tableArtrader").Rows.Cast<DataRow>().Select(r => r["Artnr"] + ":" + r["Antal"]).ToArray());
         }
 
         /// <summary>Save as offer (the menu item behind the licence's FEATURE_OFFERT): the offer is in the company with its rows.</summary>
