@@ -400,7 +400,7 @@ namespace NorriNia
                 case OrderModel.OrderStates.FromExisting:
                     ordermodel.OrderAckEmailPrefs = GlobalSettings.MiscSettings.EmailSettings.OrderAckSettings.OnExistingDocument;
                     ordermodel.EmailPicklistSettings = GlobalSettings.MiscSettings.EmailSettings.PicklistSettings.OnExistingDocument;
-                    ordermodel.EmailInvoiceSettings = GlobalSettings.MiscSettings.EmailSettings.PicklistSettings.OnExistingDocument;
+                    ordermodel.EmailInvoiceSettings = GlobalSettings.MiscSettings.EmailSettings.InvoiceSettings.OnExistingDocument;
                     ordermodel.EmailDispatchNoteSettings = GlobalSettings.MiscSettings.EmailSettings.DispatchNoteSettings.OnExistingDocument;
 
                     ordermodel.OrderAckPrintingPrefs = GlobalSettings.MiscSettings.ServerPrintingSettting.OrderAck.OnExistingDocument;
@@ -411,7 +411,7 @@ namespace NorriNia
                 case OrderModel.OrderStates.FromTemp:
                     ordermodel.OrderAckEmailPrefs = GlobalSettings.MiscSettings.EmailSettings.OrderAckSettings.OnExistingDocument;
                     ordermodel.EmailPicklistSettings = GlobalSettings.MiscSettings.EmailSettings.PicklistSettings.OnExistingDocument;
-                    ordermodel.EmailInvoiceSettings = GlobalSettings.MiscSettings.EmailSettings.PicklistSettings.OnExistingDocument;
+                    ordermodel.EmailInvoiceSettings = GlobalSettings.MiscSettings.EmailSettings.InvoiceSettings.OnExistingDocument;
                     ordermodel.EmailDispatchNoteSettings = GlobalSettings.MiscSettings.EmailSettings.DispatchNoteSettings.OnExistingDocument;
 
                     ordermodel.OrderAckPrintingPrefs = GlobalSettings.MiscSettings.ServerPrintingSettting.OrderAck.OnExistingDocument;
@@ -422,7 +422,7 @@ namespace NorriNia
                 case OrderModel.OrderStates.New:
                     ordermodel.OrderAckEmailPrefs = GlobalSettings.MiscSettings.EmailSettings.OrderAckSettings.OnNewDocument;
                     ordermodel.EmailPicklistSettings = GlobalSettings.MiscSettings.EmailSettings.PicklistSettings.OnNewDocument;
-                    ordermodel.EmailInvoiceSettings = GlobalSettings.MiscSettings.EmailSettings.PicklistSettings.OnNewDocument;
+                    ordermodel.EmailInvoiceSettings = GlobalSettings.MiscSettings.EmailSettings.InvoiceSettings.OnNewDocument;
                     ordermodel.EmailDispatchNoteSettings = GlobalSettings.MiscSettings.EmailSettings.DispatchNoteSettings.OnNewDocument;
 
                     ordermodel.OrderAckPrintingPrefs = GlobalSettings.MiscSettings.ServerPrintingSettting.OrderAck.OnNewDocument;
