@@ -279,6 +279,25 @@ namespace ServicesHost.Tests
         }
 
         [Fact]
+        public void GetDeliveryOrder_with_the_filter_on_delivery_note_and_extra_document_refuses_an_order_without_the_extra_document()
+        {
+            long nr = NewOrder(new O.CreateOrderRequest { CustomerNr = "1001", DeliveryNote = true, Rows = new[] { Row("1002", 1) } });
+            var settings = LogistikLib.Settings.LogistikSettings;
+            string filter = settings._DELIVERY_LIST_FILTER;
+            settings.DELIVERY_LIST_FILTER = LogistikLib.Logistik2sConfig.DeliveryListFilterMode.DeliveryNotAndExtraDoc;
+            try
+            {
+                var delivery = host.Post<L.GetDeliveryOrderResponse>("Logistik/GetDeliveryOrder", new L.GetDeliveryOrderRequest { OrderNo = nr });
+                Assert.NotEqual(0, delivery.State);
+                Assert.Equal("Order has not extra document printed set", delivery.ErrorMessage);
+            }
+            finally
+            {
+                settings._DELIVERY_LIST_FILTER = filter;
+            }
+        }
+
+        [Fact]
         public void GetDispatchNotePrintData_fills_the_template_from_the_order()
         {
             var res = host.Post<L.GetDispatchNotePrintDataResponse>("Logistik/GetDispatchNotePrintData", new L.GetDispatchNotePrintDataRequest { OrderNo = 1 });

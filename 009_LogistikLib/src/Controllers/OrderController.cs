@@ -135,7 +135,7 @@ namespace LogistikLib.Controllers
                             throw new Exception("Order has not delivery note printed set");
 
                     }
-                    else if (
+                    if (
                        new Logistik2sConfig.DeliveryListFilterMode[] {
                            Logistik2sConfig.DeliveryListFilterMode.Extradocument,
                            Logistik2sConfig.DeliveryListFilterMode.DeliveryNotAndExtraDoc
