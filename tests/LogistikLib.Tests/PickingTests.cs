@@ -151,5 +151,30 @@ namespace LogistikLib.Tests
                 Assert.Equal(new[] { "PALL 12.5 1 3", "KART 0 1 2", "KART 0 2 1" }, kolli.Rows.Cast<System.Data.DataRow>().Select(r => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} {1} {2} {3}", r[0], r[1], r[2], r[3])));
             }
         }
+
+        [Fact]
+        public void ReportPicklistWritesAKolliWithARowThatHasNoOrderRow()
+        {
+            long no = NewOrder(company, ("P-7", 2));
+
+            var res = new Service().ReportPicklist(new ReportPicklistRequest
+            {
+                DocumentNo = no,
+                Items = new ReportPicklistItem[0],
+                KolliData = new[]
+                {
+                    new ReportPicklistRequestKolliItem { Quantity = 1, PackageCode = "PALL", Lines = new[] {
+                        new ReportPicklistRequestKolliItemLine { RowNo = 1, ArticleNo = "P-7", Quantity = 2 },
+                        new ReportPicklistRequestKolliItemLine { RowNo = 0, ArticleNo = "EUR-PALL", Quantity = 1 } } },
+                },
+            });
+
+            Assert.True(res.State == ErrorState.OK, res.ErrorMessage);
+            using (var sql = BELNOLIO.Adk.AdkUtils.GetSQLHelper(true))
+            {
+                var kolli = sql.GetAsTable("select r.order_row_nr, r.quantity from kolli k join kollirad r on r.connection_document = k.connection_document and r.package_number = k.package_number where k.connection_document = ? order by r.rad", (double)no);
+                Assert.Equal(new[] { "1 2", "0 1" }, kolli.Rows.Cast<System.Data.DataRow>().Select(r => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0} {1}", r[0], r[1])));
+            }
+        }
     }
 }

@@ -185,6 +185,10 @@ namespace LogistikLib.Controllers {
                     kolliList.SelectMany(q => q.Rows).Select(w => w).ToList().ForEach(f => f.Quantity = Math.Round(f.Quantity.GetValueOrDefault(0), 2));
 
                     foreach (var row in kolliList.SelectMany(q => q.Rows).Select(w => w).GroupBy(g => g.RowNo)) {
+                        // Row 0 has no order row, so there is no delivered quantity to trim to.
+                        if (row.Key == 0) {
+                            continue;
+                        }
                         // Quantities are compared in hundredths as integers to avoid
                         // floating-point drift, e.g. 2.5 becomes 250.
                         var qty = Convert.ToInt64(100 * adkorder.rows[row.Key - 1].QuantityDelivered);
