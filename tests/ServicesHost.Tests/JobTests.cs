@@ -298,6 +298,20 @@ namespace ServicesHost.Tests
         }
 
         [Fact]
+        public void ReportBackDelivery_of_a_row_beyond_the_order_fails_and_leaves_the_printed_flags_set()
+        {
+            long nr = NewOrder(new O.CreateOrderRequest { CustomerNr = "1001", OrderAck = true, Picklist = true, DeliveryNote = true, Rows = new[] { Row("1002", 1) } });
+
+            var back = host.Post<L.ReportBackDeliveryResponse>("Logistik/ReportBackDelivery", new L.ReportBackDeliveryRequest
+            {
+                OrderNo = nr, CustomerNo = "1001", Items = new[] { new L.ReportBackDeliveryRequestItem { ArticleNo = "1002", QuantityOrdered = 1, QuantityDelivered = 1, RowNo = 2 } }
+            });
+            Assert.False(back.Success);
+            var order = host.Post<O.GetOrderResponse>("OO4Service/GetOrder", new O.GetOrderRequest { OrderNr = nr }).OrderHead;
+            Assert.Equal(new[] { true, true, true, false }, new[] { order.ordererkannande, order.plocklista, order.foljesedel, order.levererad });
+        }
+
+        [Fact]
         public void GetDispatchNotePrintData_fills_the_template_from_the_order()
         {
             var res = host.Post<L.GetDispatchNotePrintDataResponse>("Logistik/GetDispatchNotePrintData", new L.GetDispatchNotePrintDataRequest { OrderNo = 1 });

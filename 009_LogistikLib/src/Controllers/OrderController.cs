@@ -650,7 +650,7 @@ namespace LogistikLib.Controllers
                     }
 
                     // The printed flags are captured before they are cleared, so the same set can
-                    // be turned back on once the rows are written.
+                    // be turned back on afterwards.
                     bool bpicklist = cur.Order_pick_printed;
                     bool bdelnote = cur.Order_delivery_note_printed;
                     bool bdelivery = cur.Document_printed;
@@ -664,109 +664,114 @@ namespace LogistikLib.Controllers
                     if (bdelnote)
                         BELNOLIO.Adk.Models.Order.SetDeliveryNote(req.OrderNo, false);
 
-                    cur.LoadRows(); //Efterfrågan
-
-                    // Create cache
-                    var cache = cur.rows.Select(w => new
+                    try
                     {
-                        Price = w.Price_each_current_currency,
-                        RowNo = w.Rownumber,
-                        Unit = w.Unit,
-                    }).ToDictionary(w => w.RowNo);
+                        cur.LoadRows(); //Efterfrågan
 
-                    //Efterfrågan
-                    if (!cur.AdkNavFind(sordno))
-                        throw new Exception("No such order " + sordno);
-
-                    int nRows = cur.Nrows;
-
-                    //Add new rows if needed
-                    var appendrows = req.Items.Where(w => w.RowNo == 0).ToList();
-                    Int32 ia = 0;
-                    if (appendrows.Count() > 0)
-                        cur.AddRows(appendrows.Count()); //Lägga till nya		
-
-                    cur.LoadRows();
-
-                    //Step through the row and assign them
-                    foreach (var wantedRow in req.Items)
-                    {
-                        //If we have a RowNo start at index 1, if we have 0 there is a new row
-                        if (wantedRow.RowNo > 0)
+                        // Create cache
+                        var cache = cur.rows.Select(w => new
                         {
-                            // RowNo is 1-based, so RowNo 3 addresses rows[2]. A RowNo above the
-                            // row count throws, and the outer catch reports it as a general error.
-                            BELNOLIO.Adk.Models.OrderRow cRow = cur.rows[wantedRow.RowNo - 1];
-                            cRow.Quantity2 = wantedRow.QuantityOrdered;
-                            cRow.Quantity1 = wantedRow.QuantityDelivered;
-                            // The price is put back from the cache built before the rows were
-                            // reloaded, so changing the quantities leaves each existing row's unit
-                            // price unchanged. A RowNo that is not in the cache throws
-                            // KeyNotFoundException.
-                            cRow.Price_each_current_currency = cache[wantedRow.RowNo].Price;
-                        }
-                        else
+                            Price = w.Price_each_current_currency,
+                            RowNo = w.Rownumber,
+                            Unit = w.Unit,
+                        }).ToDictionary(w => w.RowNo);
+
+                        //Efterfrågan
+                        if (!cur.AdkNavFind(sordno))
+                            throw new Exception("No such order " + sordno);
+
+                        int nRows = cur.Nrows;
+
+                        //Add new rows if needed
+                        var appendrows = req.Items.Where(w => w.RowNo == 0).ToList();
+                        Int32 ia = 0;
+                        if (appendrows.Count() > 0)
+                            cur.AddRows(appendrows.Count()); //Lägga till nya		
+
+                        cur.LoadRows();
+
+                        //Step through the row and assign them
+                        foreach (var wantedRow in req.Items)
                         {
-                            // New rows are appended after the existing ones, so the first request
-                            // item with RowNo 0 lands at index nRows and later ones follow. For
-                            // example, an order with 5 rows and two new items fills rows[5] and
-                            // rows[6]. nRows must be read before AddRows for this to line up.
-                            BELNOLIO.Adk.Models.OrderRow cRow = cur.rows[nRows + ia];
-                            ia++;
-                            cRow.Article_number = wantedRow.ArticleNo;
-                            cRow.QuantityOrdered = wantedRow.QuantityOrdered;
-                            cRow.QuantityDelivered = wantedRow.QuantityDelivered;
-                            // For a negative delivered quantity, the price is looked up for the
-                            // customer using the absolute quantity and rounded to 2 decimals.
-                            // Example: -3 is priced as 3.
-                            if (wantedRow.QuantityDelivered < 0.0)
+                            //If we have a RowNo start at index 1, if we have 0 there is a new row
+                            if (wantedRow.RowNo > 0)
                             {
-                                //ta rätt pris
-                                double dPrice = BELNOLIO.Adk.AdkUtils.GetPrice(wantedRow.ArticleNo, req.CustomerNo, Math.Abs(wantedRow.QuantityDelivered));
-                                cRow.Price_each_current_currency = Math.Round(dPrice, 2);
+                                // RowNo is 1-based, so RowNo 3 addresses rows[2]. A RowNo above the
+                                // row count throws, and the outer catch reports it as a general error.
+                                BELNOLIO.Adk.Models.OrderRow cRow = cur.rows[wantedRow.RowNo - 1];
+                                cRow.Quantity2 = wantedRow.QuantityOrdered;
+                                cRow.Quantity1 = wantedRow.QuantityDelivered;
+                                // The price is put back from the cache built before the rows were
+                                // reloaded, so changing the quantities leaves each existing row's unit
+                                // price unchanged. A RowNo that is not in the cache throws
+                                // KeyNotFoundException.
+                                cRow.Price_each_current_currency = cache[wantedRow.RowNo].Price;
+                            }
+                            else
+                            {
+                                // New rows are appended after the existing ones, so the first request
+                                // item with RowNo 0 lands at index nRows and later ones follow. For
+                                // example, an order with 5 rows and two new items fills rows[5] and
+                                // rows[6]. nRows must be read before AddRows for this to line up.
+                                BELNOLIO.Adk.Models.OrderRow cRow = cur.rows[nRows + ia];
+                                ia++;
+                                cRow.Article_number = wantedRow.ArticleNo;
+                                cRow.QuantityOrdered = wantedRow.QuantityOrdered;
+                                cRow.QuantityDelivered = wantedRow.QuantityDelivered;
+                                // For a negative delivered quantity, the price is looked up for the
+                                // customer using the absolute quantity and rounded to 2 decimals.
+                                // Example: -3 is priced as 3.
+                                if (wantedRow.QuantityDelivered < 0.0)
+                                {
+                                    //ta rätt pris
+                                    double dPrice = BELNOLIO.Adk.AdkUtils.GetPrice(wantedRow.ArticleNo, req.CustomerNo, Math.Abs(wantedRow.QuantityDelivered));
+                                    cRow.Price_each_current_currency = Math.Round(dPrice, 2);
+                                }
+                            }
+                        }
+
+                        // All row changes are saved in one UpdateRecord.
+                        cur.UpdateRecord();
+
+                        cur.AdkNavFind(cur.Document_number.ToString());
+
+                        cur.LoadRows();
+                        // When no row is a text row and no row has a positive delivered quantity, one
+                        // empty text row is appended before the order is marked delivered.
+                        if (!cur.rows.Any(w => w.Type_of_row == "T" || w.QuantityDelivered > 0.0))
+                        {
+                            if (!cur.AdkNavFind(sordno, true, true))
+                                throw new Exception("Failed to find order" + sordno);
+
+                            cur.AddRows(1); //Lägga till nya		
+                            cur.LoadRows();
+                            BELNOLIO.Adk.Models.OrderRow cRow = cur.rows.Last();
+                            cRow.Type_of_row = "T";
+                            cRow.Text = "";
+                            try
+                            {
+                                cur.UpdateRecord();
+                            }
+                            catch (Exception e)
+                            {
+                                logger.Error("Failed ot add textline", e);
+                                throw new Exception("Misslyckades att lägga till textrad", e);
                             }
                         }
                     }
-
-                    // All row changes are saved in one UpdateRecord.
-                    cur.UpdateRecord();
-
-                    cur.AdkNavFind(cur.Document_number.ToString());
-
-                    cur.LoadRows();
-                    // When no row is a text row and no row has a positive delivered quantity, one
-                    // empty text row is appended before the order is marked delivered.
-                    if (!cur.rows.Any(w => w.Type_of_row == "T" || w.QuantityDelivered > 0.0))
+                    finally
                     {
-                        if (!cur.AdkNavFind(sordno, true, true))
-                            throw new Exception("Failed to find order" + sordno);
+                        // The flags come back whether or not the rows were written. Delivered is
+                        // set only after they are restored, and only when the rows were written.
+                        if (bpicklist)
+                            BELNOLIO.Adk.Models.Order.SetPicklist(req.OrderNo, true);
 
-                        cur.AddRows(1); //Lägga till nya		
-                        cur.LoadRows();
-                        BELNOLIO.Adk.Models.OrderRow cRow = cur.rows.Last();
-                        cRow.Type_of_row = "T";
-                        cRow.Text = "";
-                        try
-                        {
-                            cur.UpdateRecord();
-                        }
-                        catch (Exception e)
-                        {
-                            logger.Error("Failed ot add textline", e);
-                            throw new Exception("Misslyckades att lägga till textrad", e);
-                        }
+                        if (bdelnote)
+                            BELNOLIO.Adk.Models.Order.SetDeliveryNote(req.OrderNo, true);
+
+                        if (bdelivery)
+                            BELNOLIO.Adk.Models.Order.SetPrinted(req.OrderNo, true);
                     }
-
-                    // Flags come back in the reverse order of clearing. Delivered is set only
-                    // after they are restored.
-                    if (bpicklist)
-                        BELNOLIO.Adk.Models.Order.SetPicklist(req.OrderNo, true);
-
-                    if (bdelnote)
-                        BELNOLIO.Adk.Models.Order.SetDeliveryNote(req.OrderNo, true);
-
-                    if (bdelivery)
-                        BELNOLIO.Adk.Models.Order.SetPrinted(req.OrderNo, true);
 
                     try
                     {
