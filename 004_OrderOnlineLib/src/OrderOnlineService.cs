@@ -102,7 +102,10 @@ namespace OrderOnlineLib
 
         private void CheckAccessKey(GenericRequest req)
         {
-
+            if (!string.IsNullOrEmpty(Settings.OldConfig.accesskey) && req.AccessKey != Settings.OldConfig.accesskey)
+            {
+                throw new UnauthorizedAccessException("Invalid access key");
+            }
         }
 
         public GetArticleResponse GetArticle(GetArticleRequest req)

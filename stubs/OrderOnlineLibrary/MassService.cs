@@ -32,6 +32,9 @@ namespace OrderOnlineLibrary
             return req;
         }
 
+        /// <summary>The server's own access key (the OOMassSrv ini's), for the calls whose wire carries none.</summary>
+        static string OwnKey { get { return OrderOnlineLib.Settings.OldConfig.accesskey; } }
+
         /// <summary>
         /// Copies the public properties of source that target has under the same name (the wire
         /// types and OO4Service's customer and order types share the Swedish field names).
@@ -242,7 +245,7 @@ namespace OrderOnlineLibrary
         {
             var mode = urval == TProjektSelectionMode.EndastAktiv ? O.GetProjectsRequestSelectionMode.Open
                      : urval == TProjektSelectionMode.Samtliga ? O.GetProjectsRequestSelectionMode.All : O.GetProjectsRequestSelectionMode.Default;
-            return Ok(service.GetProjects(new O.GetProjectsRequest { SelectionMode = mode })).Items.Select(p => new TProjekt
+            return Ok(service.GetProjects(Req(OwnKey, new O.GetProjectsRequest { SelectionMode = mode }))).Items.Select(p => new TProjekt
             {
                 projektnr = p.ProjectNo, namn = p.Name, avslutat = p.Finished, startdatum = p.StartDate ?? DateTime.MinValue, slutdatum = p.EndDate ?? DateTime.MinValue,
                 kundnr = p.CustomerNo, ansvarig = p.Responsible, arbetsplats1 = p.Workplace1, arbetsplats2 = p.Workplace2, kontaktperson = p.ContactPerson,
@@ -320,11 +323,11 @@ namespace OrderOnlineLibrary
         /// <summary>The company (004's company info) and the customer, for the client's own receipt printing.</summary>
         public TPrinterUppg PrinterUppg(string CustomerNumber)
         {
-            var comp = Ok(service.GetCompanyInfo(new O.GetCompanyInfoRequest()));
+            var comp = Ok(service.GetCompanyInfo(Req(OwnKey, new O.GetCompanyInfoRequest())));
             return new TPrinterUppg
             {
                 CompInfo = new TComp { CompName = comp.CompanyName, CompOrgnr = comp.Orgnr, CompPhone = comp.TelephoneNr },
-                KundUppg = Kund(Ok(service.GetCustomer(new O.GetCustomerRequest { Nr = CustomerNumber })))
+                KundUppg = Kund(Ok(service.GetCustomer(Req(OwnKey, new O.GetCustomerRequest { Nr = CustomerNumber }))))
             };
         }
 
@@ -336,7 +339,7 @@ namespace OrderOnlineLibrary
         /// </summary>
         public TKund UppdateraKundRatingBC(string kundnr)
         {
-            var kund = Kund(Ok(service.GetCustomer(new O.GetCustomerRequest { Nr = kundnr })));
+            var kund = Kund(Ok(service.GetCustomer(Req(OwnKey, new O.GetCustomerRequest { Nr = kundnr }))));
             kund.rating = kund.kreditlimit.ToString();
             return kund;
         }

@@ -32,6 +32,24 @@ namespace OrderOnlineLib.Tests
         }
 
         [Fact]
+        public void SearchArticleChecksTheAccessKey()
+        {
+            string key = Settings.OldConfig.accesskey;
+            Settings.OldConfig.accesskey = "KEY";
+            try
+            {
+                Assert.Throws<UnauthorizedAccessException>(() => new OrderOnlineService().SearchArticle(new SearchArticleRequest { SearchField = SearchArticleFields.ARTICLE_PARTIAL, SearchValue = "skr", AccessKey = "WRONG" }));
+
+                var res = new OrderOnlineService().SearchArticle(new SearchArticleRequest { SearchField = SearchArticleFields.ARTICLE_PARTIAL, SearchValue = "skr", AccessKey = "KEY" });
+                Assert.Equal(new[] { "SKR-10", "SKR-8" }, res.Items.Select(i => i.Nr).ToArray());
+            }
+            finally
+            {
+                Settings.OldConfig.accesskey = key;
+            }
+        }
+
+        [Fact]
         public void GetRegisterWaysOfDelivery()
         {
             var res = new OrderOnlineService().GetRegister(new GetRegisterRequest { Register = GetRegisterType.howDelivered });

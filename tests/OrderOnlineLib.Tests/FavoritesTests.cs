@@ -9,6 +9,7 @@ namespace OrderOnlineLib.Tests
         [Fact]
         public void SavedFavoritesComeBackPerTemplate()
         {
+            Company.Init();
             var svc = new OrderOnlineService();
             var saved = svc.SaveFavorites(new SaveFavoritesRequest { favoritesTemplate = 2, FavoritesItems = new List<FavoritesItem> { new FavoritesItem(), new FavoritesItem() } });
             Assert.True(saved.FileSavedSuccesfully);

@@ -178,6 +178,10 @@ namespace OrderOnlineLib.Controllers
 
         private void CheckAccessKey(string accesskey)
         {
+            if (!string.IsNullOrEmpty(Settings.OldConfig.accesskey) && accesskey != Settings.OldConfig.accesskey)
+            {
+                throw new UnauthorizedAccessException("Invalid access key");
+            }
         }
 
         [Obsolete("This method has been removed")]
