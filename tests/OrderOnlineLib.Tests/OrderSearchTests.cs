@@ -12,6 +12,7 @@ namespace OrderOnlineLib.Tests
             Company.Execute("insert into oof (doktyp, doknr, kundnr, namn, saeljare, makul) values ('O', ?, ?, ?, ?, 0)", 501.0, "1001", "Andersson AB", "AA");
             Company.Execute("insert into oof (doktyp, doknr, kundnr, namn, saeljare, makul) values ('O', ?, ?, ?, ?, 0)", 502.0, "1002", "Anderberg HB", "BB");
             Company.Execute("insert into oof (doktyp, doknr, kundnr, namn, saeljare, makul) values ('O', ?, ?, ?, ?, 1)", 503.0, "1002", "Anderberg HB", "BB");
+            Company.Execute("update oof set vaarref = ? where doknr = ?", "Anna", 501.0);
         }
 
         static int[] Orders(string userId)
@@ -36,6 +37,21 @@ namespace OrderOnlineLib.Tests
             {
                 Assert.Equal(new[] { 501 }, Orders("1"));
                 Assert.Equal(new[] { 502 }, Orders("2"));
+            }
+            finally
+            {
+                Settings.OldConfig.FILTERORDER = OOMassSrvIni.FilterOrder.No;
+            }
+        }
+
+        [Fact]
+        public void OrderFilterWithTheUsername()
+        {
+            Settings.OldConfig.FILTERORDER = OOMassSrvIni.FilterOrder.Yes;
+            Settings.OldConfig.ORDERFILTER_SQL = " and oof.vaarref = '$username' ";
+            try
+            {
+                Assert.Equal(new[] { 501 }, Orders("1"));
             }
             finally
             {

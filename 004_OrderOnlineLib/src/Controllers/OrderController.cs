@@ -380,8 +380,8 @@ namespace OrderOnlineLib.Controllers
                         query = query.Replace("$sales", saljare);
 
                         query = query.Replace("$anvandare", anvandare);
-                        query = query.Replace("$user", anvandare);
                         query = query.Replace("$username", anvandare);
+                        query = query.Replace("$user", anvandare);
                         query = query.Replace("$user", anvandare);
                         break;
 
