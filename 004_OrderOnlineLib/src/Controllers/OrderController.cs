@@ -1330,7 +1330,7 @@ namespace OrderOnlineLib.Controllers
                             model.UpdateRecord();
                         }
 
-                        if (!model.AdkNavFind(model.Document_number.ToString(), true, true))
+                        if (model.AdkNavFind(model.Document_number.ToString(), true, true))
                         {
                             model.LoadRows();
 
