@@ -13,6 +13,7 @@ namespace OrderOnlineLib.Tests
             Company.Execute("insert into kund (kundnr, namn, saeljare) values (?, ?, ?)", "1002", "Anderberg HB", "BB");
             Company.Execute("insert into kund (kundnr, namn, saeljare) values (?, ?, ?)", "1003", "Bergström", "AA");
             Company.Execute("insert into kund (kundnr, namn) values (?, ?)", "1004", "Anderö Fisk");
+            Company.Execute("update kund set kortnamn = ? where kundnr = ?", "Anna", "1001");
         }
 
         static string[] Customers(int userId, string name = "ande")
@@ -45,6 +46,22 @@ namespace OrderOnlineLib.Tests
             finally
             {
                 Settings.OldConfig.FILTER_CUSTOMERS = OOMassSrvIni.FilterCustomer.No;
+            }
+        }
+
+        [Fact]
+        public void CustomerFilterWithTheUsername()
+        {
+            Settings.OldConfig.FILTER_CUSTOMERS = OOMassSrvIni.FilterCustomer.Yes;
+            Settings.OldConfig.KundFilterSQL = " and kund.kortnamn = '$username' ";
+            try
+            {
+                Assert.Equal(new[] { "1001" }, Customers(1));
+            }
+            finally
+            {
+                Settings.OldConfig.FILTER_CUSTOMERS = OOMassSrvIni.FilterCustomer.No;
+                Settings.OldConfig.KundFilterSQL = string.Empty;
             }
         }
     }

@@ -65,9 +65,10 @@ namespace OrderOnlineLib.Controllers
                 userFilter = userFilter.Replace("$sales", salesmanSql);
                 userFilter = userFilter.Replace("$saeljare", salesmanSql);
 
-                userFilter = userFilter.Replace("$anvandare", "username_plaintext");
-                userFilter = userFilter.Replace("$username",  "username_plaintext");
-                userFilter = userFilter.Replace("$user",  "username_plaintext");
+                string usernameSql = (user.Username ?? string.Empty).Replace("'", "''");
+                userFilter = userFilter.Replace("$anvandare", usernameSql);
+                userFilter = userFilter.Replace("$username",  usernameSql);
+                userFilter = userFilter.Replace("$user",  usernameSql);
             }
 
             // Create query
