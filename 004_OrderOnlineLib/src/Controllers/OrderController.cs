@@ -382,7 +382,6 @@ namespace OrderOnlineLib.Controllers
                         query = query.Replace("$anvandare", anvandare);
                         query = query.Replace("$username", anvandare);
                         query = query.Replace("$user", anvandare);
-                        query = query.Replace("$user", anvandare);
                         break;
 
                     default:
