@@ -261,7 +261,7 @@ namespace ServicesHost.Tests
             long nr = NewOrder(new O.CreateOrderRequest { CustomerNr = "1001", ExtraDocument = true, Rows = new[] { Row("1002", 3) } });
             Assert.Contains(host.Post<L.GetOrdersForDeliveryResponse>("Logistik/GetOrdersForDelivery", new L.GetOrdersForDeliveryRequest()).Items, i => i.OrderNo == nr);
             var delivery = host.Post<L.GetDeliveryOrderResponse>("Logistik/GetDeliveryOrder", new L.GetDeliveryOrderRequest { OrderNo = nr });
-            Assert.Equal("Bygg & Montage AB 1002 Mutter M6", delivery.Name + " " + delivery.Items.Single().ArticleNo + " " + delivery.Items[0].Text);
+            Assert.Equal("Bygg & Montage AB 1002 Mutter M6 per@example.com", delivery.Name + " " + delivery.Items.Single().ArticleNo + " " + delivery.Items[0].Text + " " + delivery.CustomerEmail);
 
             Assert.Equal(0, host.Post<L.GenericResponse>("Logistik/SetDispatcherForOrder", new L.SetDispatcherForOrderRequest { OrderNo = nr, DispatcherCode = "DHL" }).State);
             Assert.Equal(0, host.Post<L.GenericResponse>("Logistik/SetOrderWayOfDelivery", new L.SetOrderWayOfDeliveryRequest { OrderNo = nr, WayOfDeliveryCode = "P" }).State);

@@ -164,11 +164,11 @@ namespace LogistikLib.Controllers
 
                     using (BELNOLIO.Adk.Models.Customer kund = new BELNOLIO.Adk.Models.Customer())
                     {
-                        res.CustomerEmail = kund.Email;  // Suggest
-
                         // Läs kund för mailadr
                         if (!kund.AdkNavFind(cur.Customer_number, true, true))
                             throw new Exception("Ingen kund på order");
+
+                        res.CustomerEmail = kund.Email;  // Suggest
 
                         // "" suggests the customer email. "K" looks for a contact whose sign
                         // matches RefFlj_id, and "E" one matching the order's reference sign; both
