@@ -510,14 +510,14 @@ namespace NorriNia
 			else
 			{
                 // Each value is read in its own try, so one missing or wrongly typed value falls
-                // back alone and does not reset the others. A missing string value gives null
-                // rather than an exception, so these fields can be null.
+                // back alone and does not reset the others. A missing string value gives an
+                // empty string, so saving the settings again finds no null.
                 try {
-                    AccessKey = (String)registryKey.GetValue(valueAccessKey);
+                    AccessKey = (String)registryKey.GetValue(valueAccessKey, String.Empty);
                 } catch { AccessKey = String.Empty;  }
 
                 try {
-                    AutoKundnr = (String)registryKey.GetValue(valueAutoKundnrKey);
+                    AutoKundnr = (String)registryKey.GetValue(valueAutoKundnrKey, String.Empty);
                 } catch { AutoKundnr = String.Empty;  }
 
                 try {
@@ -533,11 +533,11 @@ namespace NorriNia
                 } catch {  autoSearch = AutoSearchOrderHelper.NavValues.Server;   }
 
                 try {
-                    ServerName = (String)registryKey.GetValue(valueServer);
+                    ServerName = (String)registryKey.GetValue(valueServer, String.Empty);
 			    } catch { ServerName = String.Empty;  }
 
                 try{
-                    ServerNames = (String)registryKey.GetValue(valueServers);
+                    ServerNames = (String)registryKey.GetValue(valueServers, String.Empty);
                 } catch { ServerNames = String.Empty;  }
 
                 try{
@@ -547,11 +547,11 @@ namespace NorriNia
 			    } catch { RememberMe = false;}
                  
                 try{
-                    RememberUsername = (String)registryKey.GetValue(valueRememberUsername);
+                    RememberUsername = (String)registryKey.GetValue(valueRememberUsername, String.Empty);
 			    } catch { RememberUsername = String.Empty;}
                  
                 try{
-                    RememberPasswd = (String)registryKey.GetValue(valueRememberPassword);
+                    RememberPasswd = (String)registryKey.GetValue(valueRememberPassword, String.Empty);
 			    } catch { RememberPasswd = String.Empty;}
 			}
 

@@ -89,6 +89,24 @@ namespace NorriNia.Tests
             Assert.Equal(AutoSearchOrderHelper.NavValues.Never, AutoSearchOrderHelper.GetSelectedValue());
         }
 
+        /// <summary>
+        /// A registry that holds the server but no remembered login: the settings are saved again
+        /// with empty values where the load found none.
+        /// </summary>
+        [Fact]
+        public void SettingsAreSavedWhenTheRegistryLacksAValue()
+        {
+            Device.Registry("ServerName", "srv:8099");
+            FrmMain.settings = new GlobalSettings();
+            FrmMain.settings.LoadSettingsFromRegistry();
+            FrmMain.settings.SaveSettingsToRegistry();
+
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(KeyName))
+            {
+                Assert.Equal(new object[] { "srv:8099", "", "" }, new[] { key.GetValue("ServerName"), key.GetValue("RememberUser"), key.GetValue("RememberPasswd") });
+            }
+        }
+
         [Theory]
         [InlineData("srv", "http://srv:8099/bin")]
         [InlineData("srv:8080", "http://srv:8080/bin")]
