@@ -140,6 +140,7 @@ namespace NorriNia {
                         frmArtinfo.RowDate = OORowModel.GetDefaultRowDate();
                     }
                     frmArtinfo.ArbetsKostnad = (bool)matchingRow["Arbetskostnad"];
+                    frmArtinfo.RestnoteraEj = (bool)matchingRow["RestnoteraEj"];
                 }
                 else
                 {
@@ -433,6 +434,14 @@ namespace NorriNia {
                         }
                         try
                         {
+                            frmArtinfo.ArbetsKostnad = (bool) matchingRow["Arbetskostnad"];
+                        }
+                        catch
+                        {
+                            frmArtinfo.ArbetsKostnad = false;
+                        }
+                        try
+                        {
                             frmArtinfo.RowDate = (DateTime) matchingRow["Levtid"];
                         }
                         catch (Exception)
@@ -447,6 +456,7 @@ namespace NorriNia {
                         // with the customer flag, because Clear has already run above.
                         frmArtinfo.RestnoteraEj = (kunden.restnotera_ej || frmArtinfo.RestnoteraEj);
                         frmArtinfo.RabattTyp = new DiscountType(DiscountType.Types.Percent);
+                        frmArtinfo.ArbetsKostnad = false;
                         frmArtinfo.RowDate = OORowModel.GetDefaultRowDate();
                     }
                 }
@@ -513,6 +523,7 @@ namespace NorriNia {
                     }
                     
                     newRow["RadRabattBeraknad"] = _getRadRabatt(newRow);
+                    newRow["Arbetskostnad"] = frmArtinfo.ArbetsKostnad;
 
                     tableArtrader.Rows.Add(newRow);
                     ArtiklarLista.CurrentRowIndex = tableArtrader.Rows.IndexOf(newRow);

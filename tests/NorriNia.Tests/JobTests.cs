@@ -455,6 +455,40 @@ namespace NorriNia.Tests
             Assert.Equal(25000d.ToString(), Device.Get<TextBox>(order, "KreditTB").Text);
         }
 
+        /// <summary>
+        /// A row marked "Restnotera ej" and labour cost keeps both marks when the same article is
+        /// added again onto it, and when it is changed with the change button.
+        /// </summary>
+        [Fact]
+        public void EditedArticleRowKeepsItsBackOrderAndLabourCostMarks()
+        {
+            Action<ArtInfo> marked = a =>
+            {
+                Device.Get<TextBox>(a, "AntalTB").Text = "2";
+                Device.Get<CheckBox>(a, "CHERestnoteraEj").Checked = true;
+                Device.Get<CheckBox>(a, "checkbox1").Checked = true;
+                Device.Click(a, "OkBtn_Click");
+            };
+            OrderFrm order = OrderWithRow("Brandt", "A-1", 0, marked);
+            DataTable rows = Device.Get<DataTable>(order, "tableArtrader");
+            GlobalSettings.MiscSettings.OrderDuplicateArticleMode = TOrderDuplicateArticleMode.EditOrAdd;
+
+            Device.Answer<SokArtikelFrm>(s =>
+            {
+                Device.Get<TextBox>(s, "sokTB").Text = "A-1";
+                Device.Get<ComboBox>(s, "faltCB").SelectedItem = TArtikelsokFalt.artnr;
+                Device.Click(s, "sokBtn_Click");
+                Device.Click(s, "miValj_Click");
+            });
+            EnterQuantity(3);
+            Device.Click(order, "SokArtBtn_Click");
+            Assert.Equal(new object[] { 3d, true, true }, new[] { rows.Rows[0]["Antal"], rows.Rows[0]["RestnoteraEj"], rows.Rows[0]["Arbetskostnad"] });
+
+            EnterQuantity(4);
+            Device.Click(order, "AndraBtn_Click");
+            Assert.Equal(new object[] { 4d, true, true }, new[] { rows.Rows[0]["Antal"], rows.Rows[0]["RestnoteraEj"], rows.Rows[0]["Arbetskostnad"] });
+        }
+
         /// <summary>Article info: its bookings (open purchase orders) are fetched and shown.</summary>
         [Fact]
         public void ArticleInfoShowsTheBookings()
