@@ -654,7 +654,7 @@ namespace NorriNia {
             try
             {
                 string pathtofile = GetOrderTemplateFile();
-                createXmlFile(pathtofile, false);
+                createXmlFile(pathtofile, true);
             }
             catch (Exception x)
             {
