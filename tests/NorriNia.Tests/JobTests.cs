@@ -80,6 +80,17 @@ namespace NorriNia.Tests
             });
         }
 
+        static void SearchArticle(string artnr)
+        {
+            Device.Answer<SokArtikelFrm>(s =>
+            {
+                Device.Get<TextBox>(s, "sokTB").Text = artnr;
+                Device.Get<ComboBox>(s, "faltCB").SelectedItem = TArtikelsokFalt.artnr;
+                Device.Click(s, "sokBtn_Click");
+                Device.Click(s, "miValj_Click");
+            });
+        }
+
         static void EnterQuantity(double antal)
         {
             Device.Answer<ArtInfo>(a =>
@@ -144,13 +155,7 @@ namespace NorriNia.Tests
             Assert.Equal("K-1", Device.Get<TextBox>(order, "kundnrTb").Text);
             Device.Get<TabControl>(order, "OrderSidor").SelectedTab = Device.Get<TabPage>(order, "OrderraderSida");
 
-            Device.Answer<SokArtikelFrm>(s =>
-            {
-                Device.Get<TextBox>(s, "sokTB").Text = "A-2";
-                Device.Get<ComboBox>(s, "faltCB").SelectedItem = TArtikelsokFalt.artnr;
-                Device.Click(s, "sokBtn_Click");
-                Device.Click(s, "miValj_Click");
-            });
+            SearchArticle("A-2");
             EnterQuantity(2);
             Device.Click(order, "SokArtBtn_Click");
 
@@ -258,13 +263,7 @@ namespace NorriNia.Tests
             OrderFrm order = OpenOrder(OrderFrm.OrderPopulationState.PopulateFromClean);
             if (first != null) first(order);
             Device.Get<TabControl>(order, "OrderSidor").SelectedTab = Device.Get<TabPage>(order, "OrderraderSida");
-            Device.Answer<SokArtikelFrm>(s =>
-            {
-                Device.Get<TextBox>(s, "sokTB").Text = artnr;
-                Device.Get<ComboBox>(s, "faltCB").SelectedItem = TArtikelsokFalt.artnr;
-                Device.Click(s, "sokBtn_Click");
-                Device.Click(s, "miValj_Click");
-            });
+            SearchArticle(artnr);
             if (info == null) EnterQuantity(antal); else Device.Answer(info);
             Device.Click(order, "SokArtBtn_Click");
             return order;
@@ -473,13 +472,7 @@ namespace NorriNia.Tests
             DataTable rows = Device.Get<DataTable>(order, "tableArtrader");
             GlobalSettings.MiscSettings.OrderDuplicateArticleMode = TOrderDuplicateArticleMode.EditOrAdd;
 
-            Device.Answer<SokArtikelFrm>(s =>
-            {
-                Device.Get<TextBox>(s, "sokTB").Text = "A-1";
-                Device.Get<ComboBox>(s, "faltCB").SelectedItem = TArtikelsokFalt.artnr;
-                Device.Click(s, "sokBtn_Click");
-                Device.Click(s, "miValj_Click");
-            });
+            SearchArticle("A-1");
             EnterQuantity(3);
             Device.Click(order, "SokArtBtn_Click");
             Assert.Equal(new object[] { 3d, true, true }, new[] { rows.Rows[0]["Antal"], rows.Rows[0]["RestnoteraEj"], rows.Rows[0]["Arbetskostnad"] });
